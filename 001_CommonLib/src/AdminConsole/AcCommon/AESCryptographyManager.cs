@@ -703,7 +703,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         }
 
         private static void CreateData (ref string key,int id) {
-            string assemblyname = Assembly.GetExecutingAssembly().Location.ToString();
+            string assemblyname = Path.GetFileName(Assembly.GetExecutingAssembly().Location);
             
             if (assemblyname.IndexOf("\\") != -1)
             {
