@@ -33,7 +33,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.INTERVAL_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_INTERVAL_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_INTERVAL_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -57,7 +57,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 							|| ((int)objPara == 5)
 						) {
 							// idle, variable, 
-							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_C3, (int)objPara, out strParm);
+							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_C3, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
 							{
 								return ret;
@@ -70,7 +70,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 							|| ((int)objPara == 15)
 						) {
 							// fixedquIł𒴂鎞͌ɍioȊŌŜׂĂ̒ɂĉj
-							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_EX_C3, (int)objPara, out strParm);
+							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_EX_C3, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
 							{
 								return ret;
@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.VBRROL_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_VBRROL_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_VBRROL_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -103,7 +103,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.MAXBITRATE_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_MAXBITRATE_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_MAXBITRATE_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.CHROMA420P_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_CHROMA420P_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_CHROMA420P_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -139,7 +139,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         if ((int)objPara == (int)ResolutionTypeProperty.Unchanged)
                         {
                             objPara = objPrms[(int)ACTableIndex.RESOLUTION_C3];
-                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C3, objPara.ToString(), out strParm);
+                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C3, objPara.ToString(), ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
                             {
                                 return ret;
@@ -147,7 +147,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         }
                         else
                         {
-                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C3, (int)objPara, out strParm);
+                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C3, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
                             {
                                 return ret;
@@ -164,7 +164,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.GOVLENGTH_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_GOVLENGTH_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_GOVLENGTH_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -180,7 +180,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.FOCUSMODE_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_FOCUSMODE_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_FOCUSMODE_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -196,7 +196,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.SHUTTERMODE_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_SHUTTERMODE_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_SHUTTERMODE_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -212,7 +212,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.WHITEBAL_C3];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_WHITEBAL_C3, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_WHITEBAL_C3, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -227,7 +227,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.RGAIN_C3];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RGAIN_C3, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RGAIN_C3, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -242,7 +242,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.BGAIN_C3];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_BGAIN_C3, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_BGAIN_C3, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -257,7 +257,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.PAN_C3];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_PAN_C3, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_PAN_C3, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -272,7 +272,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.TILT_C3];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_TILT_C3, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_TILT_C3, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -287,7 +287,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.YGAIN_C3];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_YGAIN_C3, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_YGAIN_C3, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -336,7 +336,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.INTERVAL_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_INTERVAL_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_INTERVAL_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -360,7 +360,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 							|| ((int)objPara == 5)
 						) {
 							// idle, variable, 
-							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_C4, (int)objPara, out strParm);
+							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_C4, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
 							{
 								return ret;
@@ -372,7 +372,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 							|| ((int)objPara == 14)
 						) {
 							// fixedquIł𒴂鎞͌ɍioȊŌŜׂĂ̒ɂĉj
-							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_EX_C4, (int)objPara, out strParm);
+							int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_QUALITY_EX_C4, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
 							{
 								return ret;
@@ -389,7 +389,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.VBRROL_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_VBRROL_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_VBRROL_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -405,7 +405,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.MAXBITRATE_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_MAXBITRATE_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_MAXBITRATE_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -421,7 +421,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.CHROMA420P_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_CHROMA420P_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_CHROMA420P_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -441,7 +441,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         if ((int)objPara == (int)ResolutionTypeProperty.Unchanged)
                         {
                             objPara = objPrms[(int)ACTableIndex.RESOLUTION_C4];
-                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C4, objPara.ToString(), out strParm);
+                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C4, objPara.ToString(), ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
                             {
                                 return ret;
@@ -449,7 +449,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         }
                         else
                         {
-                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C4, (int)objPara, out strParm);
+                            int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RESOLUTION_C4, (int)objPara, ref strParm);
                             if (ACDefine.AC_GENERAL_OK != ret)
                             {
                                 return ret;
@@ -466,7 +466,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.GOVLENGTH_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_GOVLENGTH_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_GOVLENGTH_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -482,7 +482,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.FOCUSMODE_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_FOCUSMODE_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_FOCUSMODE_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -498,7 +498,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.SHUTTERMODE_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_SHUTTERMODE_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_SHUTTERMODE_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -514,7 +514,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 					object objPara = m_PropertyValue[(int)ACTableIndex.WHITEBAL_C4];
 					if ((objPara != null) && (((int)objPara) != ACDefine.AC_NULL_INT32_VALUE))
 					{
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_WHITEBAL_C4, (int)objPara, out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_WHITEBAL_C4, (int)objPara, ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -529,7 +529,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.RGAIN_C4];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RGAIN_C4, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_RGAIN_C4, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -544,7 +544,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.BGAIN_C4];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_BGAIN_C4, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_BGAIN_C4, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -559,7 +559,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.PAN_C4];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_PAN_C4, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_PAN_C4, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -574,7 +574,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.TILT_C4];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_TILT_C4, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_TILT_C4, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;
@@ -589,7 +589,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 				{
 					object objPara = m_PropertyValue[(int)ACTableIndex.YGAIN_C4];
 					if (!String.IsNullOrEmpty((string)objPara)) {
-						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_YGAIN_C4, objPara.ToString(), out strParm);
+						int ret = CreateCGIParm((int)CGICMDID.V_CMD_CONTROL_SET_YGAIN_C4, objPara.ToString(), ref strParm);
                         if (ACDefine.AC_GENERAL_OK != ret)
 						{
 							return ret;

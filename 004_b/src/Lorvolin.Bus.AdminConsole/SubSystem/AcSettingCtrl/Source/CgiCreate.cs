@@ -611,6 +611,39 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
         }
 
         /// <summary>
+        /// 日時(現在時刻)のCGIパラメータを生成する
+        /// </summary>
+        /// <param name="datetime"></param>
+        /// <param name="strCGIParm"></param>
+        /// <returns></returns>
+        public int CreateCGIParmDateTime(DateTime datetime, ref string strCGIParm)
+        {
+            int retCode;
+            string strDateFormat = string.Empty;
+            string strTimeFormat = string.Empty;
+
+            retCode = GetCGIParamName(272, 0, ref strDateFormat);
+            if (0 != retCode)
+            {
+                return (retCode);
+            }
+
+            retCode = GetCGIParamName(273, 0, ref strTimeFormat);
+            if (0 != retCode)
+            {
+                return (retCode);
+            }
+
+            // [日付/時刻を&で繋げる]
+            strCGIParm =
+                string.Format(strDateFormat, datetime.ToString("yyyyMMdd")) +
+                "&" +
+                string.Format(strTimeFormat, datetime.ToString("HHmmss"));
+
+            return (0);
+        }
+
+        /// <summary>
         /// 管理者ユーザー作成CGI用パラメータ作成
         /// </summary>
         /// <param name="adminRegistFlag"></param>
