@@ -1295,7 +1295,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
                     if (this.ConvertHostNameToIpAddress() == true)
                     {
-                        result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, base.SslFlag, out uid);
+                        result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, base.SslFlag, ref uid);
                     }
                     else
                     {//ホスト名変換失敗時
@@ -1336,7 +1336,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                     LogOnResult result;
                     if (this.ConvertHostNameToIpAddress() == true)
                     {
-                        result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, base.SslFlag, out uid);
+                        result = RecorderLogOnCgiSender.AcquireRecorderUId(base.HostName, base.HttpPort, base.UserName, base.Password, base.ProxySetting, base.ProxyName, base.ProxyPort, base.SslFlag, ref uid);
                     }
                     else
                     {//ホスト名変換失敗時
@@ -1528,7 +1528,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
             Collection<CameraModel> cameraList = null;
 
-            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, out cameraList) != 1)
+            if (ASDBRemoteObjectManager.Instance.ASDB.GetCameraList(EquipmentId, ref cameraList) != 1)
             {
                 for (int i = 0; i < cameraList.Count; i++)
                 {

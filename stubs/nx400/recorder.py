@@ -151,7 +151,7 @@ class Recorder(object):
     def logon(self):
         if len(self.sessions) >= self.o.max_users:
             return None
-        uid = '%016X' % random.SystemRandom().getrandbits(64)
+        uid = str(random.SystemRandom().randint(1, 2147483647))  # the driver reads the UID as an int
         last = self.recs[-1].end if self.recs else self.local_now()
         self.sessions[uid] = Session(uid, self.to_gmt(last))
         return uid

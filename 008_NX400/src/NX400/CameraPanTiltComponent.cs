@@ -5,7 +5,7 @@ using System.Security;
 using System.Timers;
 using Lorvolin.Bus.Asx.FW.APLogLib;
 using Lorvolin.Bus.Asx.FW.Common;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.ASDBRemoteObject;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;

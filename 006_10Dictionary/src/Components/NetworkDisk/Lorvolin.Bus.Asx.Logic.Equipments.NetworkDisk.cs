@@ -116,6 +116,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         SDRecPossible               = 44,        // SD記録が可能となった場合通知(x.enc.cgiからオフラインとなったカメラがオンラインとなった場合)
         SDRecNotPossible            = 45,        // SD記録が不可能となった場合通知(events.cgiからオンラインとなったカメラがオフラインとなった場合)
         //M87 End 
+        Normal = NoOperation, NORMAL = NoOperation, None = NoOperation, ActiveXError = ActivexError, HddSleepStarted = HddSleepStart, HddSleepFinished = HddSleepEnd, PCMORFinish = PcMorFinishStudy, PCMORStart = pcMorInitializeStudy, Success = 100, NetworkOk = 101, NetworkActive = 102, HEALTHCHECK = 103, Communication = 104, DISCONNECT = 105, TIME_OUT = 106, AUTHENTICATION_ERROR = 107, LoginError = 108, HostNameError = 109, SystemVersionError = 110, UnreachableError = 111, SYSTEM_ERROR = 112, CAMERA_RECORDING = 113, CAMERA_RECORDING_CORRECT = 114, CANNCEL_ALLOCATE = 115, MAX_ALLOCATE_DESTINATION = 116, CameraMicRecorderError = 117, NetworkMicError = 118, FishEye = 119, FisheyeDrawRateLimit = 120, UdpReceptionTimeout = 121, SmoothFastPlayModeChange = 122, Started = 123, StreamStarted = 124, Retrying = 125, Retried = 126, Reconnecting = 127, Finished = 128, Canceled = 129, ProhibitLiveRetry = 130, WARN_LOGINFAIL = 131, AUTHENTICATIONERR = 132, NEXTGENCAMERA_120OVER = 133, NEXTGENCAMERA_120_50or60FPS = 134,
     }
 
     /// <summary>
@@ -127,6 +128,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         FailOvedrOff    = 1,    // フェイルオーバーOFF(ｃｇｉ_control)
         FailOverStandby = 2,    // 待機系に切り替わった(CTG805316対応)
         FailOverActive  = 3,    // 運用系に切り替わった(CTG805316対応)
+        OFF = FailOvedrOff, STANDBY = FailOverStandby, ACTIVE = FailOverActive, WAIT = 4,
     }
 
     /// <summary>
@@ -144,6 +146,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         CertificateErrNameMismatch,     // 証明書エラー(名前不一致)
         HttpsConnectionRefused,         // HTTPS接続拒否
         // M87 End
+        OK = Ok, SUCCESS = Ok, CGI_ERROR = NG, ERR_OTHER = NG, ERR_TIMEOUT = Timeout, ERR_CONNECT = 8, ERR_COPY_BUSY = 9, ERR_EXCLUDE_DEVICE = 10, ERR_NOT_AIRESPONSE_HTTP = 11, CERTIFICATE_ERROR_1 = 12, CERTIFICATE_ERROR_2 = 13, CERTIFICATE_ERROR_3 = 14, CERTIFICATE_ERROR_4 = 15,
     }
 
     /// <summary>
@@ -337,7 +340,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
     public enum SdSearchStatus
     {
         Off,    // OFF
-        On      // ON
+        On,      // ON
+        SdOnly = 2,
     }
               
     /// <summary>
@@ -372,6 +376,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         NoCopy, // コピー未実施
         CopyOk, // コピー成功
         CopyNG, // コピー失敗
+        NotCopied = NoCopy, None = NoCopy, Success = CopyOk, OK = CopyOk, CopyNg = CopyNG, NG = CopyNG, Error = CopyNG, Copying = 3, MultiByte = 4,
     }
 
     /// <summary>
@@ -383,6 +388,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         Current,    // 現在
         Next,       // 次
         Jump,       // ジャンプ
+        Retry = Current,
     }
 
     /// <summary>
@@ -418,6 +424,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         Canceled   = 2 +16,//一覧作成中にキャンセルされて検索が中断された
         Truncation = 2 +32,//一覧作成上限により検索が中断された
         NotProvideFunction  = 2 + 64,// 機能対応なし
+        Ready = Waiting, SearchCgiWait = Searching, SearchCgiPolling = Listing, SearchCancel = Canceling, SearchComplete = Complete, SearchCompleted = Complete, SearchAborted = Abort, SearchCanceled = Canceled, SearchCancelled = Canceled, SearchTruncation = Truncation, SearchError = 2 + 128, ErrorEnd = SearchError, SearchMaxCount = 2 + 256,
     }
     /// <summary>
     ///  SEARCH EVENTの有無状態
@@ -427,6 +434,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         On,   //SEARCH EVENTの有り
         Off,  //SEARCH EVENTの無し
         Nop,  //SEARCH EVENTの有無を確認しない
+        Posit = 3, Negate = 4,
     }
 
     #endregion // Enum

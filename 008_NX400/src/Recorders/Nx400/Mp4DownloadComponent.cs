@@ -192,12 +192,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 						target.DriveType == DriveType.CDRom)	// ドライブ名がCDドライブの場合
 					{
 						// CD-ROM作成時はviewerフォルダ以下をコピーする
-						string[] files = Directory.GetFiles(ConstantManager.GetAssemblyPath() + this.ViewerDir, "*", SearchOption.AllDirectories);
+						string[] files = Directory.GetFiles(ConstantManager.GetAssemblyPath() + ViewerDir, "*", SearchOption.AllDirectories);
 						Directory.CreateDirectory(path + "/bin");
 						foreach (string file in files)
 						{
-							int pos = file.LastIndexOf(this.ViewerDir);
-							string sub = file.Substring(pos + this.ViewerDir.Length);
+							int pos = file.LastIndexOf(ViewerDir);
+							string sub = file.Substring(pos + ViewerDir.Length);
 							File.Copy(file, path + sub, true);
 						}
 					}
@@ -205,8 +205,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					{
 						// CD-ROM作成以外の場合、再生アプリケーションはファイル名が日本語などの場合で不都合が発生するので
 						// 保存先のディレクトリにそのままコピーする
-						scriptpath = path + this.ViewerName;
-						File.Copy(ConstantManager.GetAssemblyPath() + this.ViewerName, scriptpath, true);
+						scriptpath = path + ViewerName;
+						File.Copy(ConstantManager.GetAssemblyPath() + ViewerName, scriptpath, true);
 						viewationResult = ViewerCopyResult.MultiByte;
 					}
 				}

@@ -32,6 +32,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// Webコピー↓SDメモリーカード書き出しを使用し、終了条件が時刻一致の場合
         /// 且つ、書き込み中にデータ迷子になった場合
         /// </summary>
-        DataWriteError
+        DataWriteError,
+        OK = DownloadOk, NG = DownloadNg, NoData = NotData, FileExistenceWarning = FileExistence, Restreaming = ReStreaming,
     }
 }

@@ -94,7 +94,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// HTTPS接続拒否
         /// </summary>
-        HttpsConnectionRefused
+        HttpsConnectionRefused,
+        
+        Success = Ok, SUCCESS = Ok, OK = Ok, NORMAL = Ok, NoError = Ok, ALL_RIGHT = Ok, Complete = Ok, NW_ERROR_OCCUERED = CannotConnect, SOCKETERROR = CannotConnect, CallCgiErr = FailedToCallCgi, CGI_ERROR = FailedToCallCgi, ERROR_HTTP = FailedToCallCgi, AnalyzeErr = FailedToAnalyze, ErrAnalizeCgi = FailedToAnalyze, ERROR_UNAUTHORIZED = Unauthorized, NG_AUTHENTICATION = Unauthorized, STATUS_404 = UrlNotFound, SslErrorCertificateAuthority = CertificateError, CertificateErrorUrlNormal = CertificateError, SslErrorHost = CertificateErrorNameMismatch, CertificateErrorUrlContainsIpAdress = CertificateErrorNameMismatch, SSLSECURE_ERROR = HttpsConnectionRefused, Error = 100, NG = Error, Fail = Error, OtherError = Error, OTHER = Error, Undefine = 101, ErrorModelInfo = 102, DENIED_WRITER_LOGON = 103, ERROR_BAD_REQUEST = 104, ERROR_SERVICE_UNAVAILABLE = 105, HTTP_STATUS_ACCESS_EXCLUSIVE_AREA = 106, LOGON_FAILED = 107, RECORDER_LOGON_FAILED = LOGON_FAILED, NG_PROXY = 108, NW_CATEGORY_AS_PERIOD_TIMEOUT = 109, NW_CATEGORY_HTTP_TIMEOUT = 110, NW_CATEGORY_SESSION_NG = 111, NW_CATEGORY_TIMEOUT_MSG = 112, NotExistSdCard = 113, ParameterError = 114, TIMEOUT = 115, SslErrorServerCertificate = 116, SslErrorSoft = 117, CertificateErrorDownload = 118, CertificateErrorResponseResidue = 119,
         
     }
 }

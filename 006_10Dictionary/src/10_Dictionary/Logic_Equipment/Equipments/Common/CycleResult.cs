@@ -19,5 +19,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// クライアントの電源が１台でもOFFで終了
         /// </summary>
         Abort,
+        Exit = Complete, ExitOrLastState = Complete, UserCancel = Cancel, Error = Abort,
     }
 }

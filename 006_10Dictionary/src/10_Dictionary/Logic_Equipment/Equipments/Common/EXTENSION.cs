@@ -14,5 +14,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// mp4
         /// </summary>
         MP4 = 1,
+        SDZIP = 2, n3n = 3,
     }
 }

@@ -42,5 +42,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// </summary>
         POS = 6,
 
+        NX300NX400 = Recorder,
+
     }
 }

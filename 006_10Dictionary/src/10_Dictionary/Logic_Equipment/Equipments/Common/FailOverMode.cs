@@ -13,6 +13,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// 冗長化機能を使用する
         /// </summary>
-        On = 1
+        On = 1,
+        ON = On, OFF = Off,
     }
 }

@@ -29,5 +29,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// 機器はマスターで稼動している
         /// </summary>
         Master = 4,
+        OFF = Off, ON_STANDBY = Slave, ON_ACTIVE = Master, NOT_ACTIVE = 5, ON_WAIT = 6, FAILOVER_INTERRUPTION = 7, FAILOVER_STATUS_DESTINATION = 8,
     }
 }

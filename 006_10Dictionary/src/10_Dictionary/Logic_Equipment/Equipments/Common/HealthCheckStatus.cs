@@ -43,6 +43,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// 証明書有効期限切れまでの日数
         /// </summary>
-        UntilCertificateExpirationDate
+        UntilCertificateExpirationDate,
+        OK = Ok, Normal = Ok, Error = NG, BAD = NG, AssignmentCertificationError = 20, AssignmentPermissionError = 21, HttpsSettingError = 22, Inactive = 23, NetworkDisable = 24, NotSupportCgi = 25, UnExec = 26, UnNormalBooting = 27,
     }
 }

@@ -3,7 +3,7 @@ using System.Security;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.PropertyLib;
 using Lorvolin.Bus.Asx.FW.Equipments;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using static Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
 
 namespace Lorvolin.Bus.Asx.Logic.Equipments
 {

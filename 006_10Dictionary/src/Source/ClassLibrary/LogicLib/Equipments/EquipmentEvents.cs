@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Security;
 using Lorvolin.Bus.Asx.DataModel.Equipments;
 using System.Collections.ObjectModel;
-using Lorvolin.Bus.Asx.FW.CgiLib.HttpConnection;
+using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.FW.Common;
 using System.Collections.Generic;
 

@@ -218,7 +218,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                                 ((IndependEquipment)equipment).ProxyName,
                                 ((IndependEquipment)equipment).ProxyPort,
                                 ((IndependEquipment)equipment).SslFlag,
-                                out uId);
+                                ref uId);
                             //ログオン
                             if (LogOnResult.OK != logOnResult)
                             {

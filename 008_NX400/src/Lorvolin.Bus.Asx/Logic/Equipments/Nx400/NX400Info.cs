@@ -41,7 +41,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 			{
 				HdrInfoData result;
 				string uid = string.Empty;
-                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, out uid);
+                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, ref uid);
                 if (logOnResult == Common.LogOnResult.OK)
 				{
 					string language = RegistryRemoteObjectManager.Instance.ASDB.GetStringRegistry("ASM300_Setting", "LanguageDefault");
@@ -157,7 +157,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 TerminalInfoData result;
 
                 string uid = string.Empty;
-                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, out uid);
+                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, ref uid);
                 if (logOnResult == Common.LogOnResult.OK)
                 {
                     result = (TerminalInfoData)CgiSender.Instance.CallCgi(connection, @"NX400TerminalInfo_Cgi", new string[] { uid, CgiSender.GetRandomValue });
@@ -263,7 +263,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 			{
 				HdrInfoData result;
 				string uid = string.Empty;
-                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, out uid);
+                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, ref uid);
                 if (logOnResult == Common.LogOnResult.OK)
 				{
 					string language = RegistryRemoteObjectManager.Instance.ASDB.GetStringRegistry("ASM300_Setting", "LanguageDefault");
@@ -387,7 +387,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             {
                 TerminalInfoData result;
                 string uid = string.Empty;
-                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, out uid);
+                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, ref uid);
                 if (logOnResult == Common.LogOnResult.OK)
                 {
                     result = (TerminalInfoData)CgiSender.Instance.CallCgi(connection, @"NX400TerminalInfo_Cgi", new string[] { uid, CgiSender.GetRandomValue });
@@ -445,7 +445,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 			{
 				NetworkMicInfoData result;
 				string uid = string.Empty;
-                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, out uid);
+                LogOnResult logOnResult = RecorderLogOnCgiSender.AcquireRecorderUId(connection.HostName, connection.Port, connection.UserId, connection.Password, connection.UseProxy, connection.ProxyHostName, connection.ProxyPort, connection.SSL, ref uid);
                 if (logOnResult == Common.LogOnResult.OK)
 				{
 					string language = RegistryRemoteObjectManager.Instance.ASDB.GetStringRegistry("ASM300_Setting", "LanguageDefault");

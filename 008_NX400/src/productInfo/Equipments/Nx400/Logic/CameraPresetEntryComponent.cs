@@ -83,7 +83,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out error);
+                ref error);
 
             // 証明書エラー確認
             _equipment.Certificate_Error(error);

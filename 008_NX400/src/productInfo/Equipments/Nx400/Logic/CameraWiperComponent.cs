@@ -68,7 +68,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out _error);
+                ref _error);
             // 証明書エラー確認
             _equipment.Certificate_Error(_error);
         }
@@ -106,7 +106,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out _error);
+                ref _error);
             // 証明書エラー確認
             _equipment.Certificate_Error(_error);
         }
@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out _error);
+                ref _error);
             // 証明書エラー確認
             _equipment.Certificate_Error(_error);
         }
@@ -181,7 +181,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out _error);
+                ref _error);
             // 証明書エラー確認
             _equipment.Certificate_Error(_error);
         }
@@ -220,7 +220,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 items,
                 _equipment.SslFlag,
                 _equipment.Authentication,
-                out _error);
+                ref _error);
             // 証明書エラー確認
             _equipment.Certificate_Error(_error);
         }

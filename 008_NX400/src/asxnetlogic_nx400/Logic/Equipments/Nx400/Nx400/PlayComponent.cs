@@ -1243,7 +1243,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private void SendMaskCgi(PlayInfo playInfo)
         {
             PlayCgiRet ret = new PlayCgiRet();
-            if (_equipment.HealthCheckResult != FW.Common.HealthCheckStatus.NetworkDisable)
+            if (_equipment.HealthCheckResult != HealthCheckStatus.NetworkDisable)
             {
                 try
                 {
@@ -1320,7 +1320,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 playInfo.Mode = PLAY_RET_NG;
                 playInfo.AxStep = PLAY_RET_NG;
 
-                if (_equipment.HealthCheckResult != FW.Common.HealthCheckStatus.NetworkDisable)
+                if (_equipment.HealthCheckResult != HealthCheckStatus.NetworkDisable)
                 {
                     try
                     {
@@ -2188,7 +2188,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
                 switch (_equipment.HealthCheckResult)
                 {
-                    case FW.Common.HealthCheckStatus.Ok:
+                    case HealthCheckStatus.Ok:
                         if (!String.IsNullOrEmpty(_equipment.Uid))
                         {
                             activeX[i].LastTimePlay = activeX[i].FrameDate;
@@ -2599,7 +2599,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         /// </summary>
         private void SendSdClearCgi()
         {
-            if (_equipment.HealthCheckResult != FW.Common.HealthCheckStatus.NetworkDisable &&
+            if (_equipment.HealthCheckResult != HealthCheckStatus.NetworkDisable &&
                 !String.IsNullOrEmpty(_equipment.Uid))
             {
                 try

@@ -1,0 +1,10 @@
+namespace Lorvolin.Bus.Asx.FW.CgiLib
+{
+    /// <summary>
+    /// 機器ログのカテゴリ
+    /// </summary>
+    public enum EquipmentsLogId
+    {
+        Nx400,
+    }
+}

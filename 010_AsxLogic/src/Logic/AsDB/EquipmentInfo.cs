@@ -1,0 +1,109 @@
+using System;
+using System.Collections.ObjectModel;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Mono.Data.Sqlite;
+
+namespace Lorvolin.Bus.Asx.Logic.AsDB
+{
+    /// <summary>
+    /// 登録機器・カメラ情報の読み書き（T_MEQUIPMENT, T_MCAMERA）
+    /// </summary>
+    public class EquipmentInfo : IDisposable
+    {
+        private readonly SqliteConnection _connection = AsDbManager.Open();
+
+        /// <summary>機器情報を取得する（0: 成功、1: 未登録）</summary>
+        public int GetEquipmentInfo(int equipmentId, ref EquipmentModel equipment)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection, "SELECT * FROM T_MEQUIPMENT WHERE EquipmentId = @p0", equipmentId))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                if (!reader.Read())
+                {
+                    return 1;
+                }
+                equipment = new EquipmentModel();
+                equipment.EquipmentId = AsDbManager.Int(reader, "EquipmentId");
+                equipment.CatalogName = AsDbManager.Str(reader, "CatalogName");
+                equipment.VersionNo = AsDbManager.Str(reader, "VersionNo");
+                equipment.IPAddress = AsDbManager.Str(reader, "IPAddress");
+                equipment.HttpPortNo = AsDbManager.Int(reader, "HttpPortNo");
+                equipment.FtpPortNo = AsDbManager.Int(reader, "FtpPortNo");
+                equipment.EquipmentLoginId = AsDbManager.Str(reader, "EquipmentLoginId");
+                equipment.EquipmentLoginPass = AsDbManager.Str(reader, "EquipmentLoginPass");
+                equipment.UseHttpFlag = AsDbManager.Int(reader, "UseHttpFlag") == 1;
+                equipment.UseFtpFlag = AsDbManager.Int(reader, "UseFtpFlag") == 1;
+                equipment.SslFlag = AsDbManager.Int(reader, "SslFlag") == 1;
+                equipment.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
+                equipment.LiveResolutionScreen1 = AsDbManager.Int(reader, "LiveResolutionScreen1");
+                equipment.LiveResolutionScreen4 = AsDbManager.Int(reader, "LiveResolutionScreen4");
+                equipment.FailoverMode = AsDbManager.Int(reader, "FailoverMode");
+                equipment.TimeZone = AsDbManager.Int(reader, "TimeZone");
+                return 0;
+            }
+        }
+
+        /// <summary>機器を登録する（同じ装置IDは置き換える）</summary>
+        public int AddEquipmentInfo(EquipmentModel equipment)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection,
+                "INSERT OR REPLACE INTO T_MEQUIPMENT (EquipmentId, CatalogName, VersionNo, IPAddress, HttpPortNo, FtpPortNo, " +
+                "EquipmentLoginId, EquipmentLoginPass, UseHttpFlag, UseFtpFlag, SslFlag, Authentication, " +
+                "LiveResolutionScreen1, LiveResolutionScreen4, FailoverMode, TimeZone) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)",
+                equipment.EquipmentId, equipment.CatalogName, equipment.VersionNo ?? string.Empty, equipment.IPAddress,
+                equipment.HttpPortNo, equipment.FtpPortNo, equipment.EquipmentLoginId ?? string.Empty,
+                equipment.EquipmentLoginPass ?? string.Empty, equipment.UseHttpFlag ? 1 : 0, equipment.UseFtpFlag ? 1 : 0,
+                equipment.SslFlag ? 1 : 0, (int)equipment.Authentication, equipment.LiveResolutionScreen1,
+                equipment.LiveResolutionScreen4, equipment.FailoverMode, equipment.TimeZone))
+            {
+                command.ExecuteNonQuery();
+            }
+            return 0;
+        }
+
+        /// <summary>機器に接続されたカメラの一覧を取得する（0: 成功）</summary>
+        public int GetCameraList(int equipmentId, ref Collection<CameraModel> cameraList)
+        {
+            cameraList = new Collection<CameraModel>();
+            using (SqliteCommand command = AsDbManager.Command(_connection,
+                "SELECT * FROM T_MCAMERA WHERE EquipmentId = @p0 ORDER BY ChannelId", equipmentId))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    CameraModel camera = new CameraModel();
+                    camera.CameraId = AsDbManager.Int(reader, "CameraId");
+                    camera.EquipmentId = AsDbManager.Int(reader, "EquipmentId");
+                    camera.ChannelId = AsDbManager.Int(reader, "ChannelId");
+                    camera.CatalogName = AsDbManager.Str(reader, "CatalogName");
+                    camera.DispCatalogName = AsDbManager.Str(reader, "DispCatalogName");
+                    camera.BaseCatalogName = AsDbManager.Str(reader, "BaseCatalogName");
+                    camera.VersionNo = AsDbManager.Str(reader, "VersionNo");
+                    camera.IPAddress = AsDbManager.Str(reader, "IPAddress");
+                    camera.HttpPortNo = AsDbManager.Int(reader, "HttpPortNo");
+                    camera.CameraLogId = AsDbManager.Str(reader, "CameraLogId");
+                    camera.CameraLogPass = AsDbManager.Str(reader, "CameraLogPass");
+                    camera.GetTarget = AsDbManager.Int(reader, "GetTarget");
+                    camera.CompressType = AsDbManager.Int(reader, "CompressType");
+                    camera.AudioBitrate = AsDbManager.Int(reader, "AudioBitrate");
+                    camera.AudionInterval = AsDbManager.Int(reader, "AudionInterval");
+                    camera.Ssl = AsDbManager.Int(reader, "Ssl");
+                    camera.Cipher = AsDbManager.Int(reader, "Cipher");
+                    camera.CipherKey = AsDbManager.Str(reader, "CipherKey");
+                    camera.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
+                    camera.FourStreamMode = AsDbManager.Int(reader, "FourStreamMode");
+                    cameraList.Add(camera);
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>DB を閉じる</summary>
+        public void Dispose()
+        {
+            _connection.Dispose();
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
+{
+    /// <summary>
+    /// 検索処理の結果
+    /// </summary>
+    public enum LocalSearchRet
+    {
+        Ok = 0,
+    }
+}
