@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Lorvolin.Bus.Asx.FW.CgiLib;
@@ -16,21 +17,29 @@ namespace EquipmentExample
     /// 機器ライブラリの使用例（ASM300 クライアントが行う呼び出しだけを行う）
     /// </summary>
     /// <remarks>
-    /// EquipmentExample register (id) (address) (port) (user) (password) (catalog: NX400/NX300/NX200/NX100)
-    /// EquipmentExample (id) (verb) [(verb) ...]   verb: logon, status, logoff （1 回の実行の中で順に行う）
+    /// EquipmentExample register (id) (address) (port) (user) (password) (catalog: NX400/NX300/NX200/NX100) [(FTP ポート、既定 21)]
+    /// EquipmentExample (id) (verb [値...]) [(verb [値...]) ...]   verb: logon, status, logoff ほか （1 回の実行の中で順に行う）
     /// </remarks>
-    public static class Program
+    public static partial class Program
     {
         public static int Main(string[] args)
         {
-            if (args.Length == 7 && args[0] == "register")
+            if ((args.Length == 7 || args.Length == 8) && args[0] == "register")
             {
                 return Register(args);
+            }
+            if ((args.Length == 5 || args.Length == 7) && args[0] == "ptzcamera")
+            {
+                return RegisterPtzCamera(args);
+            }
+            if (args.Length >= 3 && args[0] == "cameras")
+            {
+                return RegisterCameras(args);
             }
             int id;
             if (args.Length < 2 || !int.TryParse(args[0], out id))
             {
-                Console.Error.WriteLine("usage: EquipmentExample register <id> <address> <port> <user> <password> <catalog>");
+                Console.Error.WriteLine("usage: EquipmentExample register <id> <address> <port> <user> <password> <catalog> [<ftp port>]");
                 Console.Error.WriteLine("       EquipmentExample <id> logon|status|logoff [...]");
                 return 2;
             }
@@ -42,8 +51,11 @@ namespace EquipmentExample
             }
             Nx400Component recorder = (Nx400Component)EquipmentManager.Instance.Equipments[id];
             int rc = 0;
-            foreach (string verb in args.Skip(1))
+            // 動詞の後に続く値は、その動詞が words から取り出す
+            Queue<string> words = new Queue<string>(args.Skip(1));
+            while (words.Count > 0)
             {
+                string verb = words.Dequeue();
                 switch (verb)
                 {
                     case "logon":
@@ -60,6 +72,20 @@ namespace EquipmentExample
                         recorder.RecorderLogOff(NetworkErrorStatus.Normal);
                         Console.WriteLine("logoff: uid=" + recorder.Uid);
                         break;
+                    case "catalog": rc = Catalog(recorder, words); break;
+                    case "failover": rc = FailOver(recorder); break;
+                    case "health": rc = Health(recorder); break;
+                    case "hddsmart": rc = HddSmart(recorder, false); break;
+                    case "hddrec": rc = HddSmart(recorder, true); break;
+                    case "operating": rc = Operating(recorder, words); break;
+                    case "licence": rc = Licence(recorder); break;
+                    case "files": rc = Files(id, words); break;
+                    case "download": rc = Download(id, words); break;
+                    case "svdownload": rc = SvDownload(id, words); break;
+                    case "play": case "gotodate": case "last": case "bplay": case "pause": case "ff": case "rew": case "dff": case "drew": case "next": case "prev": case "skip": case "bskip": case "jump": case "bjump": case "stop": rc = Play(recorder, verb, words); break;
+                    case "search": case "searchcancel": case "vmd": rc = Search(recorder, verb, words); break;
+                    case "image": case "sdbackup": case "forcedstop": case "mute": case "volume": case "print": case "record": rc = PlayOther(recorder, verb, words); break;
+                    case "ptz": case "pad": case "padend": case "dragzoom": case "zoom": case "focus": case "direct": case "auto": case "aux": case "presetentry": case "preset": case "wiper": case "privacy": case "superdynamic": case "compensation": case "abf": case "live": case "wait": rc = Camera(recorder, verb, words); break;
                     default:
                         Console.Error.WriteLine("unknown verb: " + verb);
                         return 2;
@@ -74,7 +100,7 @@ namespace EquipmentExample
             model.EquipmentId = int.Parse(args[1]);
             model.IPAddress = args[2];
             model.HttpPortNo = int.Parse(args[3]);
-            model.FtpPortNo = 21;
+            model.FtpPortNo = args.Length > 7 ? int.Parse(args[7]) : 21;
             model.EquipmentLoginId = args[4];
             model.EquipmentLoginPass = args[5];
             model.CatalogName = args[6];

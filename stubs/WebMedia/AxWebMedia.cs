@@ -1,10 +1,16 @@
 // Stand-in for the vendor "WebMedia" ActiveX video control (AxWEBMEDIALib.AxWebMedia, the aximp wrapper of
 // the WebMedia OCX that pulls camera.cgi / RTP / RTSP streams and decodes them). The OCX is COM and cannot run
 // on Linux; this WinForms Control only keeps the properties the drivers set, records the start/stop calls in
-// ShowMode, returns no decoded image (null) and raises Err only when a caller invokes RaiseErr. It decodes nothing.
+// ShowMode and raises Err only when a caller invokes RaiseErr. It does not stream: while playing (ShowMode != 0),
+// GetImageData and ShowImage pull the current frame from JPEGPullUrl (a multipart JPEG such as camera.cgi; HttpPort when the URL
+// names no port), take FrameDate/FrameTimeZone from the part's X-Frame-Date/X-Frame-TimeZone headers and the
+// image size from the decoded JPEG; GetImageData returns that image. Otherwise there is no image (null).
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 
 namespace AxWEBMEDIALib
@@ -325,15 +331,105 @@ namespace AxWEBMEDIALib
         /// <summary>次の画像に同期する</summary>
         public void NextImageSync() { }
 
-        /// <summary>画像を表示する</summary>
-        public void ShowImage() { }
+        /// <summary>画像を表示する（再生中は現在のフレームを受け取り、FrameDate と画像サイズを更新する）</summary>
+        public void ShowImage()
+        {
+            if (ShowMode != 0 && !string.IsNullOrEmpty(JPEGPullUrl))
+            {
+                using (PullFrame())
+                {
+                }
+            }
+        }
 
-        /// <summary>表示中の画像を取得する（デコードしないため常に null）</summary>
+        /// <summary>表示中の画像を取得する（再生中は JPEGPullUrl から現在のフレームを 1 枚取得する、停止中は null）</summary>
         public Image GetImageData(out string frameDate, out int timeMode)
         {
+            Image image = null;
+            if (ShowMode != 0 && !string.IsNullOrEmpty(JPEGPullUrl))
+            {
+                image = PullFrame();
+            }
             frameDate = FrameDate;
             timeMode = 0;
-            return null;
+            return image;
+        }
+
+        /// <summary>マルチパート JPEG の最初のパートを受信して FrameDate / FrameTimeZone を更新し、画像を返す</summary>
+        private Image PullFrame()
+        {
+            UriBuilder url = new UriBuilder(JPEGPullUrl);
+            if (new Uri(JPEGPullUrl).IsDefaultPort && HttpPort > 0)
+            {
+                url.Port = HttpPort;
+            }
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url.Uri);
+            request.Timeout = 10000;
+            try
+            {
+                using (WebResponse response = request.GetResponse())
+                using (Stream stream = response.GetResponseStream())
+                {
+                    Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                    string line;
+                    while ((line = ReadLine(stream)) != null && (line.Length == 0 || line.StartsWith("--")))
+                    {
+                    }
+                    for (; !string.IsNullOrEmpty(line); line = ReadLine(stream))
+                    {
+                        int colon = line.IndexOf(':');
+                        if (colon > 0)
+                        {
+                            headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
+                        }
+                    }
+                    string value;
+                    byte[] jpeg = new byte[headers.TryGetValue("Content-Length", out value) ? int.Parse(value) : 0];
+                    for (int read = 0, n; read < jpeg.Length; read += n)
+                    {
+                        if ((n = stream.Read(jpeg, read, jpeg.Length - read)) <= 0)
+                        {
+                            return null;
+                        }
+                    }
+                    if (headers.TryGetValue("X-Frame-Date", out value))
+                    {
+                        FrameDate = value;
+                    }
+                    if (headers.TryGetValue("X-Frame-TimeZone", out value))
+                    {
+                        FrameTimeZone = int.Parse(value);
+                    }
+                    using (Image decoded = Image.FromStream(new MemoryStream(jpeg)))
+                    {
+                        RawImageWidth = ImageDecodeWidth = decoded.Width;
+                        RawImageHeight = ImageDecodeHeight = decoded.Height;
+                        return new Bitmap(decoded);
+                    }
+                }
+            }
+            catch (WebException)
+            {
+                return null;
+            }
+            finally
+            {
+                request.Abort();
+            }
+        }
+
+        private static string ReadLine(Stream stream)
+        {
+            StringBuilder line = new StringBuilder();
+            int b;
+            while ((b = stream.ReadByte()) >= 0 && b != '\n')
+            {
+                if (b != '\r')
+                {
+                    line.Append((char)b);
+                }
+            }
+            return b < 0 && line.Length == 0 ? null : line.ToString();
         }
 
         /// <summary>デコード画像を取得する（常に null）</summary>
@@ -355,7 +451,7 @@ namespace AxWEBMEDIALib
         }
 
         /// <summary>VMD 領域を設定する</summary>
-        public void SetVMDArea(int areaNo, int enable, int startX, int startY, int endX, int endY)
+        public void SetVMDArea(int areaNo, int startX, int startY, int endX, int endY, int enable)
         {
             _vmdAreas[areaNo] = new int[] { enable, startX, startY, endX, endY };
         }

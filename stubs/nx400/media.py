@@ -146,14 +146,29 @@ def n3_data(recs, ch, start, end, audio=False):
     return head + bytes(body)
 
 
-def n3_index(recs, ch, start, end):
-    """.n3n: printable Shift_JIS (ASCII) text, one line per recording of ch inside [start, end)."""
-    lines = ['CH=%03d' % ch, 'START=%s' % start.strftime('%y%m%d%H%M%S'), 'END=%s' % end.strftime('%y%m%d%H%M%S')]
+_EVENT = {'SCHEDULE': 'SCH', 'MANUAL': 'MAN', 'EMERGENCY': 'EMR', 'CAMALM': 'CAM', 'TRM': 'TRM', 'COM': 'COM',
+          'MOTION': 'VMD'}
+
+
+def n3_index(recs, ch, start, end, tz=0):
+    """.n3n: printable Shift_JIS (ASCII) text, one 84-column line per recording of ch inside [start, end) (local),
+    nothing at all when nothing was recorded. Columns, as the time line service reads them: record number 0-7,
+    channel 9-11, start yyyyMMdd 17-24 and HHmmss 26-31 (local), DST 33, zone +hhmm 34-38 (tz minutes),
+    length mmss 40-43, event 45-47, alarm number 52-54, audio A / video only V 56, text T/F 58, format 67-69."""
+    zone = '%s%02d%02d' % ('-' if tz < 0 else '+', abs(tz) // 60, abs(tz) % 60)
+    out = []
     for r in recs:
-        if r.ch == ch and r.end > start and r.start < end:
-            lines.append('REC=%s,%03d,%s,%s,%s,%d' % (r.no, r.ch, r.start.strftime('%y%m%d%H%M%S'),
-                                                      r.end.strftime('%y%m%d%H%M%S'), r.trigger, r.audio))
-    return ('\r\n'.join(lines) + '\r\n').encode('shift_jis')
+        if r.ch != ch or r.end <= start or r.start >= end:
+            continue
+        secs = min(int((r.end - r.start).total_seconds()), 5999)
+        line = [' '] * 84
+        for pos, text in ((0, r.no.rjust(8, '0')), (8, ','), (9, '%03d' % r.ch), (17, r.start.strftime('%Y%m%d')),
+                          (26, r.start.strftime('%H%M%S')), (33, '0'), (34, zone), (40, '%02d%02d' % divmod(secs, 60)),
+                          (45, _EVENT[r.trigger]), (52, '%03d' % r.ch if r.trigger in ('CAMALM', 'TRM') else '000'),
+                          (56, 'A' if r.audio else 'V'), (58, 'T' if r.trigger == 'COM' else 'F'), (67, 'H26')):
+            line[pos:pos + len(text)] = text
+        out.append(''.join(line) + '\r\n')
+    return ''.join(out).encode('shift_jis')
 
 
 def _box(kind, payload):

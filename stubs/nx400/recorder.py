@@ -37,7 +37,8 @@ WEIGHTS = [70, 10, 4, 5, 4, 3, 4]
 # paths whose callers always send credentials (HttpConnection with user/password, PostEquipmentCgi)
 AUTH_PATHS = {'/cgi-bin/nx400_hdrinfo.cgi', '/cgi-bin/nx400_micinfo.cgi', '/cgi-bin/nx400_failover.cgi',
               '/cgi-bin/nx400_health.cgi', '/cgi-bin/asr500_health.cgi', '/cgi-bin/nx400_ptz.cgi',
-              '/cgi-bin/camctrl.cgi'}
+              '/cgi-bin/camctrl.cgi', '/cgi-bin/cam_logon.cgi', '/cgi-bin/cam_streammode.cgi',
+              '/cgi-bin/cam_internetmode.cgi', '/cgi-bin/cam_audiostatus.cgi'}
 AUTH_IDS = {'HTTP_Download_Cgi'}
 
 
@@ -163,6 +164,25 @@ class Recorder(object):
         return self.cam_state.setdefault(key, {'pan': 0, 'tilt': -30, 'zoom': 1.0, 'focus': 'auto', 'move': '-',
                                                'auto': 'off', 'aux': {}, 'wiper': 'OFF', 'presets': {},
                                                'comp': 0, 'abf': '-'})
+
+
+def cam_text(c):
+    return 'pan=%g tilt=%g zoom=%.1f focus=%s move=%s auto=%s aux=%s wiper=%s presets=%s comp=%s abf=%s' % (
+        c['pan'], c['tilt'], c['zoom'], c['focus'], c['move'], c['auto'],
+        ','.join('%s:%s' % kv for kv in sorted(c['aux'].items())) or '-', c['wiper'],
+        ','.join(sorted(c['presets'])) or '-', c['comp'], c['abf'])
+
+
+def stop_unrepeated_moves(r):
+    """A move (pan/tilt, zoom, focus, direct) lasts while the driver repeats it; End only stops the repeats."""
+    while True:
+        time.sleep(0.25)
+        with r.lock:
+            for key, c in r.cam_state.items():
+                if c['move'] != '-' and time.time() - c.get('at', 0) > 1.5:
+                    c['move'] = '-'
+                    print('%s %s stopped (no repeat for 1.5 s) -> %s' % (time.strftime('%H:%M:%S'), key, cam_text(c)),
+                          flush=True)
 
 
 def parse_frame_date(s):
@@ -381,11 +401,20 @@ class Handler(BaseHTTPRequestHandler):
         o = self.rec.o
         if o.failover == 'wait':
             return self.reply('<html><body>Not Found</body></html>', 404, 'text/html')
+        if o.failover == 'forbidden':
+            return self.reply('<html><body>Forbidden</body></html>', 403, 'text/html')
         status = {'off': 'MASTER_NVR1', 'active': 'MASTER_NVR1', 'standby': 'SLAVE_NVR0'}[o.failover]
         masters = (o.masters.split(',') + [''] * 5)[:5]
         lines = ['FAILOVER_MODE=%s' % ('off' if o.failover == 'off' else 'on'), 'FAILOVER=%s' % status]
         lines += ['MASTER_NVR%d=%s' % (i + 1, a) for i, a in enumerate(masters)]
         self.reply('<html><body>\r\n' + '<br>\r\n'.join(lines) + '<br>\r\n</body></html>\r\n', ctype='text/html')
+
+    def cgi_license(self):
+        """Licences held: none. The NXC05 concurrent-access licence is never granted by this stand-in."""
+        if self.q.get('KIND') == 'CHECK':
+            return self.reply('NXC05_LICENSE=0\r\n')
+        self.note = 'no NXC05 licence'
+        self.reply('Forbidden', 403)
 
     def cgi_health(self):
         if self.rec.o.disks == 0:
@@ -456,6 +485,9 @@ class Handler(BaseHTTPRequestHandler):
             return
         cmd, sr = q.get('CMD'), s.search
         if cmd in ('SEARCH', 'VMDSEARCH'):
+            if q.get('START', '') > q.get('END', ''):  # yyMMddHHmmss: string order is time order
+                self.note = 'end before start'
+                return self.reply('Bad Request', 400)
             items = self.vmd_items() if cmd == 'VMDSEARCH' else self.search_items()
             s.search = sr = {'items': sorted(items, key=lambda x: x[0].start, reverse=True),
                              'ready': time.time() + 0.3, 'page': 0}
@@ -532,7 +564,7 @@ class Handler(BaseHTTPRequestHandler):
         except (KeyError, ValueError):
             return self.reply('Bad Request', 400)
         if kind == 'LIST':
-            return self.reply(media.n3_index(r.recs, ch, frm, to), ctype='text/plain; charset=Shift_JIS')
+            return self.reply(media.n3_index(r.recs, ch, frm, to, r.tz), ctype='text/plain; charset=Shift_JIS')
         if kind not in ('MP4', 'MP4VO', 'N3', 'N3VO'):
             return self.reply('Bad Request', 400)
         segs = [x for x in r.recs if x.ch == ch and x.end > frm and x.start < to]
@@ -553,7 +585,7 @@ class Handler(BaseHTTPRequestHandler):
             time.sleep(0.1)
         try:
             if not segs:
-                part('', 3)
+                part('', 1)     # nothing recorded in the range: the download stops (X-RecData-Satus: 1)
             for x in segs:
                 s, e = max(x.start, frm), min(x.end, to)
                 name = '%03d_%s_%s_00_00_00' % (ch, s.strftime('%y%m%d%H%M%S'), e.strftime('%y%m%d%H%M%S'))
@@ -637,8 +669,49 @@ class Handler(BaseHTTPRequestHandler):
             return
         self.camera_command('ch%s' % self.q.get('CH', '?'))
 
+    # ---- the recorder's port as a direct camera (CameraH265 driver log-on; control is camctrl.cgi) ----
+
+    def cgi_cam_logon(self):
+        """Hands out a UID and the delivery the camera is set to (--delivery); ports follow the UID."""
+        r, q = self.rec, self.q
+        uid = r.logon()
+        if uid is None:
+            self.note = 'too many users'
+            return self.reply('ERR=MaxUserExceed\r\n')
+        n = len(r.sessions)
+        c = r.cam('camera:%d' % self.server.server_address[1])
+        c['live'] = 'uid=%s stream=%s %s' % (uid, q.get('STREAM'), q.get('FORMAT'))
+        lines = ['UID=%s' % uid, 'DELIVERY=%s' % ('Multicast' if q.get('AUTOSTART') == 'ON' else r.o.delivery),
+                 'MULTICAST_ADDR=239.192.0.%d' % n, 'UDP_PORT=%d' % (32000 + 2 * n), 'AUDIO_UDP_PORT=%d' % (33000 + 2 * n),
+                 'OUT_PORT=%d' % (34000 + 2 * n), 'AUDIO_CODEC=G711', 'AUDIO_BITRATE=64', 'IN_INTERVAL=20', 'OUT_INTERVAL=20',
+                 'AUDIO_MODE=%s' % c.get('audio', 'NOT_USED'), 'IMAGE_CAPTURE=Mode2', 'RESOLUTION=UIS_FHD', 'MAX_FPS=30',
+                 'AIPG=0', 'AIPG_CH=0', 'ALL_FRAMERATE=30', 'JPEG_FRAMERATE=5', 'JPEG_RESOLUTION=JPEG', 'AUDIO_FUNCTION=1',
+                 'INTERNET_MODE=%d' % (1 if c.get('internet') else 0)]
+        self.note = 'camera log-on -> uid=%s delivery=%s' % (uid, lines[1][9:])
+        self.reply('\r\n'.join(lines) + '\r\n')
+
+    def cgi_cam_session(self):
+        """cam_logoff / cam_streammode / cam_internetmode / cam_audiostatus of a logged-on UID."""
+        s = self.session_or_403()
+        if not s:
+            return
+        c, path = self.rec.cam('camera:%d' % self.server.server_address[1]), urlsplit(self.path).path
+        if path.endswith('cam_logoff.cgi'):
+            del self.rec.sessions[s.uid]
+            c['live'] = '-'
+        elif path.endswith('cam_streammode.cgi'):
+            c['live'] = c.get('live', '') + ' screen=%s res=%s' % (self.q.get('SCREEN'), self.q.get('RES'))
+        elif path.endswith('cam_internetmode.cgi'):
+            c['internet'] = self.q.get('MODE')
+        else:
+            return self.reply('AUDIO_MODE=%s\r\nOUT_STATUS=OUT\r\nOUT_UID=\r\n' % c.get('audio', 'NOT_USED'))
+        self.note = 'camera live=%s' % c['live']
+        self.reply('OK\r\n')
+
     def cgi_camctrl(self):
-        self.camera_command('camera:%d' % self.server.server_address[1])
+        port = self.server.server_address[1]
+        # on 60000+ch (--camera-ports) the command reaches the camera of that channel
+        self.camera_command('ch%d' % (port - 60000) if port - 60000 in self.rec.cams else 'camera:%d' % port)
 
     def camera_command(self, key):
         c, q = self.rec.cam(key), self.q
@@ -648,6 +721,8 @@ class Handler(BaseHTTPRequestHandler):
                  'RU': (5, 5), 'RD': (5, -5)}
         if cmd in moves or cmd in ('PAD', 'START', 'DIRECT', 'DRAGZOOM', 'PRESET'):
             c['auto'] = 'off'           # a manual move ends the auto mode
+        if cmd in ('START', 'DRAGZOOM', 'PRESET', 'ZOOMRESET'):
+            c['move'] = '-'             # a move to a position: no lasting motion
         if cmd in moves:
             c['pan'] += moves[cmd][0]
             c['tilt'] += moves[cmd][1]
@@ -677,6 +752,7 @@ class Handler(BaseHTTPRequestHandler):
         elif cmd in ('FAR', 'NEAR'):
             f = c['focus'] if isinstance(c['focus'], int) else 50
             c['focus'] = max(0, min(100, f + (5 if cmd == 'FAR' else -5)))
+            c['move'] = cmd
         elif cmd == 'FOCUSAUTO':
             c['focus'] = 'auto'
         elif cmd in ('PTSTOP', 'ZOOMSTOP', 'FOCUSSTOP'):
@@ -708,17 +784,17 @@ class Handler(BaseHTTPRequestHandler):
             return self.reply('Bad Request', 400)
         c['pan'] %= 360
         c['tilt'] = max(-90, min(0, c['tilt']))
-        state = 'pan=%g tilt=%g zoom=%.1f focus=%s move=%s auto=%s aux=%s wiper=%s presets=%s comp=%s abf=%s' % (
-            c['pan'], c['tilt'], c['zoom'], c['focus'], c['move'], c['auto'],
-            ','.join('%s:%s' % kv for kv in sorted(c['aux'].items())) or '-', c['wiper'],
-            ','.join(sorted(c['presets'])) or '-', c['comp'], c['abf'])
+        if c['move'] == cmd:
+            c['at'] = time.time()   # the driver repeats a move every second until the user ends it
+        state = cam_text(c)
         self.note = '%s %s -> %s' % (key, cmd, state)
         self.reply('OK\r\n' + state.replace(' ', '\r\n') + '\r\n')
 
     # ---- streams pulled by the video control ----
 
     def stream_camera(self):
-        """camera.cgi: multipart JPEG of the UID's play position (or live time) on CAM."""
+        """camera.cgi: multipart JPEG of the UID's play position (or live time) on CAM; each part names its frame
+        time (local yyMMddHHmmss) and time zone (minutes), which the video control shows as FrameDate."""
         r, q = self.rec, self.q
         with r.lock:
             s = r.session(q.get('UID'))
@@ -733,8 +809,9 @@ class Handler(BaseHTTPRequestHandler):
             while r.o.stream_seconds == 0 or frames < r.o.stream_seconds * 2:
                 when = (s.position() + dt.timedelta(minutes=r.tz)) if s.mode else r.local_now()
                 jpg = media.still_image(ch, when)
-                self.wfile.write(b'--myboundary\r\nContent-Type: image/jpeg\r\nContent-Length: %d\r\n\r\n'
-                                 % len(jpg) + jpg + b'\r\n')
+                self.wfile.write(b'--myboundary\r\nContent-Type: image/jpeg\r\nContent-Length: %d\r\n'
+                                 b'X-Frame-Date: %s\r\nX-Frame-TimeZone: %d\r\n\r\n'
+                                 % (len(jpg), when.strftime('%y%m%d%H%M%S').encode(), r.tz) + jpg + b'\r\n')
                 self.wfile.flush()
                 frames, size = frames + 1, size + len(jpg)
                 time.sleep(0.5)
@@ -773,11 +850,15 @@ ROUTES = {
     '/cgi-bin/nx400_terminal.cgi': H.cgi_terminal, '/cgi-bin/nx400_hdrinfo.cgi': H.cgi_hdrinfo,
     '/cgi-bin/nx400_micinfo.cgi': H.cgi_micinfo, '/cgi-bin/nx400_failover.cgi': H.cgi_failover,
     '/cgi-bin/nx400_health.cgi': H.cgi_health, '/cgi-bin/asr500_health.cgi': H.cgi_health,
+    '/cgi-bin/nx400_license.cgi': H.cgi_license,
     '/cgi-bin/nx400_play.cgi': H.cgi_play, '/cgi-bin/nx400_sdclear.cgi': H.cgi_sdclear,
     '/cgi-bin/nx400_sdbackup.cgi': H.cgi_sdbackup, '/cgi-bin/nx400_card.cgi': H.cgi_card,
     '/cgi-bin/nx400_ftp.cgi': H.cgi_ftp, '/cgi-bin/httpdl.cgi': H.cgi_httpdl,
     '/cgi-bin/nx400_image.cgi': H.cgi_image, '/cgi-bin/nx400_hddsmart.cgi': H.cgi_hddsmart,
     '/cgi-bin/nx400_ptz.cgi': H.cgi_ptz, '/cgi-bin/camctrl.cgi': H.cgi_camctrl,
+    '/cgi-bin/cam_logon.cgi': H.cgi_cam_logon, '/cgi-bin/cam_logoff.cgi': H.cgi_cam_session,
+    '/cgi-bin/cam_streammode.cgi': H.cgi_cam_session, '/cgi-bin/cam_internetmode.cgi': H.cgi_cam_session,
+    '/cgi-bin/cam_audiostatus.cgi': H.cgi_cam_session,
     '/cgi-bin/camera.cgi': H.stream_camera, '/cgi-bin/playaudio.cgi': H.stream_audio,
 }
 STREAMS = {H.stream_camera, H.stream_audio, H.cgi_httpdl}
@@ -795,7 +876,7 @@ def ftp_file(r, name):
     end = start + dt.timedelta(minutes=int(m.group(3)[:-2]), seconds=int(m.group(3)[-2:]))
     recs = [] if m.group(4).startswith('_80') else r.recs     # _80_: SD card data, none held
     if m.group(5) == 'n3n':
-        return media.n3_index(recs, ch, start, end)
+        return media.n3_index(recs, ch, start, end, r.tz)
     return media.n3_data(recs, ch, start, end, audio=m.group(5) == 'n3a')
 
 
@@ -879,13 +960,15 @@ def main(argv=None):
     ap.add_argument('--mac', default='00-80-45-40-00-01')
     ap.add_argument('--http-download', action='store_true',
                     help='report FUNCTION_20201031-SEC so the driver downloads over HTTP instead of FTP')
-    ap.add_argument('--failover', default='off', choices=['off', 'active', 'standby', 'wait'],
-                    help='failover state (wait = the check CGI answers 404)')
+    ap.add_argument('--failover', default='off', choices=['off', 'active', 'standby', 'wait', 'forbidden'],
+                    help='failover state (wait = the check CGI answers 404, forbidden = 403)')
     ap.add_argument('--masters', default='127.0.0.1', help='MASTER_NVR1..5 addresses, comma list')
     ap.add_argument('--disks', type=int, default=2, help='HDDs installed (0 = unformatted: health check 404)')
     ap.add_argument('--stream-seconds', type=int, default=0, help='camera.cgi/playaudio.cgi length, 0 = until closed')
     ap.add_argument('--camera-ports', action='store_true',
                     help='also answer on 60000+ch for each camera (NX100 drag zoom posts there)')
+    ap.add_argument('--delivery', default='AutoUnicast', choices=['Multicast', 'AutoUnicast', 'ManualUnicast', 'DualJpeg'],
+                    help='delivery reported to a CameraH265 log-on (cam_logon.cgi) on this port')
     ap.add_argument('--table', default=TABLE, help='CgiTable.txt shared with the driver')
     o = ap.parse_args(argv)
     if o.ftp_port:
@@ -907,6 +990,7 @@ def main(argv=None):
         cam = ThreadingHTTPServer(('127.0.0.1', port), Handler)
         cam.daemon_threads = True
         threading.Thread(target=cam.serve_forever, daemon=True).start()
+    threading.Thread(target=stop_unrepeated_moves, args=(r,), daemon=True).start()
     httpd = ThreadingHTTPServer(('127.0.0.1', o.port), Handler)
     httpd.daemon_threads = True
     print('NX400 stand-in (%s, %d ch, %d cameras, %d recordings %s..%s) on http://127.0.0.1:%d%s; %d CGI ids' % (

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace AsxLogic.Tests
 {
-    /// <summary>127.0.0.1 の空きポートで、CGI ファイル名ごとに決めた応答（ステータス, 本文）を返す HTTP サーバ</summary>
+    /// <summary>127.0.0.1 の空きポートで、CGI ファイル名ごとに決めた応答（ステータス, 本文: Latin-1 で 1 文字 1 バイト）を返す HTTP サーバ</summary>
     internal sealed class FakeRecorder : IDisposable
     {
         private readonly HttpListener _listener = new HttpListener();
@@ -36,7 +36,7 @@ namespace AsxLogic.Tests
                 string name = context.Request.Url.AbsolutePath.Substring(context.Request.Url.AbsolutePath.LastIndexOf('/') + 1);
                 Func<HttpListenerRequest, Tuple<int, string>> route;
                 Tuple<int, string> reply = _routes.TryGetValue(name, out route) ? route(context.Request) : Tuple.Create(404, "");
-                byte[] body = Encoding.ASCII.GetBytes(reply.Item2);
+                byte[] body = Encoding.GetEncoding(28591).GetBytes(reply.Item2);
                 context.Response.StatusCode = reply.Item1;
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);

@@ -263,6 +263,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         , Cam5MFix_3072_5M     = 48
         , Cam5MFix_3072_7M     = 49
         , Cam5MFix_3072_7M5M   = 50
+        , QVGA = Qvga, SVGA = Svga, UIS_QXGA = Qxga, VGA4 = FourVga, UIS_FHD = Fhd, JPEG = Vga, XGA2 = Uxga, VGA8 = P400, UIS_4K = Cam4K_3840, UIS_12M = Cam4K_4000
+        , JPEG_1_3M = 51, HD_720 = 52, HD_720_P60 = 53, H26433 = 54, H26434 = 55, H26438 = 56, H26439 = 57, H264311 = 58, H264331 = 59, H264332 = 60
+        , H264433 = 61, H264434 = 62, H264435 = 63, H265541 = 64, H265542 = 65, H265543 = 66, H265541_WHD = 67, H265542_WHD = 68, H265543_WHD = 69
 
     }
 
@@ -301,7 +304,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
     {
         None = 0,        // Error
         On   = 1,        // ON
-        Off  = 2         // OFF
+        Off  = 2,        // OFF
+        Mikami = On,
     }
 
     /// <summary>
@@ -321,7 +325,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
     {
         Off   = 0,   // OFF
         On    = 1,   // ON
-        Other = 2   // それ以外
+        Other = 2,  // それ以外
+        OUT = Off,
     }
 
     /// <summary>
@@ -365,6 +370,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments {
         Mpeg4_H264_2,   // Mpeg4_H264_2
         Mpeg4_H264_3,   // Mpeg4_H264_3
         Mpeg4_H264_4,   // Mpeg4_H264_4
+        NONE = None, AUTO = Auto, STREAM_2 = Mpeg4_H264_1, STREAM_3 = Mpeg4_H264_2, STREAM_4 = Mpeg4_H264_3, STREAM_5 = Mpeg4_H264_4,
 
     }
     

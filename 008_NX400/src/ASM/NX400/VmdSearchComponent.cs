@@ -246,7 +246,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             }
 
             // レコーダ未ログオン
-            if (_equipment.HealthCheckResult != HealthCheckStatus.Normal)
+            if (_equipment.HealthCheckResult == HealthCheckStatus.Normal)
             {
                 LogOnResult logOnResult = _equipment.RecorderLogOn(LogOnCondition.Normal);
                 if (logOnResult == LogOnResult.Nomal || logOnResult == LogOnResult.LogOnNoRetry)

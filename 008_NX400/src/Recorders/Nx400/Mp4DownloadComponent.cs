@@ -244,7 +244,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					{
 						// filename 240_170130_10:10:00_170201_00:00:01_123654874
 						filename = Regex.Replace(Path.GetFileName(downloadFileName[i]), "_.._.._..", "");
-						suffix = Path.GetDirectoryName(saveFileName[i]) + @"\";
+						suffix = Path.GetDirectoryName(saveFileName[i]) + @"/";
 						prefix = Path.GetFileNameWithoutExtension(saveFileName[i]).Replace(filename, "");
 
 						string[] strArray = filename.Split('_');

@@ -33,10 +33,27 @@ namespace Lorvolin.Bus.Asx.FW.Common
             get { return _instance; }
         }
 
-        /// <summary>製品ラインナップ（定数 "Lineup"）</summary>
-        public static int Lineup
+        /// <summary>製品ラインナップ（運用形態）</summary>
+        public enum OperationLightType
         {
-            get { return _instance.GetAsInt("Lineup"); }
+            /// <summary>N400 ラインナップ</summary>
+            NP = 1,
+            /// <summary>ASM30 ラインナップ</summary>
+            AS = 2,
+        }
+
+        /// <summary>製品ラインナップ（定数 "Lineup"）</summary>
+        public static OperationLightType Lineup
+        {
+            get { return (OperationLightType)_instance.GetAsInt("Lineup"); }
+        }
+
+        /// <summary>
+        /// ライセンスキーで許諾されたオプション機能（ライセンスキーの管理はこのツリーに無いので、許諾済みのものは無い）
+        /// </summary>
+        public static ICollection<LicenceKeyManage.OptionFunction> OptionList
+        {
+            get { return new LicenceKeyManage.OptionFunction[0]; }
         }
 
         /// <summary>

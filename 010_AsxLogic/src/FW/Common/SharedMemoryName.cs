@@ -6,6 +6,7 @@ namespace Lorvolin.Bus.Asx.FW.Common
     public enum SharedMemoryName
     {
         INVALID = 0,
+        NONE = INVALID,
         LIVE = 1,
         PLAY = 2,
         DOWNLOAD = 3,

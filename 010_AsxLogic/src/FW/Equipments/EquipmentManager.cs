@@ -223,6 +223,12 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
                 equipment = (IEquipment)Activator.CreateInstance(equipmentClass);
                 equipmentClass.GetMethod("Load", new[] { typeof(int), typeof(EquipmentType), typeof(string) })
                     .Invoke(equipment, new object[] { equipmentId, type, model.VersionNo });
+                // ログオン後処理（録画装置の FTP アカウント等）
+                ExistingRecorder recorder = equipment as ExistingRecorder;
+                if (recorder != null)
+                {
+                    recorder.AfterLogOn(0);
+                }
                 _equipments.Add(equipmentId, equipment);
                 _equipmentTypes.Add(equipmentId, type);
                 return equipment;

@@ -43,6 +43,16 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
             }
         }
 
+        /// <summary>カメラID のカメラ登録を取得する（0: 成功、1: 未登録）</summary>
+        public int GetCameraInfo(int cameraId, out CameraModel camera)
+        {
+            camera = null;
+            using (EquipmentInfo info = new EquipmentInfo())
+            {
+                return info.GetCameraInfo(cameraId, ref camera);
+            }
+        }
+
         /// <summary>ネットワーク障害ログを書く（現在時刻）</summary>
         public void AddNetworkErrorLog(string messageId, int equipmentId, int cameraId)
         {

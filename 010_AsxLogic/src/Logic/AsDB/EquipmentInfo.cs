@@ -63,6 +63,26 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return 0;
         }
 
+        /// <summary>機器に接続されたカメラを登録する（同じカメラIDは置き換える）</summary>
+        public int AddCameraInfo(CameraModel camera)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection,
+                "INSERT OR REPLACE INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName, DispCatalogName, GetTarget, CompressType, " +
+                "BaseCatalogName, VersionNo, IPAddress, HttpPortNo, CameraLogId, CameraLogPass, AudioBitrate, AudionInterval, " +
+                "Ssl, Cipher, CipherKey, Authentication, FourStreamMode) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19)",
+                camera.CameraId, camera.EquipmentId, camera.ChannelId, camera.CatalogName ?? string.Empty,
+                camera.DispCatalogName ?? string.Empty, camera.GetTarget, camera.CompressType,
+                camera.BaseCatalogName ?? string.Empty, camera.VersionNo ?? string.Empty, camera.IPAddress ?? string.Empty,
+                camera.HttpPortNo, camera.CameraLogId ?? string.Empty, camera.CameraLogPass ?? string.Empty, camera.AudioBitrate,
+                camera.AudionInterval, camera.Ssl, camera.Cipher, camera.CipherKey ?? string.Empty, (int)camera.Authentication,
+                camera.FourStreamMode))
+            {
+                command.ExecuteNonQuery();
+            }
+            return 0;
+        }
+
         /// <summary>機器に接続されたカメラの一覧を取得する（0: 成功）</summary>
         public int GetCameraList(int equipmentId, ref Collection<CameraModel> cameraList)
         {
@@ -73,31 +93,51 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             {
                 while (reader.Read())
                 {
-                    CameraModel camera = new CameraModel();
-                    camera.CameraId = AsDbManager.Int(reader, "CameraId");
-                    camera.EquipmentId = AsDbManager.Int(reader, "EquipmentId");
-                    camera.ChannelId = AsDbManager.Int(reader, "ChannelId");
-                    camera.CatalogName = AsDbManager.Str(reader, "CatalogName");
-                    camera.DispCatalogName = AsDbManager.Str(reader, "DispCatalogName");
-                    camera.BaseCatalogName = AsDbManager.Str(reader, "BaseCatalogName");
-                    camera.VersionNo = AsDbManager.Str(reader, "VersionNo");
-                    camera.IPAddress = AsDbManager.Str(reader, "IPAddress");
-                    camera.HttpPortNo = AsDbManager.Int(reader, "HttpPortNo");
-                    camera.CameraLogId = AsDbManager.Str(reader, "CameraLogId");
-                    camera.CameraLogPass = AsDbManager.Str(reader, "CameraLogPass");
-                    camera.GetTarget = AsDbManager.Int(reader, "GetTarget");
-                    camera.CompressType = AsDbManager.Int(reader, "CompressType");
-                    camera.AudioBitrate = AsDbManager.Int(reader, "AudioBitrate");
-                    camera.AudionInterval = AsDbManager.Int(reader, "AudionInterval");
-                    camera.Ssl = AsDbManager.Int(reader, "Ssl");
-                    camera.Cipher = AsDbManager.Int(reader, "Cipher");
-                    camera.CipherKey = AsDbManager.Str(reader, "CipherKey");
-                    camera.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
-                    camera.FourStreamMode = AsDbManager.Int(reader, "FourStreamMode");
-                    cameraList.Add(camera);
+                    cameraList.Add(ReadCamera(reader));
                 }
             }
             return 0;
+        }
+
+        /// <summary>カメラID のカメラ登録を取得する（0: 成功、1: 未登録）</summary>
+        public int GetCameraInfo(int cameraId, ref CameraModel camera)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection, "SELECT * FROM T_MCAMERA WHERE CameraId = @p0", cameraId))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                if (!reader.Read())
+                {
+                    return 1;
+                }
+                camera = ReadCamera(reader);
+                return 0;
+            }
+        }
+
+        private static CameraModel ReadCamera(SqliteDataReader reader)
+        {
+            CameraModel camera = new CameraModel();
+            camera.CameraId = AsDbManager.Int(reader, "CameraId");
+            camera.EquipmentId = AsDbManager.Int(reader, "EquipmentId");
+            camera.ChannelId = AsDbManager.Int(reader, "ChannelId");
+            camera.CatalogName = AsDbManager.Str(reader, "CatalogName");
+            camera.DispCatalogName = AsDbManager.Str(reader, "DispCatalogName");
+            camera.BaseCatalogName = AsDbManager.Str(reader, "BaseCatalogName");
+            camera.VersionNo = AsDbManager.Str(reader, "VersionNo");
+            camera.IPAddress = AsDbManager.Str(reader, "IPAddress");
+            camera.HttpPortNo = AsDbManager.Int(reader, "HttpPortNo");
+            camera.CameraLogId = AsDbManager.Str(reader, "CameraLogId");
+            camera.CameraLogPass = AsDbManager.Str(reader, "CameraLogPass");
+            camera.GetTarget = AsDbManager.Int(reader, "GetTarget");
+            camera.CompressType = AsDbManager.Int(reader, "CompressType");
+            camera.AudioBitrate = AsDbManager.Int(reader, "AudioBitrate");
+            camera.AudionInterval = AsDbManager.Int(reader, "AudionInterval");
+            camera.Ssl = AsDbManager.Int(reader, "Ssl");
+            camera.Cipher = AsDbManager.Int(reader, "Cipher");
+            camera.CipherKey = AsDbManager.Str(reader, "CipherKey");
+            camera.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
+            camera.FourStreamMode = AsDbManager.Int(reader, "FourStreamMode");
+            return camera;
         }
 
         /// <summary>DB を閉じる</summary>

@@ -16,11 +16,11 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
             CAMERA = 2,
         }
 
-        /// <summary>4 ストリームモード</summary>
+        /// <summary>4 ストリームモード（1 = 4 画面のカメラで、PTZ 操作は禁止。他のコンポーネントと同じく 1 で禁止）</summary>
         public enum FourStreamModeEnum
         {
-            FORBID_MODE = 0,
-            PERMIT_MODE = 1,
+            PERMIT_MODE = 0,
+            FORBID_MODE = 1,
         }
 
         /// <summary>カメラID</summary>

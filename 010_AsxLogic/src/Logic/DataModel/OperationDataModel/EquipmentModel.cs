@@ -39,7 +39,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         public int LiveResolutionScreen4 { get; set; }
         /// <summary>フェールオーバーモード</summary>
         public int FailoverMode { get; set; }
-        /// <summary>タイムゾーン（分）</summary>
-        public int TimeZone { get; set; }
+        /// <summary>タイムゾーン（分、DB の既定と同じ 540）</summary>
+        public int TimeZone { get; set; } = 540;
     }
 }

@@ -60,6 +60,35 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         }
 
         /// <summary>
+        /// 機器へ直接、制御 CGI を送信し、応答本文を返す（ヘルスチェック異常・通信エラーは null）
+        /// </summary>
+        /// <param name="certificateError">証明書エラー（1: 証明書、2: 期限切れ、3: 名前不一致、4: HTTPS 接続拒否、0: なし）</param>
+        public static string PostEquipmentCgiRet(string hostName, int httpPort, string userName, SecureString password,
+            bool proxySetting, string proxyName, int proxyPort, HealthCheckStatus healthCheckResult,
+            string cgiId, string[] args, bool ssl, HttpConnection.AuthenticationType authentication,
+            ref int certificateError)
+        {
+            certificateError = 0;
+            if (healthCheckResult == HealthCheckStatus.NG)
+            {
+                APLog.Print("ControlCgiSender", APLog.LogLevel.DEBUG, "ControlCgiSender.PostEquipmentCgiRet() ヘルスチェック異常のため送信しない " + cgiId);
+                return null;
+            }
+            try
+            {
+                HttpConnection connection = new HttpConnection(hostName, httpPort, proxyName, proxyPort, proxySetting,
+                    userName, password, ssl, authentication);
+                return (string)CgiSender.Instance.CallCgi(connection, cgiId, args ?? new string[0]);
+            }
+            catch (WebException ex)
+            {
+                APLog.Print("ControlCgiSender", APLog.LogLevel.ERROR, "ControlCgiSender.PostEquipmentCgiRet() ★WebException " + cgiId + " ex=" + ex.Message);
+                certificateError = ToCertificateError(ex, ssl);
+                return null;
+            }
+        }
+
+        /// <summary>
         /// WebException の errcode を証明書エラー番号にする
         /// </summary>
         private static int ToCertificateError(WebException ex, bool ssl)

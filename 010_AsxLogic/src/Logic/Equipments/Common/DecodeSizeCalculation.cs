@@ -56,6 +56,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return 0;
         }
 
+        /// <summary>H.264 デコーダ種別を返す（カメラ直接：ベースカタログ名なし）</summary>
+        public static int GetH264DecoderType(string dispCatalogName, int screenNumber, AreaLayoutType layoutType)
+        {
+            return GetH264DecoderType(dispCatalogName, screenNumber, layoutType, null);
+        }
+
+        /// <summary>H.265 デコーダ種別を返す（カメラ直接：ベースカタログ名なし）</summary>
+        public static int GetH265DecoderType(string dispCatalogName)
+        {
+            return GetH265DecoderType(dispCatalogName, null);
+        }
+
         /// <summary>H.265 デコーダ種別を返す（0: ソフトウェアデコーダ）</summary>
         public static int GetH265DecoderType(string dispCatalogName, string baseCatalogName)
         {

@@ -11,8 +11,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// GetInfo CGI 応答の解析
     /// </summary>
     /// <remarks>
-    /// 応答は "キー=値" の行: CATALOG_NAME, DISP_CATALOG_NAME, BASE_CATALOG_NAME, VERSION, MAC_ADDRESS,
-    /// AIPG（整数、省略時 0）, CROP4STREAM（1 で対応）, EXT_FUNCTION（カンマ区切り）。
+    /// 応答は "キー=値" の行: MODEL, DISP_MODEL, BASE_MODEL（DISP_MODEL と BASE_MODEL は省略・空なら MODEL）, VERSION, MAC,
+    /// AIPG（整数、省略時 0）, CROP4STREAM（1 で対応）, EXT_FUNCTIONS（カンマ区切り）。MODEL と VERSION は必須。
     /// </remarks>
     public class GetInfoCgiRetAnalyzer : ICgiRetAnalyzer
     {
@@ -24,19 +24,21 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 return new GetInfoData(authenticationErr ? CatalogInfoCallCgiResult.ERROR_UNAUTHORIZED : CatalogInfoCallCgiResult.ERROR_HTTP, null);
             }
             Dictionary<string, string> values = ParseLines(cgi);
-            if (!values.ContainsKey("CATALOG_NAME") || !values.ContainsKey("VERSION"))
+            int aiPrivacyGuard;
+            if (!values.ContainsKey("MODEL") || !values.ContainsKey("VERSION")
+                || !int.TryParse(Get(values, "AIPG", "0"), NumberStyles.Integer, CultureInfo.InvariantCulture, out aiPrivacyGuard))
             {
                 return new GetInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
             }
             GetInfoItem item = new GetInfoItem();
-            item.CatalogName = values["CATALOG_NAME"];
-            item.DispCatalogName = Get(values, "DISP_CATALOG_NAME", item.CatalogName);
-            item.BaseCatalogName = Get(values, "BASE_CATALOG_NAME", item.CatalogName);
+            item.CatalogName = values["MODEL"];
+            item.DispCatalogName = Get(values, "DISP_MODEL", item.CatalogName);
+            item.BaseCatalogName = Get(values, "BASE_MODEL", item.CatalogName);
             item.Version = values["VERSION"];
-            item.MacAddress = Get(values, "MAC_ADDRESS", string.Empty);
-            item.AIPrivacyGuard = int.Parse(Get(values, "AIPG", "0"), CultureInfo.InvariantCulture);
+            item.MacAddress = Get(values, "MAC", string.Empty);
+            item.AIPrivacyGuard = aiPrivacyGuard;
             item.Crop4stream = Get(values, "CROP4STREAM", "0") == "1";
-            item.ExtFunctions = Get(values, "EXT_FUNCTION", string.Empty)
+            item.ExtFunctions = Get(values, "EXT_FUNCTIONS", string.Empty)
                 .Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(f => f.Trim()).ToList();
             return new GetInfoData(CatalogInfoCallCgiResult.Ok, item);
         }
@@ -59,7 +61,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         private static string Get(Dictionary<string, string> values, string key, string defaultValue)
         {
             string value;
-            return values.TryGetValue(key, out value) ? value : defaultValue;
+            return values.TryGetValue(key, out value) && value.Length > 0 ? value : defaultValue;
         }
     }
 }

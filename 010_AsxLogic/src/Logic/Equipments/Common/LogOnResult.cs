@@ -67,8 +67,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         UDPTimeout = 109,
         /// <summary>ステータス問合せ失敗</summary>
         START_QUESTION_NG = 110,
-        /// <summary>ログオンを再試行しない</summary>
-        LogOnNoRetry = 111,
+        /// <summary>ログオンを再試行しない（既に UID 取得済み: AlreadyRegistered と同じ）</summary>
+        LogOnNoRetry = AlreadyRegistered,
         /// <summary>証明書エラー</summary>
         CertificateVerifyError = 120, CERTIFICATE_ERROR_1 = CertificateVerifyError, CertificateErrorUrlNormal = CertificateVerifyError,
         /// <summary>証明書エラー（期限切れ）</summary>

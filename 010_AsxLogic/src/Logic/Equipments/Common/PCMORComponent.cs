@@ -39,6 +39,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             get { return ConstantManager.Instance.GetAsInt("PcMorBeforeLearningTime"); }
         }
 
+        /// <summary>PC-MOR 配信のフレームレート（PC-MOR の処理プロセスがレジストリ FrameRate に書く。1 なら 1 fps 配信）</summary>
+        public int PcMorFrameRate
+        {
+            get { return RegistryRemoteObjectManager.Instance.ASDB.GetIntRegistry(RegistryFolder, "FrameRate"); }
+        }
+
         /// <summary>カメラの PC-MOR が有効か</summary>
         public bool GetPCMOREnable(int cameraId)
         {

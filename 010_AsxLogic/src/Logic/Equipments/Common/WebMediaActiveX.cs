@@ -87,7 +87,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         public int FishEyeReceiveMode { get; set; }
 
         /// <summary>
-        /// 表示中フレームの日時（ActiveX の FrameDate "yyMMddHHmmss" と FrameTimeZone から作る、未表示は null）
+        /// 表示中フレームの日時（ActiveX の FrameDate "yyMMddHHmmss"（現地時刻）と FrameTimeZone から作る、未表示は null）
         /// </summary>
         public new AsDateTime FrameDate
         {
@@ -98,7 +98,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
                 {
                     return null;
                 }
-                return new AsDateTime(AsDateTime.GetDateTimeFromString(frame, true), FrameTimeZone, false);
+                return AsDateTime.FromLocalTime(AsDateTime.GetDateTimeFromString(frame, false), FrameTimeZone, false);
             }
         }
 
@@ -167,8 +167,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
         /// <summary>画像を表示する（拡張）</summary>
         public void ShowImageEx() { ShowImage(); }
 
-        /// <summary>再生を開始する（ShowMode = 1）</summary>
-        public void StartPlayEx(string frameDate, string dispCatalogName) { base.FrameDate = frameDate; ShowMode = 1; }
+        /// <summary>再生を開始する（再生方向 ShowMode は呼び出し側が設定する）</summary>
+        public void StartPlayEx(string frameDate, string dispCatalogName) { base.FrameDate = frameDate; }
         /// <summary>一時停止する</summary>
         public void PauseEx() { }
         /// <summary>再生を停止する（ShowMode = 0）</summary>

@@ -11,8 +11,9 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
     /// タイムゾーン・サマータイム情報（as_getinfo）応答の解析
     /// </summary>
     /// <remarks>
-    /// 応答は "キー=値" の行: TIMEZONE（分）, SUMMERTIME（CatalogInfoHelper.ToSummertimeType の文字列）,
-    /// TIMEZONE_AREA, SUMMER_ON_n / SUMMER_OFF_n（n = 1..10、yyyyMMddHHmm）, CAM_TZ_nnCH（分、省略時は TIMEZONE）。
+    /// 応答は "キー=値" の行: TIME_ZONE（±hhmm）, SUMMER_TIME（CatalogInfoHelper.ToSummertimeType の文字列）,
+    /// TIME_ZONE_AREA, SUMMER_ON_nn / SUMMER_OFF_nn（nn = 01..10、yyMMddHHmm、未設定は空）,
+    /// CAM_TZ_nnCH（±hhmm、省略時は TIME_ZONE）。値が読めなければ解析失敗。
     /// </remarks>
     public class SummerInfoCgiRetAnalyzer : ICgiRetAnalyzer
     {
@@ -29,30 +30,53 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             Dictionary<string, string> values = GetInfoCgiRetAnalyzer.ParseLines(cgi);
             string timeZoneText;
             string summertime;
-            if (!values.TryGetValue("TIMEZONE", out timeZoneText) || !values.TryGetValue("SUMMERTIME", out summertime))
+            if (!values.TryGetValue("TIME_ZONE", out timeZoneText) || !values.TryGetValue("SUMMER_TIME", out summertime))
             {
                 return new SummerInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
             }
-            int timeZone = int.Parse(timeZoneText, CultureInfo.InvariantCulture);
-            DateTime?[] on = new DateTime?[MAX_SUMMER];
-            DateTime?[] off = new DateTime?[MAX_SUMMER];
-            for (int i = 0; i < MAX_SUMMER; i++)
+            try
             {
-                on[i] = ToDateTime(values, "SUMMER_ON_" + (i + 1));
-                off[i] = ToDateTime(values, "SUMMER_OFF_" + (i + 1));
+                int timeZone = ToMinutes(timeZoneText);
+                DateTime?[] on = new DateTime?[MAX_SUMMER];
+                DateTime?[] off = new DateTime?[MAX_SUMMER];
+                for (int i = 0; i < MAX_SUMMER; i++)
+                {
+                    on[i] = ToDateTime(values, string.Format("SUMMER_ON_{0:D2}", i + 1));
+                    off[i] = ToDateTime(values, string.Format("SUMMER_OFF_{0:D2}", i + 1));
+                }
+                int[] cameraTimeZones = new int[MAX_CAMCH];
+                for (int ch = 1; ch <= MAX_CAMCH; ch++)
+                {
+                    string value;
+                    cameraTimeZones[ch - 1] = values.TryGetValue(string.Format("CAM_TZ_{0:D2}CH", ch), out value)
+                        ? ToMinutes(value) : timeZone;
+                }
+                string area;
+                values.TryGetValue("TIME_ZONE_AREA", out area);
+                SummerInfoItem item = new SummerInfoItem(timeZone, CatalogInfoHelper.ToSummertimeType(summertime), area ?? string.Empty,
+                    on, off, cameraTimeZones);
+                return new SummerInfoData(CatalogInfoCallCgiResult.Ok, item);
             }
-            int[] cameraTimeZones = new int[MAX_CAMCH];
-            for (int ch = 1; ch <= MAX_CAMCH; ch++)
+            catch (FormatException)
             {
-                string value;
-                cameraTimeZones[ch - 1] = values.TryGetValue(string.Format("CAM_TZ_{0:D2}CH", ch), out value)
-                    ? int.Parse(value, CultureInfo.InvariantCulture) : timeZone;
+                return new SummerInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
             }
-            string area;
-            values.TryGetValue("TIMEZONE_AREA", out area);
-            SummerInfoItem item = new SummerInfoItem(timeZone, CatalogInfoHelper.ToSummertimeType(summertime), area ?? string.Empty,
-                on, off, cameraTimeZones);
-            return new SummerInfoData(CatalogInfoCallCgiResult.Ok, item);
+            catch (ArgumentException)
+            {
+                return new SummerInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
+            }
+        }
+
+        /// <summary>"±hhmm" を分にする</summary>
+        private static int ToMinutes(string value)
+        {
+            if (value.Length != 5 || (value[0] != '+' && value[0] != '-'))
+            {
+                throw new FormatException("Time zone is not +hhmm: " + value);
+            }
+            int minutes = int.Parse(value.Substring(1, 2), CultureInfo.InvariantCulture) * 60
+                + int.Parse(value.Substring(3, 2), CultureInfo.InvariantCulture);
+            return value[0] == '-' ? -minutes : minutes;
         }
 
         private static DateTime? ToDateTime(Dictionary<string, string> values, string key)
@@ -62,7 +86,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             {
                 return null;
             }
-            return DateTime.ParseExact(value, "yyyyMMddHHmm", CultureInfo.InvariantCulture);
+            return DateTime.ParseExact(value, "yyMMddHHmm", CultureInfo.InvariantCulture);
         }
     }
 }

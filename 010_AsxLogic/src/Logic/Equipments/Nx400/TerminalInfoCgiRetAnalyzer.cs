@@ -11,10 +11,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
     /// 端子情報 CGI 応答の解析
     /// </summary>
     /// <remarks>
-    /// 応答は "TRM_nn=(チャンネルのビットマスク、16 進)" の行（nn は端子番号、値 "-" は割り当てなし）。
+    /// 応答は "TRM_REC_nn=(録画するチャンネル番号のカンマ区切り)" の行（nn は端子番号 01..32、空は録画チャンネルなし）。
+    /// 端子ごと・チャンネルごとに TerminalInfoItem を作る（チャンネルのない端子は Channel が null の 1 件）。
     /// </remarks>
     public class TerminalInfoCgiRetAnalyzer : ICgiRetAnalyzer
     {
+        private const string TRM_REC = "TRM_REC_";
+        private const int MAX_TERMINAL = 32;
+        private const int MAX_CAMCH = 128;
+
         /// <summary>応答を解析する</summary>
         public object Analyze(string cgi, HttpStatusCode statusCode, bool authenticationErr)
         {
@@ -25,13 +30,30 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             Collection<TerminalInfoItem> items = new Collection<TerminalInfoItem>();
             foreach (var pair in GetInfoCgiRetAnalyzer.ParseLines(cgi))
             {
-                if (!pair.Key.StartsWith("TRM_", StringComparison.Ordinal))
+                if (!pair.Key.StartsWith(TRM_REC, StringComparison.Ordinal))
                 {
                     continue;
                 }
-                int terminal = int.Parse(pair.Key.Substring(4), CultureInfo.InvariantCulture);
-                ulong? channel = pair.Value == "-" ? (ulong?)null : ulong.Parse(pair.Value, NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-                items.Add(new TerminalInfoItem(terminal, channel));
+                int terminal;
+                if (!int.TryParse(pair.Key.Substring(TRM_REC.Length), NumberStyles.None, CultureInfo.InvariantCulture, out terminal)
+                    || terminal < 1 || terminal > MAX_TERMINAL)
+                {
+                    return new TerminalInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
+                }
+                if (pair.Value.Length == 0)
+                {
+                    items.Add(new TerminalInfoItem(terminal, null));
+                    continue;
+                }
+                foreach (string value in pair.Value.Split(','))
+                {
+                    ulong channel;
+                    if (!ulong.TryParse(value.Trim(), NumberStyles.None, CultureInfo.InvariantCulture, out channel) || channel < 1 || channel > MAX_CAMCH)
+                    {
+                        return new TerminalInfoData(CatalogInfoCallCgiResult.AnalyzeErr, null);
+                    }
+                    items.Add(new TerminalInfoItem(terminal, channel));
+                }
             }
             return new TerminalInfoData(CatalogInfoCallCgiResult.Ok, items);
         }

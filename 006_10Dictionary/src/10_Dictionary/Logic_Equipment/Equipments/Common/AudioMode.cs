@@ -29,5 +29,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         ///対話
         /// </summary>
         Interactive,
+        NOT_USED = Off, MIC_OFF = Out, BEEP_OUT = In, BEEP_OUT_CALL = Inout, BEEP_OUT_CALL_ONLY = Interactive,
     }
 }

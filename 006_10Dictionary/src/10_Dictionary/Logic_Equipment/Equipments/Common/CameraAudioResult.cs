@@ -40,6 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// HTTPS接続拒否
         /// </summary>
-        HttpsConnectionRefused = 7
+        HttpsConnectionRefused = 7,
+        OK = Ok,
     }
 }

@@ -33,6 +33,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// <summary>
         /// H.265
         /// </summary>
-        H265 = 5
+        H265 = 5,
+        MPEG4 = Mpeg4,
     }
 }

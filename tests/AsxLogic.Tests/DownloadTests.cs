@@ -1,0 +1,231 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using Lorvolin.Bus.Asx.FW.CgiLib;
+using Lorvolin.Bus.Asx.FW.DateLib;
+using Lorvolin.Bus.Asx.FW.Equipments;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
+using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.Nx400;
+using Xunit;
+
+namespace AsxLogic.Tests
+{
+    /// <summary>録画データのダウンロード（FTP、HTTP_Download_Cgi、httpdl.cgi の MP4）</summary>
+    public class DownloadTests : IClassFixture<DownloadTests.StandIn>, IDisposable
+    {
+        private static int _nextId = 160;
+        private readonly StandIn _standIn;
+        private readonly List<string> _folders = new List<string>();
+
+        /// <summary>stubs/nx400/recorder.py（HTTP と FTP、空きポート、2024-01-01 10:00-11:00 の録画）</summary>
+        public sealed class StandIn : IDisposable
+        {
+            private readonly Process _process;
+
+            public StandIn()
+            {
+                string dir = Path.GetDirectoryName(new Uri(typeof(StandIn).Assembly.CodeBase).LocalPath);
+                while (!File.Exists(Path.Combine(dir, "stubs/nx400/recorder.py")))
+                {
+                    dir = Path.GetDirectoryName(dir);
+                }
+                Port = FreePort();
+                FtpPort = FreePort();
+                ManualResetEvent ready = new ManualResetEvent(false);
+                _process = new Process();
+                _process.StartInfo = new ProcessStartInfo("python3", string.Format(
+                    "stubs/nx400/recorder.py --port {0} --ftp-port {1} --cameras 2 --rec-from \"2024-01-01 10:00\" --rec-to \"2024-01-01 11:00\"", Port, FtpPort))
+                {
+                    WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true,
+                };
+                _process.OutputDataReceived += (s, e) => { if (e.Data != null && e.Data.StartsWith("NX400 stand-in")) ready.Set(); };
+                _process.Start();
+                _process.BeginOutputReadLine();
+                Assert.True(ready.WaitOne(20000), "stand-in recorder did not start");
+            }
+
+            public int Port { get; private set; }
+
+            public int FtpPort { get; private set; }
+
+            public void Dispose()
+            {
+                _process.Kill();
+                _process.WaitForExit();
+            }
+        }
+
+        public DownloadTests(StandIn standIn)
+        {
+            _standIn = standIn;
+        }
+
+        public void Dispose()
+        {
+            _folders.ForEach(dir => Directory.Delete(dir, true));
+        }
+
+        private static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// 機器を登録してダウンロードコンポーネントを得る（イベント用コントロールはこのスレッドに作られる）
+        /// </summary>
+        private static IFtpDownload Component(string command, int port, int ftpPort)
+        {
+            int id = Interlocked.Increment(ref _nextId);
+            using (EquipmentInfo db = new EquipmentInfo())
+            {
+                db.AddEquipmentInfo(new EquipmentModel
+                {
+                    EquipmentId = id, CatalogName = "NX400", IPAddress = "127.0.0.1", HttpPortNo = port, FtpPortNo = ftpPort, TimeZone = 540,
+                    EquipmentLoginId = "admin", EquipmentLoginPass = "admin12345", Authentication = HttpConnection.AuthenticationType.Digest,
+                });
+            }
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(id, command, null).Command;
+            return download;
+        }
+
+        private static AsDateTime At(int hour, int minute)
+        {
+            return AsDateTime.FromLocalTime(new DateTime(2024, 1, 1, hour, minute, 0), 540, false);
+        }
+
+        /// <summary>
+        /// ダウンロードして、DownloadEvent の状態を順に返す（DownloadFinalEvent と、各ファイルの結果を待つ）
+        /// </summary>
+        /// <summary>状態を値で比べる（別名があるので名前では比べない）</summary>
+        private static int[] Codes(IEnumerable<DownloadStatus> statuses)
+        {
+            return statuses.Select(status => (int)status).ToArray();
+        }
+
+        private static List<DownloadStatus> Download(IFtpDownload download, AsDateTime from, AsDateTime to, bool mp4, string dir)
+        {
+            var files = download.GetDownloadFileNames(new[] { 2 }, from, to, true, mp4 ? EXTENSION.MP4 : EXTENSION.SDZIP);
+            var statuses = new List<DownloadStatus>();
+            int finals = 0;
+            download.DownloadEvent += (s, e) => statuses.Add(e.ResultDownloadFilesStatus);
+            download.DownloadFinalEvent += (s, e) => finals++;
+            download.StartDownloadFiles(files, dir, false, false, true);
+            DateTime limit = DateTime.Now.AddSeconds(60);
+            while ((finals == 0 || statuses.Count < 2 * files.Count) && DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.Equal(1, finals);
+            return statuses;
+        }
+
+        private string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "dltest_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            _folders.Add(dir);
+            return dir;
+        }
+
+        private static string[] Saved(string dir)
+        {
+            return Directory.GetFiles(dir).Select(f => Path.GetFileName(f) + ":" + (new FileInfo(f).Length > 2048)).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+        }
+
+        [Theory]
+        [InlineData("Download", DownloadStatus.NormalDownload)]
+        [InlineData("HttpDownload", DownloadStatus.FTP_OK)]
+        public void N3FilesOfRangeLandInFolder(string command, DownloadStatus done)
+        {
+            string dir = NewFolder();
+            var statuses = Download(Component(command, _standIn.Port, _standIn.FtpPort), At(10, 0), At(10, 20), false, dir);
+            Assert.Equal(Codes(new[] { DownloadStatus.Downloading, done, DownloadStatus.Downloading, done }), Codes(statuses));
+            Assert.Equal(new[] { "127.0.0.1_002_240101100000_2000.n3a:True", "127.0.0.1_002_240101100000_2000.n3r:True" }, Saved(dir));
+        }
+
+        [Fact]
+        public void Mp4PartsOfRangeLandInFolderUnderTheirNames()
+        {
+            string dir = NewFolder();
+            var statuses = Download(Component("Mp4Download", _standIn.Port, _standIn.FtpPort), At(10, 0), At(10, 20), true, dir);
+            Assert.Equal(Codes(new[] { DownloadStatus.Ready, DownloadStatus.Success }), Codes(statuses));
+            Assert.Equal(new[] { "127.0.0.1_002_240101100000_240101101000.mp4:True", "127.0.0.1_002_240101101000_240101102000.mp4:True" }, Saved(dir));
+        }
+
+        /// <summary>録画のない範囲：n3r/n3a は 2KB 以下の疑似ファイル、MP4 は X-RecData-Satus: 1 の中止。どちらもファイルを残さない</summary>
+        [Theory]
+        [InlineData("Download", DownloadStatus.PseudoFileDownload)]
+        [InlineData("HttpDownload", DownloadStatus.FTP_NO_DOWNLOAD)]
+        [InlineData("Mp4Download", DownloadStatus.ImpossibleRetry)]
+        public void RangeWithoutRecordingGivesNoDataAndNoFile(string command, DownloadStatus noData)
+        {
+            string dir = NewFolder();
+            bool mp4 = command == "Mp4Download";
+            var statuses = Download(Component(command, _standIn.Port, _standIn.FtpPort), At(9, 0), At(9, 30), mp4, dir);
+            Assert.Equal(Codes(mp4 ? new[] { DownloadStatus.Ready, noData } : new[] { DownloadStatus.Downloading, noData, DownloadStatus.Downloading, noData }), Codes(statuses));
+            Assert.Empty(Directory.GetFiles(dir));
+        }
+
+        [Fact]
+        public void InfoFilesOfRangeAndEmptyInfoFile()
+        {
+            string dir = NewFolder();
+            IFtpDownload download = Component("Download", _standIn.Port, _standIn.FtpPort);
+            int certificateError;
+            var files = download.GetDownloadInfoFileNames(new[] { 2 }, At(10, 0), At(10, 30), 0, EXTENSION.n3n, out certificateError);
+            Assert.Equal(0, download.SvStartDownloadFiles(files, dir, false, false, false, out certificateError));
+            string[] lines = File.ReadAllLines(Path.Combine(dir, "127.0.0.1_002_240101100000_2900.n3n"));
+            Assert.Equal(3, lines.Length);
+            Assert.All(lines, l => Assert.Equal(84, l.Length));
+
+            // 録画のない範囲の情報ファイルは空：疑似ファイルとして捨て、結果は正常
+            files = download.GetDownloadInfoFileNames(new[] { 2 }, At(9, 0), At(9, 30), 0, EXTENSION.n3n, out certificateError);
+            Assert.Equal(0, download.SvStartDownloadFiles(files, dir, false, false, false, out certificateError));
+            Assert.Single(Directory.GetFiles(dir));
+        }
+
+        [Fact]
+        public void InfoFileThatIsNotPrintableShiftJisIsDropped()
+        {
+            // HTTP ダウンロード対応の機器（FUNCTION_20201031-SEC）：情報ファイルは httpdl.cgi の KIND=LIST
+            var routes = new Dictionary<string, Func<HttpListenerRequest, Tuple<int, string>>>
+            {
+                { "as_getinfo.cgi", r => Tuple.Create(200, "MODEL=WJ-NX400\r\nVERSION=2.10\r\nEXT_FUNCTIONS=FUNCTION_20201031-SEC\r\n") },
+                { "nx400_start.cgi", r => Tuple.Create(200, "UID=777&") },
+                { "nx400_screen.cgi", r => Tuple.Create(200, "OK") },
+                { "nx400_logout.cgi", r => Tuple.Create(200, "OK") },
+                { "httpdl.cgi", r => Tuple.Create(200, r.QueryString["KIND"] == "LIST" ? "00000001,002\t20240101 100000\r\n" : "") },
+            };
+            using (var fake = new FakeRecorder(routes))
+            {
+                string dir = NewFolder();
+                IFtpDownload download = Component("Download", fake.Port, 21);
+                int certificateError;
+                var files = download.GetDownloadInfoFileNames(new[] { 2 }, At(10, 0), At(10, 30), 0, EXTENSION.n3n, out certificateError);
+                Assert.Equal(1, download.SvStartDownloadFiles(files, dir, false, false, false, out certificateError));
+                Assert.Empty(Directory.GetFiles(dir));
+            }
+        }
+
+        [Fact]
+        public void FolderThatCannotBeWrittenFailsEachFile()
+        {
+            // /sys にはファイルを作れない（root でも）
+            var statuses = Download(Component("Download", _standIn.Port, _standIn.FtpPort), At(10, 0), At(10, 10), false, "/sys");
+            Assert.Equal(Codes(new[] { DownloadStatus.Downloading, DownloadStatus.DownloadFail, DownloadStatus.Downloading, DownloadStatus.DownloadFail }), Codes(statuses));
+        }
+    }
+}
