@@ -28,5 +28,40 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         /// パラメータチェック
         /// </summary>
         public static CheckParam ChkParam { get; set; } = new CheckParam();
+
+        /// <summary>
+        /// ことばコントローラ
+        /// </summary>
+        public static WordingCtrl Wording { get; set; }
+
+        /// <summary>
+        /// データフォルダ (ことばファイル, SQL, テンプレート設定ファイル)
+        /// </summary>
+        public static string DataPath { get; set; } = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+
+        /// <summary>
+        /// 表示言語
+        /// </summary>
+        public static WordingCtrl.LanguageType Language { get; set; } = WordingCtrl.LanguageType.JPN;
+
+        /// <summary>
+        /// 標準フォント名
+        /// </summary>
+        public static string StdFontFaceName { get; set; } = "Arial";
+
+        /// <summary>
+        /// 標準フォントサイズ
+        /// </summary>
+        public static float StdFontSize { get; set; } = 9F;
+
+        /// <summary>
+        /// 仕向け
+        /// </summary>
+        public static SystemAdmin.CountryDestinationTypes CountryDestinationType { get; set; } = SystemAdmin.CountryDestinationTypes.Japan;
+
+        /// <summary>
+        /// ログ出力有効
+        /// </summary>
+        public static bool EnableLog { get; set; }
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcForms;
-using Common = AcDocument.Common;
+using Common = Lorvolin.Bus.AdminConsole.PropEditorNX;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX {
     /// <summary>

@@ -7,7 +7,7 @@ using System.Xml.Xsl;
 using System.Xml.Schema;
 using System.Text;
 using AcSettingCtrl;
-using DBAccess;
+using dbAccess;
 using DBModel;
 using PropEditorNV;
 using Lorvolin.Bus.AdminConsole.AcCommon;

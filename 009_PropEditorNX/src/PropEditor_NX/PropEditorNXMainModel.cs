@@ -478,7 +478,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 }
                 else
                 {
-                    tmpStrList.Add( PropEditorCameraData.GetCompressionWord( (UInt32)camDataList[i].Compression ) );
+                    tmpStrList.Add( PropEditorCameraData.GetCompressionWord( (Int32)camDataList[i].Compression ) );
                 }
             }
             pdRow.Value = tmpStrList;
@@ -541,7 +541,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <param name="isListOnly">リストのみか</param>
         /// <param name="_iIdx">第二インデックス（省略可）</param>
         /// <param name="_iIdx2">第三インデックス（省略可）</param>
-        private void MakeComboData( int comboIdx, PageDataDS.PageDataDTRow row, RecProperties recProp,  bool isBool, bool isListOnly = false, int _iIdx = -1, int _iIdx2 = -1 )
+        private void MakeComboData( int comboIdx, PageDataDS.PageDataDTRow row, RecProperties recProp,  bool isBool = false, bool isListOnly = false, int _iIdx = -1, int _iIdx2 = -1 )
         {
             //----- 変数宣言 -----
             int[] arrayOptions = null;
@@ -644,7 +644,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <param name="isBool">整数以外のチェックボックスか？</param>
         /// <param name="_iIdx">第二インデックス（省略可）</param>
         /// <param name="_iIdx2">第三インデックス（省略可）</param>
-        private void MakeCheckBoxData( int chkboxIdx, PageDataDS.PageDataDTRow row, RecProperties recProp, bool isBool, int _iIdx = -1, int _iIdx2 = -1 )
+        private void MakeCheckBoxData( int chkboxIdx, PageDataDS.PageDataDTRow row, RecProperties recProp, bool isBool = false, int _iIdx = -1, int _iIdx2 = -1 )
         {
             //----- Bool -----
             if ( isBool )
@@ -1004,7 +1004,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             {
                 comboItemInfo = new ComboItemInfo();
                 comboItemInfo.Value = opt;
-                comboItemInfo.ValueString = PropEditorCameraData.GetOptionWord( (UInt32)opt );
+                comboItemInfo.ValueString = PropEditorCameraData.GetOptionWord( (Int32)opt );
                 tmpList.Add( comboItemInfo );
             }
             if ( tmpList.Count <= 0 )

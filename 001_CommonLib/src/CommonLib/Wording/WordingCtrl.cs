@@ -24,6 +24,38 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             THA     =  8,
             PRT     =  9,
             LANG_MAX,
+
+            // 別名 (画面側の表記)
+            Japanese       = JPN,
+            ja             = JPN,
+            English        = ENG,
+            French         = FRA,
+            FRENCH         = FRA,
+            Fr_CA          = FRA,
+            Italian        = ITA,
+            ITALIAN        = ITA,
+            German         = DEU,
+            Spanish        = ESP,
+            SPANISH        = ESP,
+            Es_SP          = ESP,
+            Russian        = RUS,
+            CHINESE        = CHN,
+            CHINESE_SIMPLE = CHN,
+            Chinese_S      = CHN,
+            zh             = CHN,
+            THAI           = THA,
+
+            // ことばファイルに列のない言語
+            ARABIC         = 11,
+            KOREAN         = 12,
+            POLISH         = 13,
+            Indonesian     = 14,
+            Turkish        = 15,
+            Vietnamese     = 16,
+            CHINESE_TW     = 17,
+            Chinese_T      = CHINESE_TW,
+            fj             = 18,
+            fj2            = 19,
         }
 
         enum Column

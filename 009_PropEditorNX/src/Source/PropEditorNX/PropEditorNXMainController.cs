@@ -2416,13 +2416,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 
                 switch(SharedInstance.CountryDestinationType)
                 {
-                    case SystemAdmin.CountryDestinationTypes.Japan:
+                    case AcCommon.SystemAdmin.CountryDestinationTypes.Japan:
                         Define.RecCamNum = 24;
                         break;
-                    case SystemAdmin.CountryDestinationTypes.Pacific:
+                    case AcCommon.SystemAdmin.CountryDestinationTypes.Pacific:
                         Define.RecCamNum = 16;
                         break;
-                    case SystemAdmin.CountryDestinationTypes.Global:
+                    case AcCommon.SystemAdmin.CountryDestinationTypes.Global:
                         Define.RecCamNum = 32;
                         break;
                     default:
@@ -2841,16 +2841,16 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 
             switch (SharedInstance.CountryDestinationType)
             {
-                case SystemAdmin.CountryDestinationTypes.Japan:
+                case AcCommon.SystemAdmin.CountryDestinationTypes.Japan:
                     retFileName = string.Format(retFileName, "J");
                     break;
-                case SystemAdmin.CountryDestinationTypes.Pacific:
+                case AcCommon.SystemAdmin.CountryDestinationTypes.Pacific:
                     retFileName = string.Format(retFileName, "P");
                     break;
-                case SystemAdmin.CountryDestinationTypes.Global:
+                case AcCommon.SystemAdmin.CountryDestinationTypes.Global:
                     retFileName = string.Format(retFileName, "G");
                     break;
-                case SystemAdmin.CountryDestinationTypes.China:
+                case AcCommon.SystemAdmin.CountryDestinationTypes.China:
                     retFileName = string.Format(retFileName, "CH");
                     break;
                 default:
@@ -3089,7 +3089,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             // ｽﾚｯﾄﾞ運用時に渡したい引数は必要なだけ用意
             string[] btnParams = null;
             btnParams = new string[3];
-            if (PropEditorNXMainView.OtherAppIds.LogDownload == otherApp)
+            if (PropEditorNXMainView.OtherAppIds.Download == otherApp)
             {
                 btnParams[(int)IndexParam.ExePath] = OtherAppPathFiles[(int)IndexParam.ExePath]; // 0:ログ採取
             }

@@ -6,7 +6,7 @@ using System.Drawing;
 
 using Lorvolin.Bus.AdminConsole.AcForms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.DBAccess;
+using Lorvolin.Bus.AdminConsole.dbAccess;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 {

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// <summary>
     /// プログラム固有の定義集
     /// </summary>
-    public class Define
+    public partial class Define
     {
         private Define()
         {
@@ -56,6 +56,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             PSICT,
             ASM,
             Debug,
+
+            // 別名: 単独起動 (メニュー・ツールバーあり)
+            Exec = PSSCT,
         }
 
         /// <summary>
@@ -143,6 +146,29 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             Nx1V430,
             Nx1V440,
             Nx1VLatest = 10004,
+
+            // 別名: 機種共通のバージョン番号
+            V2 = 2,
+            V3 = 3,
+            V4 = 4,
+            V5 = 5,
+            V6 = 6,
+            V7 = 7,
+            V8 = 8,
+            V9 = 9,
+            V10 = 10,
+            V11 = 11,
+            V12 = 12,
+            V13 = 13,
+            V14 = 14,
+            V15 = 15,
+            XVer2_00 = 2,
+            XVer3_00 = 3,
+            XVer4_00 = 4,
+            XVer5_00 = 5,
+            XVer6_00 = 6,
+            XVer7_00 = 7,
+            XVer8_00 = 8,
         }
 
         /// <summary>

@@ -148,8 +148,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX{
         /// <param name="row">アイテム情報を渡してください。</param>
         /// <param name="_iVal">コンフィグ値</param>
         /// <param name="futureValAdd">未知の値を登録するにはtrueを渡してください。null値を扱うアイテム(コメントPDFなど)には未知の値を登録しないようにfalseを渡してください。</param>
-        protected void SetComboData(ref ComboBoxExt comboBox, PageDataDS.PageDataDTRow row, int _iVal, bool futureValAdd = true) {
+        protected void SetComboData(ref ComboBoxExt comboBox, PageDataDS.PageDataDTRow row, int _iVal, bool futureValAdd = true, bool isAddPleaseSelect = false) {
             comboBox.Clear();
+            if (isAddPleaseSelect) comboBox.Add(-1, "--");
             List<ComboItemInfo> range = row.SelectedRange as List<ComboItemInfo>;
             if (range != null) {
                 foreach (ComboItemInfo _info in range) {

@@ -1,22 +1,13 @@
 using System.Windows.Forms;
 using Lorvolin.Bus.AdminConsole.AcCommon;
-using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
+using SystemAdmin = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemSetting;
 using Lorvolin.Bus.AdminConsole.PropEditorNV;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 {
-    public class PropEditorNXMainModel
+    public partial class PropEditorNXMainModel
     {
-        #region メンバ変数
-
-        public Define.NvRecType RecType;
-
-        public Define.NvRecVersion RecVersion;
-
-        public Define.ActionMode ActMode;
-
-        #endregion
 
         // --------------------------------------------------
         #region プロパティ エディタ情報

@@ -5,7 +5,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// <summary>
     /// PropEditorNX EventArgsクラス
     /// </summary>
-    public class PropEditorNXEventArgs : EventArgs
+    public partial class PropEditorNXEventArgs : EventArgs
     {
         #region -------- Property --------
         /// <summary>

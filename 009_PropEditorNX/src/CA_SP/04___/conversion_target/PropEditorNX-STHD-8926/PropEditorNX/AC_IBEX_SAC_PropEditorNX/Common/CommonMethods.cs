@@ -83,7 +83,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             // パスワードが [英大文字/英小文字/数字/記号] の3種以上になっているかを確認する
             if (this.IsPassWordTypesMix3)
             {
-                int ret = CheckParam.PasswordEffectCheck(strPassword, strUserName, true, (CheckParam.ePasswordType.AlphaNumericSign3_TypesMix));
+                int ret = CheckParam.PasswordEffectCheck(strPassword, strUserName, true, (CheckParam.ePasswordType.AlphaNumericSign_3TypesMix));
                 if (ret == 3)
                 {
                     strMessage = WordCtrl.GetWord(6100367);

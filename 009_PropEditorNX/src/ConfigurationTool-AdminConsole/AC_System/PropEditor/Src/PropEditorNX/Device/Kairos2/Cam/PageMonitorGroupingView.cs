@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Linq;
 using Lorvolin.Bus.AdminConsole.AcForms;
 using System.Xml.Serialization;
-using Lorvolin.Bus.AdminConsole.DBAccess;
+using Lorvolin.Bus.AdminConsole.dbAccess;
 using Lorvolin.Bus.AdminConsole.PropEditorNX.Properties;
 
 namespace Lorvolin.Bus.AdminConsole.PropEditorNX

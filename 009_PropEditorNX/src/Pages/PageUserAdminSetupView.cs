@@ -1,0 +1,55 @@
+namespace Lorvolin.Bus.AdminConsole.PropEditorNX
+{
+    /// <summary>
+    /// ユーザー管理 管理者設定
+    /// 管理者名は空にできず、パスワードは強度を満たすこと
+    /// </summary>
+    public class PageUserAdminSetupView : PageBaseView
+    {
+        private readonly PageRowBuilder _rows;
+
+        public PageUserAdminSetupView()
+        {
+            _rows = new PageRowBuilder(this);
+        }
+
+        /// <summary>
+        /// ページ作成
+        /// </summary>
+        protected override void SetPageData()
+        {
+            _rows.Build(this.PageDataDS);
+        }
+
+        /// <summary>
+        /// 入力値をページデータへ書き戻す (管理者名かパスワードが空、またはパスワードが弱ければ false)
+        /// </summary>
+        public override bool GetPageData(ref PageDataDS pageDataDS)
+        {
+            pageDataDS = this.PageDataDS;
+            if (!_rows.ReadBack(this.PageDataDS)) return false;
+            Define.ePasswordType type = Define.ePasswordType.AlphaNumeric;
+            foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
+            {
+                if (row.ItemID == (int)ItemId.AdminUserCheckPasswordMix3 && true.Equals(row.Value)) type = Define.ePasswordType.AlphaNumericSign3_TypesMix;
+            }
+            foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
+            {
+                if (_rows.GetControl(row.ItemID) == null) continue;
+                string text = row.Value as string;
+                if ((row.ItemID == (int)ItemId.AdministratorName && string.IsNullOrEmpty(text))
+                    || (row.ItemID == (int)ItemId.AdministratorPassword && !PasswordEffectCheck(text, type)))
+                {
+                    _rows.Focus(row.ItemID);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        public override void SetFocus(int itemID)
+        {
+            _rows.Focus(itemID);
+        }
+    }
+}

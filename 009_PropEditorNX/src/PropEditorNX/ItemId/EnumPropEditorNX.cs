@@ -1,0 +1,100 @@
+namespace Lorvolin.Bus.AdminConsole.PropEditorNX
+{
+    /// <summary>
+    /// 項目ID (カメラ・録画・スケジュール)
+    /// </summary>
+    public static class EnumPropEditorNX
+    {
+        public const int CamNumber = 2005;
+        public const int MoveScreen_To_PageCameraRegistAdvancedView = 2013;
+        public const int Port = 2006;
+        public const int ModelName = 2007;
+        public const int DisPrp_CamName = 2008;
+        public const int Compression = 2009;
+        public const int Authentication = 2010;
+        public const int DisPrp_ShortModel = 2011;
+        public const int VehicleOperationID = 2012;
+        public const int CameraRegistAdvanced_Port = 2000;
+        public const int CameraRegistAdvanced_ModelName = 2001;
+        public const int CameraRegistAdvanced_Compression = 2002;
+        public const int PrimaryFaceDetector = 2003;
+        public const int CPFaceDetection = 2004;
+        public const int MultiQuality = 79;
+        public const int AISetting = 80;
+        public const int MultiQualityAIValue = 81;
+        public const int AIPrivacyGuardRecording_0 = 82;
+        public const int AIPrivacyGuardRecording_1 = 83;
+        public const int AIPrivacyGuardRecording_Port = 84;
+        public const int AIPrivacyGuardRecording_ModelName = 85;
+        public const int AIPrivacyGuardRecording_Compression = 86;
+        public const int CamName = 87;
+        public const int AIPrivacyGuardRecording_rec_cam_inf = 88;
+        public const int AIPrivacyGuardRecording_2 = 89;
+        public const int ListViewScheduleBase = 2150;
+        public const int AddSchedule = 2151;
+        public const int MoveScreen_To_PageScheScheduleView = 2152;
+        public const int Title = 2126;
+        public const int RecordingAction = 2127;
+        public const int RecordingMode = 2128;
+        public const int RecordingPeriod = 2129;
+        public const int ExpirationDate = 2130;
+        public const int RecordingMethod = 2131;
+        public const int FileAddMethod = 2132;
+        public const int RecordingExpiration = 2133;
+        public const int IndividualPriorityRecord = 2134;
+        public const int GroupPriority = 2135;
+        public const int NoActionChageTime = 2136;
+        public const int DuringActionChageTime = 2137;
+        public const int EnergizedChageTime = 2138;
+        public const int RecordingWraparound = 2139;
+        public const int WraparoundRecStream = 2140;
+        public const int PreAlarmStream = 2141;
+        public const int AlarmMode = 2142;
+        public const int ActionChageTimeMode = 2143;
+        public const int ActionChageTimeModeFORF = 2144;
+        public const int HdImageQualityAft = 2145;
+        public const int HdImageQualityAftSaveStream = 2146;
+        public const int GpsInfForDevice = 2147;
+        public const int GpsInfForAI = 2148;
+        public const int ScheduleOfGps = 2149;
+        public const int ListViewCameraSetBase = 128;
+        public const int RecordingSetting_Port = 129;
+        public const int RecordingSetting_ModelName = 130;
+        public const int RecordingSetting_Compression = 131;
+        public const int PreRecord = 132;
+        public const int PImageValue = 133;
+        public const int RecodingResolution = 134;
+        public const int BitRateControl = 135;
+        public const int RecFrame = 136;
+        public const int RecQuality = 137;
+        public const int RecAudio = 138;
+        public const int RecAudioForm = 139;
+        public const int AudioInputThreshold = 141;
+        public const int TransResolution = 142;
+        public const int TransFrame = 143;
+        public const int TransQuality = 144;
+        public const int TransAudio = 145;
+        public const int TransAudioForm = 146;
+        public const int LargeCapacityCellCam = 147;
+        public const int DefCellCam = 148;
+        public const int DisPrpCamName = 149;
+        public const int VehicleOperationIDList = 140;
+        public const int AuthenticationDetail = 260;
+        public const int AIPairDetail = 150;
+        public const int DeviceIsMicrophone = 151;
+        public const int DeviceIsUnknown = 152;
+        public const int HumanFaceDetectionAI = 153;
+        public const int AIPairing = 154;
+        public const int DeviceForX8570oriX8500 = 155;
+        public const int DeviceModelName = 156;
+        public const int DeviceCompression = 157;
+        public const int ImageQuality = 158;
+        public const int VoiceDetail = 159;
+        public const int GPDInfForDevice = 160;
+        public const int HeaBeatInfForDevice = 161;
+        public const int SensorInfForDevice = 162;
+        public const int DeviceRecFrame = 163;
+        public const int RecordedResolution = 546;
+        public const int IsFacemode = 65534;
+    }
+}
