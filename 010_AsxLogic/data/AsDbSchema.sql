@@ -16,7 +16,31 @@ CREATE TABLE IF NOT EXISTS T_MEQUIPMENT (
     LiveResolutionScreen1 INTEGER NOT NULL DEFAULT 0,
     LiveResolutionScreen4 INTEGER NOT NULL DEFAULT 0,
     FailoverMode INTEGER NOT NULL DEFAULT 0,
-    TimeZone INTEGER NOT NULL DEFAULT 540
+    TimeZone INTEGER NOT NULL DEFAULT 540,
+    EquipmentType INTEGER NOT NULL DEFAULT 0,
+    DispCatalogName TEXT NOT NULL DEFAULT '',
+    TimeZoneType INTEGER NOT NULL DEFAULT 0,
+    TimeZoneArea TEXT NOT NULL DEFAULT '',
+    SummerOnDateTime1 TEXT,
+    SummerOffDateTime1 TEXT,
+    SummerOnDateTime2 TEXT,
+    SummerOffDateTime2 TEXT,
+    SummerOnDateTime3 TEXT,
+    SummerOffDateTime3 TEXT,
+    SummerOnDateTime4 TEXT,
+    SummerOffDateTime4 TEXT,
+    SummerOnDateTime5 TEXT,
+    SummerOffDateTime5 TEXT,
+    SummerOnDateTime6 TEXT,
+    SummerOffDateTime6 TEXT,
+    SummerOnDateTime7 TEXT,
+    SummerOffDateTime7 TEXT,
+    SummerOnDateTime8 TEXT,
+    SummerOffDateTime8 TEXT,
+    SummerOnDateTime9 TEXT,
+    SummerOffDateTime9 TEXT,
+    SummerOnDateTime10 TEXT,
+    SummerOffDateTime10 TEXT
 );
 CREATE TABLE IF NOT EXISTS T_MCAMERA (
     CameraId INTEGER PRIMARY KEY,
@@ -38,13 +62,21 @@ CREATE TABLE IF NOT EXISTS T_MCAMERA (
     Cipher INTEGER NOT NULL DEFAULT 0,
     CipherKey TEXT NOT NULL DEFAULT '',
     Authentication INTEGER NOT NULL DEFAULT 0,
-    FourStreamMode INTEGER NOT NULL DEFAULT 0
+    FourStreamMode INTEGER NOT NULL DEFAULT 0,
+    AllocID INTEGER NOT NULL DEFAULT 0
 );
 CREATE TABLE IF NOT EXISTS T_MSYSTEMSETTING (
     Id INTEGER PRIMARY KEY CHECK (Id = 1),
     FtpMode INTEGER NOT NULL DEFAULT 0,
     HttpProxyAddress TEXT NOT NULL DEFAULT '',
-    HttpProxyPortNo INTEGER NOT NULL DEFAULT 0
+    HttpProxyPortNo INTEGER NOT NULL DEFAULT 0,
+    TimelinePannelDisp INTEGER NOT NULL DEFAULT 1,
+    LocalTLServerEnable INTEGER NOT NULL DEFAULT 1,
+    LocalTLServerRetentionPeriod INTEGER NOT NULL DEFAULT 14,
+    SecureCertificateConfirmation INTEGER NOT NULL DEFAULT 0,
+    SecureExpirationDateConfirmation INTEGER NOT NULL DEFAULT 0,
+    SecureFqdnConfirmation INTEGER NOT NULL DEFAULT 0,
+    SecureIpExclusionConfirmation INTEGER NOT NULL DEFAULT 0
 );
 INSERT OR IGNORE INTO T_MSYSTEMSETTING (Id) VALUES (1);
 CREATE TABLE IF NOT EXISTS T_NETWORKERRORLOG (

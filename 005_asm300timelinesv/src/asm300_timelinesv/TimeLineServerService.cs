@@ -21,6 +21,7 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.Equipments;
 using Lorvolin.Bus.Asx.FW.DateLib;
 using Lorvolin.Bus.Asx.FW.APLogLib;
+using TimeZoneConverter;
 
 namespace WindowsService1
 {
@@ -1700,7 +1701,7 @@ namespace WindowsService1
                     bool isSummerTime = false;
                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                     {
-                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                         isSummerTime = tzi.IsDaylightSavingTime(dtnxtPeriodStart);
                     }
                     periodStart = new AsDateTime(nextTimeLine.PeriodStart, utcOffset, isSummerTime);
@@ -1708,7 +1709,7 @@ namespace WindowsService1
                     DateTime dtnxtPeriodEnd = new DateTime(nextTimeLine.PeriodEnd.Year, nextTimeLine.PeriodEnd.Month, nextTimeLine.PeriodEnd.Day, nextTimeLine.PeriodEnd.Hour, nextTimeLine.PeriodEnd.Minute, nextTimeLine.PeriodEnd.Second, DateTimeKind.Utc);
                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                     {
-                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                         isSummerTime = tzi.IsDaylightSavingTime(dtnxtPeriodEnd);
                     }
                     periodEnd = new AsDateTime(nextTimeLine.PeriodEnd, utcOffset, isSummerTime);
@@ -1823,7 +1824,7 @@ namespace WindowsService1
                     downloadFileNameList = new Collection<string>();
                     downloadFileNameList.Clear();
 
-                    downloadFileNameList = downLoadComponent.GetDownloadInfoFileNames(chList, periodStart, periodEnd, dir, EXTENSION.n3n, ref certificateError);
+                    downloadFileNameList = downLoadComponent.GetDownloadInfoFileNames(chList, periodStart, periodEnd, dir, EXTENSION.n3n, out certificateError);
                     if (certificateError > 0 && !_certificateErrorEquipments.Contains(_equipmentModels[equipIdx].IPAddress))
                     {
                         WriteApLog(certificateError, _equipmentModels[equipIdx].IPAddress);
@@ -1897,7 +1898,7 @@ namespace WindowsService1
                         else
                         {
                             // WV-ASR500以外の場合は、従来のダウンロードで取得する
-                            retval = downLoadComponent.SvStartDownloadFiles(downloadFileNameList, _tmpPathName, false, false, false, ref certificateError);
+                            retval = downLoadComponent.SvStartDownloadFiles(downloadFileNameList, _tmpPathName, false, false, false, out certificateError);
                             if (certificateError > 0 && !_certificateErrorEquipments.Contains(_equipmentModels[equipIdx].IPAddress))
                             {
                                 WriteApLog(certificateError, _equipmentModels[equipIdx].IPAddress);
@@ -1980,7 +1981,7 @@ namespace WindowsService1
                                     TimeSpan ts;
                                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                                     {
-                                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                                         dsz = tzi.IsDaylightSavingTime(dt);
                                     }
                                     if (dsz == true)
@@ -2343,7 +2344,7 @@ namespace WindowsService1
                     bool isSummerTime = false;
                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                     {
-                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                         isSummerTime = tzi.IsDaylightSavingTime(dtnxtPeriodStart);
                     }
                     periodStart = new AsDateTime(timeLineColPaternModel.PeriodStart, utcOffset, isSummerTime);
@@ -2351,7 +2352,7 @@ namespace WindowsService1
                     DateTime dtnxtPeriodEnd = new DateTime(timeLineColPaternModel.PeriodEnd.Year, timeLineColPaternModel.PeriodEnd.Month, timeLineColPaternModel.PeriodEnd.Day, timeLineColPaternModel.PeriodEnd.Hour, timeLineColPaternModel.PeriodEnd.Minute, timeLineColPaternModel.PeriodEnd.Second, DateTimeKind.Utc);
                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                     {
-                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                         isSummerTime = tzi.IsDaylightSavingTime(dtnxtPeriodEnd);
                     }
                     periodEnd = new AsDateTime(timeLineColPaternModel.PeriodEnd, utcOffset, isSummerTime);
@@ -2442,7 +2443,7 @@ namespace WindowsService1
                     downloadFileNameList = new Collection<string>();
                     downloadFileNameList.Clear();
                     int dir = 2;	//エラーデータの場合は常にダウンロードを行う。
-                    downloadFileNameList = downLoadComponent.GetDownloadInfoFileNames(chList, periodStart, periodEnd, dir, EXTENSION.n3n, ref certificateError);
+                    downloadFileNameList = downLoadComponent.GetDownloadInfoFileNames(chList, periodStart, periodEnd, dir, EXTENSION.n3n, out certificateError);
                     if (certificateError > 0 && !_certificateErrorEquipments.Contains(_equipmentModels[equipIdx].IPAddress))
                     {
                         WriteApLog(certificateError, _equipmentModels[equipIdx].IPAddress);
@@ -2515,7 +2516,7 @@ namespace WindowsService1
                         else
                         {
                             // WV-ASR500以外の場合は、従来のダウンロードで取得する
-                            retval = downLoadComponent.SvStartDownloadFiles(downloadFileNameList, _tmpPathName, false, false, false, ref certificateError);
+                            retval = downLoadComponent.SvStartDownloadFiles(downloadFileNameList, _tmpPathName, false, false, false, out certificateError);
                             if (certificateError > 0 && !_certificateErrorEquipments.Contains(_equipmentModels[equipIdx].IPAddress))
                             {
                                 WriteApLog(certificateError, _equipmentModels[equipIdx].IPAddress);
@@ -2596,7 +2597,7 @@ namespace WindowsService1
                                     TimeSpan ts;
                                     if (_equipmentModels[equipIdx].TimeZoneArea != null && _equipmentModels[equipIdx].TimeZoneArea != "")
                                     {
-                                        TimeZoneInfo tzi = TimeZoneInfo.FindSystemTimeZoneById(_equipmentModels[equipIdx].TimeZoneArea);
+                                        TimeZoneInfo tzi = TZConvert.GetTimeZoneInfo(_equipmentModels[equipIdx].TimeZoneArea);
                                         dsz = tzi.IsDaylightSavingTime(dt);
                                     }
                                     if (dsz == true)
@@ -3546,7 +3547,7 @@ namespace WindowsService1
                     if (timeZoneInfos[i].RegistIdx == registIdx)
                     {
                         string tzID = timeZoneInfos[i].TimeZoneID;
-                        retTimeZoneInfo = System.TimeZoneInfo.FindSystemTimeZoneById(tzID);
+                        retTimeZoneInfo = TZConvert.GetTimeZoneInfo(tzID);
                         break;
                     }
                 }

@@ -77,6 +77,19 @@ namespace Lorvolin.Bus.Asx.FW.CgiLib
         public int SslPlocyMode { get; set; }
 
         /// <summary>
+        /// https のセキュア情報（システム設定のサーバ証明書確認項目）を検証方針 SslPlocyMode に設定する
+        /// </summary>
+        /// <param name="certificate">証明書チェーンを確認する（0x01）</param>
+        /// <param name="expirationDate">有効期間を確認する（0x02）</param>
+        /// <param name="fqdn">ホスト名を確認する（0x04）</param>
+        /// <param name="ipExclusion">IP アドレス接続でもホスト名を確認する（0x08）</param>
+        /// <param name="option">未使用</param>
+        public static void SetSecureSettingInfo(bool certificate, bool expirationDate, bool fqdn, bool ipExclusion, object option)
+        {
+            _instance.SslPlocyMode = (certificate ? 0x01 : 0) | (expirationDate ? 0x02 : 0) | (fqdn ? 0x04 : 0) | (ipExclusion ? 0x08 : 0);
+        }
+
+        /// <summary>
         /// CGI を送信し、応答の解析結果を返す
         /// </summary>
         public object CallCgi(HttpConnection connection, string cgiId, params string[] args)

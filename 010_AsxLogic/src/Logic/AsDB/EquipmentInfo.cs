@@ -1,5 +1,7 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Data;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Mono.Data.Sqlite;
@@ -23,25 +25,78 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 {
                     return 1;
                 }
-                equipment = new EquipmentModel();
-                equipment.EquipmentId = AsDbManager.Int(reader, "EquipmentId");
-                equipment.CatalogName = AsDbManager.Str(reader, "CatalogName");
-                equipment.VersionNo = AsDbManager.Str(reader, "VersionNo");
-                equipment.IPAddress = AsDbManager.Str(reader, "IPAddress");
-                equipment.HttpPortNo = AsDbManager.Int(reader, "HttpPortNo");
-                equipment.FtpPortNo = AsDbManager.Int(reader, "FtpPortNo");
-                equipment.EquipmentLoginId = AsDbManager.Str(reader, "EquipmentLoginId");
-                equipment.EquipmentLoginPass = AsDbManager.Str(reader, "EquipmentLoginPass");
-                equipment.UseHttpFlag = AsDbManager.Int(reader, "UseHttpFlag") == 1;
-                equipment.UseFtpFlag = AsDbManager.Int(reader, "UseFtpFlag") == 1;
-                equipment.SslFlag = AsDbManager.Int(reader, "SslFlag") == 1;
-                equipment.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
-                equipment.LiveResolutionScreen1 = AsDbManager.Int(reader, "LiveResolutionScreen1");
-                equipment.LiveResolutionScreen4 = AsDbManager.Int(reader, "LiveResolutionScreen4");
-                equipment.FailoverMode = AsDbManager.Int(reader, "FailoverMode");
-                equipment.TimeZone = AsDbManager.Int(reader, "TimeZone");
+                equipment = ReadEquipment(reader);
                 return 0;
             }
+        }
+
+        /// <summary>登録機器の一覧を装置ID順に取得する（0: 成功）</summary>
+        public int GetEquipmentList(ref Collection<EquipmentModel> equipmentList)
+        {
+            equipmentList = new Collection<EquipmentModel>();
+            using (SqliteCommand command = AsDbManager.Command(_connection, "SELECT * FROM T_MEQUIPMENT ORDER BY EquipmentId"))
+            using (SqliteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    equipmentList.Add(ReadEquipment(reader));
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>T_MEQUIPMENT の 1 行を読む</summary>
+        private static EquipmentModel ReadEquipment(IDataRecord record)
+        {
+            EquipmentModel equipment = new EquipmentModel();
+            equipment.EquipmentId = AsDbManager.Int(record, "EquipmentId");
+            equipment.CatalogName = AsDbManager.Str(record, "CatalogName");
+            equipment.VersionNo = AsDbManager.Str(record, "VersionNo");
+            equipment.IPAddress = AsDbManager.Str(record, "IPAddress");
+            equipment.HttpPortNo = AsDbManager.Int(record, "HttpPortNo");
+            equipment.FtpPortNo = AsDbManager.Int(record, "FtpPortNo");
+            equipment.EquipmentLoginId = AsDbManager.Str(record, "EquipmentLoginId");
+            equipment.EquipmentLoginPass = AsDbManager.Str(record, "EquipmentLoginPass");
+            equipment.UseHttpFlag = AsDbManager.Int(record, "UseHttpFlag") == 1;
+            equipment.UseFtpFlag = AsDbManager.Int(record, "UseFtpFlag") == 1;
+            equipment.SslFlag = AsDbManager.Int(record, "SslFlag") == 1;
+            equipment.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(record, "Authentication");
+            equipment.LiveResolutionScreen1 = AsDbManager.Int(record, "LiveResolutionScreen1");
+            equipment.LiveResolutionScreen4 = AsDbManager.Int(record, "LiveResolutionScreen4");
+            equipment.FailoverMode = AsDbManager.Int(record, "FailoverMode");
+            equipment.TimeZone = AsDbManager.Int(record, "TimeZone");
+            equipment.EquipmentType = AsDbManager.Int(record, "EquipmentType");
+            equipment.DispCatalogName = AsDbManager.Str(record, "DispCatalogName");
+            equipment.TimeZoneType = AsDbManager.Int(record, "TimeZoneType");
+            equipment.TimeZoneArea = AsDbManager.Str(record, "TimeZoneArea");
+            equipment.SummerOnDateTime1 = ReadDate(record, "SummerOnDateTime1");
+            equipment.SummerOffDateTime1 = ReadDate(record, "SummerOffDateTime1");
+            equipment.SummerOnDateTime2 = ReadDate(record, "SummerOnDateTime2");
+            equipment.SummerOffDateTime2 = ReadDate(record, "SummerOffDateTime2");
+            equipment.SummerOnDateTime3 = ReadDate(record, "SummerOnDateTime3");
+            equipment.SummerOffDateTime3 = ReadDate(record, "SummerOffDateTime3");
+            equipment.SummerOnDateTime4 = ReadDate(record, "SummerOnDateTime4");
+            equipment.SummerOffDateTime4 = ReadDate(record, "SummerOffDateTime4");
+            equipment.SummerOnDateTime5 = ReadDate(record, "SummerOnDateTime5");
+            equipment.SummerOffDateTime5 = ReadDate(record, "SummerOffDateTime5");
+            equipment.SummerOnDateTime6 = ReadDate(record, "SummerOnDateTime6");
+            equipment.SummerOffDateTime6 = ReadDate(record, "SummerOffDateTime6");
+            equipment.SummerOnDateTime7 = ReadDate(record, "SummerOnDateTime7");
+            equipment.SummerOffDateTime7 = ReadDate(record, "SummerOffDateTime7");
+            equipment.SummerOnDateTime8 = ReadDate(record, "SummerOnDateTime8");
+            equipment.SummerOffDateTime8 = ReadDate(record, "SummerOffDateTime8");
+            equipment.SummerOnDateTime9 = ReadDate(record, "SummerOnDateTime9");
+            equipment.SummerOffDateTime9 = ReadDate(record, "SummerOffDateTime9");
+            equipment.SummerOnDateTime10 = ReadDate(record, "SummerOnDateTime10");
+            equipment.SummerOffDateTime10 = ReadDate(record, "SummerOffDateTime10");
+            return equipment;
+        }
+
+        /// <summary>日時列を読む（NULL・空は null、"yyyy-MM-dd HH:mm:ss"）</summary>
+        private static DateTime? ReadDate(IDataRecord record, string name)
+        {
+            string value = AsDbManager.Str(record, name);
+            return string.IsNullOrEmpty(value) ? (DateTime?)null : DateTime.ParseExact(value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
         /// <summary>機器を登録する（同じ装置IDは置き換える）</summary>
@@ -137,6 +192,7 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             camera.CipherKey = AsDbManager.Str(reader, "CipherKey");
             camera.Authentication = (HttpConnection.AuthenticationType)AsDbManager.Int(reader, "Authentication");
             camera.FourStreamMode = AsDbManager.Int(reader, "FourStreamMode");
+            camera.AllocID = AsDbManager.Int(reader, "AllocID");
             return camera;
         }
 

@@ -22,6 +22,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
                 setting.FtpMode = AsDbManager.Int(reader, "FtpMode") == 1;
                 setting.HttpProxyAddress = AsDbManager.Str(reader, "HttpProxyAddress");
                 setting.HttpProxyPortNo = AsDbManager.Int(reader, "HttpProxyPortNo");
+                setting.TimelinePannelDisp = AsDbManager.Int(reader, "TimelinePannelDisp") == 1;
+                setting.LocalTLServerEnable = AsDbManager.Int(reader, "LocalTLServerEnable") == 1;
+                setting.LocalTLServerRetentionPeriod = AsDbManager.Int(reader, "LocalTLServerRetentionPeriod");
+                setting.SecureCertificateConfirmation = AsDbManager.Int(reader, "SecureCertificateConfirmation") == 1;
+                setting.SecureExpirationDateConfirmation = AsDbManager.Int(reader, "SecureExpirationDateConfirmation") == 1;
+                setting.SecureFqdnConfirmation = AsDbManager.Int(reader, "SecureFqdnConfirmation") == 1;
+                setting.SecureIpExclusionConfirmation = AsDbManager.Int(reader, "SecureIpExclusionConfirmation") == 1;
                 return 0;
             }
         }

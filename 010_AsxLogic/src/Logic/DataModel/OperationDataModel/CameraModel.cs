@@ -63,5 +63,7 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         public HttpConnection.AuthenticationType Authentication { get; set; }
         /// <summary>4 ストリームモード</summary>
         public int FourStreamMode { get; set; }
+        /// <summary>機器側のカメラ割り当てID（VideoInsight）</summary>
+        public int AllocID { get; set; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Lorvolin.Bus.Asx.FW.CgiLib;
 
 namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
@@ -41,5 +42,55 @@ namespace Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel
         public int FailoverMode { get; set; }
         /// <summary>タイムゾーン（分、DB の既定と同じ 540）</summary>
         public int TimeZone { get; set; } = 540;
+        /// <summary>機器種別（0: 録画装置）</summary>
+        public int EquipmentType { get; set; }
+        /// <summary>表示用カタログ名（品番）</summary>
+        public string DispCatalogName { get; set; }
+        /// <summary>タイムゾーン種別（0: サマータイム無し）</summary>
+        public int TimeZoneType { get; set; }
+        /// <summary>タイムゾーン地域（Windows のタイムゾーンID）</summary>
+        public string TimeZoneArea { get; set; }
+        /// <summary>サマータイム開始日時 1（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime1 { get; set; }
+        /// <summary>サマータイム終了日時 1（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime1 { get; set; }
+        /// <summary>サマータイム開始日時 2（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime2 { get; set; }
+        /// <summary>サマータイム終了日時 2（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime2 { get; set; }
+        /// <summary>サマータイム開始日時 3（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime3 { get; set; }
+        /// <summary>サマータイム終了日時 3（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime3 { get; set; }
+        /// <summary>サマータイム開始日時 4（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime4 { get; set; }
+        /// <summary>サマータイム終了日時 4（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime4 { get; set; }
+        /// <summary>サマータイム開始日時 5（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime5 { get; set; }
+        /// <summary>サマータイム終了日時 5（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime5 { get; set; }
+        /// <summary>サマータイム開始日時 6（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime6 { get; set; }
+        /// <summary>サマータイム終了日時 6（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime6 { get; set; }
+        /// <summary>サマータイム開始日時 7（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime7 { get; set; }
+        /// <summary>サマータイム終了日時 7（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime7 { get; set; }
+        /// <summary>サマータイム開始日時 8（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime8 { get; set; }
+        /// <summary>サマータイム終了日時 8（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime8 { get; set; }
+        /// <summary>サマータイム開始日時 9（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime9 { get; set; }
+        /// <summary>サマータイム終了日時 9（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime9 { get; set; }
+        /// <summary>サマータイム開始日時 10（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOnDateTime10 { get; set; }
+        /// <summary>サマータイム終了日時 10（機器の現地時刻、無しは null）</summary>
+        public DateTime? SummerOffDateTime10 { get; set; }
+        /// <summary>チャンネル番号→カメラ</summary>
+        public SortedList<int, CameraModel> CameraList { get; set; } = new SortedList<int, CameraModel>();
     }
 }

@@ -4,7 +4,7 @@ using System.Globalization;
 using System.IO;
 using Lorvolin.Bus.Asx.FW.Common;
 
-namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+namespace Lorvolin.Bus.Asx.FW.Common
 {
     /// <summary>
     /// タイムライン収集の設定値（アセンブリと同じフォルダの Timeline.txt、"キー=値" 形式）

@@ -3,7 +3,7 @@ using System.Security.Cryptography;
 using System.Text;
 using Lorvolin.Bus.Asx.FW.Common;
 
-namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
+namespace Lorvolin.Bus.Asx.FW.Common
 {
     /// <summary>
     /// 高セキュリティモード（定数 HSMode = 1）の映像取得 URL 変換
@@ -14,6 +14,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
     /// </remarks>
     public class HsSecurity
     {
+        /// <summary>
+        /// HTTPS セキュア情報（高セキュリティモードの UID と AS60_ERR）の初期化
+        /// </summary>
+        /// <remarks>UID は SharedMemoryComponent にプロセス内でだけ保持されるので、新しいプロセスで消すものは無い。</remarks>
+        public void InitializeUidAndAs60Err()
+        {
+            APLogLib.APLog.Print("HsSecurity", APLogLib.APLog.LogLevel.Info, "InitializeUidAndAs60Err()");
+        }
+
         /// <summary>映像取得 URL を変換する</summary>
         public string GetParamUri(string url)
         {

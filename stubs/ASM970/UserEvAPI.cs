@@ -1,0 +1,9 @@
+// Stand-in for ASM970.Lib.EvApi.UserEvAPI, the WV-ASR500 client library, which can't be had here.
+// It logs on to and searches a stand-in server of this process (see SearchClient, RecorderServer).
+namespace ASM970.Lib.EvApi
+{
+    /// <summary>WV-ASR500 client.</summary>
+    public class UserEvAPI : SearchClient
+    {
+    }
+}

@@ -1,0 +1,140 @@
+using System;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ASM970.Lib;
+using Lorvolin.Bus.Asx.Logic.AsDB;
+using Mono.Data.Sqlite;
+using WindowsService1;
+
+namespace TimeLineService.Tests
+{
+    /// <summary>
+    /// A recorder stand-in (stubs/nx400, .n3n over FTP) and a WV-ASR500 stand-in (stubs/ASM970) registered in the
+    /// ASM300 DB, a failed range left from before, and one collection pass of the service (OnStart .. OnStop).
+    /// </summary>
+    public sealed class ServiceRun : IDisposable
+    {
+        public const int NxId = 1, AsrId = 2;
+        public readonly DateTime StartUtc = DateTime.UtcNow;
+        public DateTime ErrorStart { get; private set; }
+        public DateTime ErrorEnd { get; private set; }
+        public Recording AsrRecording { get; private set; }
+        private readonly Process _recorder;
+
+        public ServiceRun()
+        {
+            string root = Path.GetDirectoryName(new Uri(typeof(ServiceRun).Assembly.CodeBase).LocalPath);
+            while (!Directory.Exists(Path.Combine(root, "stubs", "nx400")))
+            {
+                root = Path.GetDirectoryName(root);
+            }
+            int http = FreePort(), ftp = FreePort(), asr = FreePort();
+            DateTime local = StartUtc.AddHours(9);
+            _recorder = Process.Start(new ProcessStartInfo("python3", string.Format(CultureInfo.InvariantCulture,
+                "\"{0}\" --port {1} --ftp-port {2} --cameras 2 --rec-from \"{3:yyyy-MM-dd HH:mm}\" --rec-to \"{4:yyyy-MM-dd HH:mm}\"",
+                Path.Combine(root, "stubs", "nx400", "recorder.py"), http, ftp, local.AddHours(-4), local.AddHours(1)))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            _recorder.OutputDataReceived += (s, e) => { };
+            _recorder.BeginOutputReadLine();
+            try
+            {
+                Prepare(http, ftp, asr);
+            }
+            catch
+            {
+                _recorder.Kill();
+                throw;
+            }
+        }
+
+        private void Prepare(int http, int ftp, int asr)
+        {
+            WaitFor(() => { using (TcpClient c = new TcpClient()) { try { c.Connect("127.0.0.1", http); return true; } catch (SocketException) { return false; } } }, 20);
+
+            File.Delete(AsDbManager.DbPath);
+            using (SqliteConnection db = AsDbManager.Open())
+            using (SqliteCommand command = db.CreateCommand())
+            {
+                command.CommandText = string.Format(CultureInfo.InvariantCulture,
+                    "INSERT INTO T_MEQUIPMENT (EquipmentId, CatalogName, DispCatalogName, IPAddress, HttpPortNo, FtpPortNo, EquipmentLoginId, EquipmentLoginPass, TimeZone) VALUES " +
+                    "({0}, 'NX400', 'WJ-NX400', '127.0.0.1', {2}, {3}, 'admin', 'admin12345', 540), ({1}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 21, 'admin', 'asr', 83);" +
+                    "INSERT INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName) VALUES (101, {0}, 1, 'WV-S1132'), (102, {0}, 2, 'WV-S1132'), (201, {1}, 1, 'WV-S1132');",
+                    NxId, AsrId, http, ftp, asr);
+                command.ExecuteNonQuery();
+            }
+
+            DateTime minute = new DateTime(StartUtc.Year, StartUtc.Month, StartUtc.Day, StartUtc.Hour, StartUtc.Minute, 0);
+            AsrRecording = new Recording { Ch = 0, Start = minute.AddMinutes(-40), End = minute.AddMinutes(-30), Event = "MAN", Audio = true };
+            RecorderServer server = new RecorderServer { IPAddr = "127.0.0.1", Port = (ushort)asr, UserName = "admin", Password = "asr" };
+            server.Recordings.Add(AsrRecording);
+            RecorderServer.Servers.Add(server);
+
+            ServiceAccess.NewTimeLineDb();
+            ErrorStart = minute.AddHours(-3);
+            ErrorEnd = ErrorStart.AddMinutes(30);
+            new TimeLineInfo().AddTimeLineColErrorInfo(minute.AddHours(-1), NxId, ErrorStart, ErrorEnd);
+
+            // 最新・過去・エラーデータの収集が一巡するまで（残したエラー情報が消えるまで）
+            RunOnce(() => Count("T_TIMELINECOLERROR", "EquipmentId = " + NxId) == 0);
+        }
+
+        /// <summary>Rows of a time line DB table.</summary>
+        public static long Count(string table, string where)
+        {
+            using (SqliteConnection db = new SqliteConnection("Data Source=" + TimeLineInfo.DBFilePath + ";Version=3"))
+            using (SqliteCommand command = db.CreateCommand())
+            {
+                db.Open();
+                command.CommandText = "SELECT COUNT(*) FROM " + table + " WHERE " + where;
+                return (long)command.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Start the service, wait for the condition, stop it.</summary>
+        public void RunOnce(Func<bool> done)
+        {
+            TimeLineServerService service = new TimeLineServerService();
+            ServiceAccess.Call(service, "OnStart", (object)new string[0]);
+            try
+            {
+                WaitFor(done, 120);
+            }
+            finally
+            {
+                ServiceAccess.Call(service, "OnStop");
+            }
+        }
+
+        public void Dispose()
+        {
+            _recorder.Kill();
+            RecorderServer.Servers.Clear();
+        }
+
+        private static void WaitFor(Func<bool> done, int seconds)
+        {
+            DateTime limit = DateTime.UtcNow.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.UtcNow > limit)
+                {
+                    throw new TimeoutException();
+                }
+                Thread.Sleep(250);
+            }
+        }
+
+        private static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+    }
+}
