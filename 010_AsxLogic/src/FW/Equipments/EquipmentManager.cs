@@ -85,7 +85,7 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <param name="equipmentId">装置ID</param>
         /// <param name="key">キー</param>
         /// <param name="defaultValue">未定義時の値（null なら未定義は ArgumentException）</param>
-        public string GetInfo(int equipmentId, string key, string defaultValue)
+        public string GetInfo(int equipmentId, string key, string defaultValue = null)
         {
             string value = GetRegisteredType(equipmentId).GetInfo(key);
             if (value == null)

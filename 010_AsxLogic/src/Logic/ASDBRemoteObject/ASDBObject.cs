@@ -24,6 +24,24 @@ namespace Lorvolin.Bus.Asx.Logic.ASDBRemoteObject
             }
         }
 
+        /// <summary>HTTP（N3R/N3A）ダウンロード可と記録済みの機器か</summary>
+        public bool CheckHttpDlEquip(int equipmentId)
+        {
+            using (EquipmentInfo info = new EquipmentInfo())
+            {
+                return info.CheckHttpDlEquip(equipmentId);
+            }
+        }
+
+        /// <summary>HTTP（N3R/N3A）ダウンロード可と記録する（レコーダのバージョンが対応版と確認できた機器）</summary>
+        public void SetEquipId(int equipmentId)
+        {
+            using (EquipmentInfo info = new EquipmentInfo())
+            {
+                info.SetHttpDlEquip(equipmentId);
+            }
+        }
+
         /// <summary>システム設定を取得する</summary>
         public void GetSystemSetting(out SystemSettingModel setting)
         {

@@ -99,6 +99,24 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             return string.IsNullOrEmpty(value) ? (DateTime?)null : DateTime.ParseExact(value, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>HTTP ダウンロード可と記録済みか（T_HTTPDLEQUIP）</summary>
+        public bool CheckHttpDlEquip(int equipmentId)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection, "SELECT COUNT(*) FROM T_HTTPDLEQUIP WHERE EquipmentId = @p0", equipmentId))
+            {
+                return Convert.ToInt32(command.ExecuteScalar()) != 0;
+            }
+        }
+
+        /// <summary>HTTP ダウンロード可と記録する（T_HTTPDLEQUIP）</summary>
+        public void SetHttpDlEquip(int equipmentId)
+        {
+            using (SqliteCommand command = AsDbManager.Command(_connection, "INSERT OR REPLACE INTO T_HTTPDLEQUIP (EquipmentId) VALUES (@p0)", equipmentId))
+            {
+                command.ExecuteNonQuery();
+            }
+        }
+
         /// <summary>機器を登録する（同じ装置IDは置き換える）</summary>
         public int AddEquipmentInfo(EquipmentModel equipment)
         {

@@ -432,7 +432,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                                 else
                                 {
                                     //商品名文字列からNX機種判定
-                                    ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, ref equipModel);
+                                    ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, out equipModel);
                                     string catName = equipModel.CatalogName;
                                     double dRecVersion = 0d;
                                     Boolean blRcVersion = double.TryParse(equipModel.VersionNo, NumberStyles.Any,

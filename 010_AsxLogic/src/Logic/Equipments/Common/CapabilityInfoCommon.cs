@@ -31,6 +31,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Common
             return functions.Split(',').Select(f => f.Trim()).Contains(function, StringComparer.OrdinalIgnoreCase);
         }
 
+        /// <summary>FarmS2/Ambarella 機種か（SDカードダウンロードを CGI で行う）</summary>
+        public static bool CheckS2AmbaFunction(string catalogName, string version)
+        {
+            return Check(catalogName, "S2Amba");
+        }
+
         /// <summary>ドラッグズーム対応か</summary>
         public static bool CheckDragZoomFunction(string catalogName, string version)
         {

@@ -33,6 +33,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
         /// 且つ、書き込み中にデータ迷子になった場合
         /// </summary>
         DataWriteError,
-        OK = DownloadOk, NG = DownloadNg, NoData = NotData, FileExistenceWarning = FileExistence, Restreaming = ReStreaming,
+        OK = DownloadOk, NG = DownloadNg, NoData = NotData, FileExistenceWarning = FileExistence, Restreaming = ReStreaming, DataWriteNG = DataWriteError,
     }
 }

@@ -1,0 +1,11 @@
+using System.Collections.ObjectModel;
+
+namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
+{
+    /// <summary>
+    /// Download履歴の表示リスト
+    /// </summary>
+    public class RecordDataCollection : ObservableCollection<DownloadQueueViewModel>
+    {
+    }
+}
