@@ -158,7 +158,8 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
             }
         }
 
-        private static string Resolve(string hostName)
+        /// <summary>ホスト名を IPv4 アドレスの文字列にする</summary>
+        internal static string Resolve(string hostName)
         {
             IPAddress address;
             if (IPAddress.TryParse(hostName, out address))

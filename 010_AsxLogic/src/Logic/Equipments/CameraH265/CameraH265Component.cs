@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 }
                 return info;
             }
-            Dictionary<string, string> values = ParseReply(reply);
+            Dictionary<string, string> values = GetInfoCgiRetAnalyzer.ParseLines(reply);
             string value;
             if (values.TryGetValue("ERR", out value))
             {
@@ -367,7 +367,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         {
             try
             {
-                Dictionary<string, string> values = ParseReply((string)CgiSender.Instance.CallCgi(NewConnection(), "CameraH265_AudioStatus_Cgi",
+                Dictionary<string, string> values = GetInfoCgiRetAnalyzer.ParseLines((string)CgiSender.Instance.CallCgi(NewConnection(), "CameraH265_AudioStatus_Cgi",
                     _logOnInfo.Uid, CgiSender.GetRandomValue));
                 _audioStatus.AudioInfo.AudioMode = (AudioMode)Enum.Parse(typeof(AudioMode), values["AUDIO_MODE"]);
                 _audioStatus.AudioInfo.OutStatus = (OutStatus)Enum.Parse(typeof(OutStatus), values["OUT_STATUS"]);
@@ -561,10 +561,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         {
             try
             {
-                _convertedHostName = Resolve(_hostName);
+                _convertedHostName = ExistingRecorder.Resolve(_hostName);
                 if (_proxySetting)
                 {
-                    _convertedProxyName = Resolve(_proxyName);
+                    _convertedProxyName = ExistingRecorder.Resolve(_proxyName);
                 }
                 return true;
             }
@@ -573,21 +573,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 APLog.Print(LOGGER, APLog.LogLevel.ERROR, "CameraH265Component.ConvertHostNameToIpAddress() ★SocketException host=" + _hostName + " ex=" + ex.Message);
                 return false;
             }
-        }
-
-        private static string Resolve(string hostName)
-        {
-            IPAddress address;
-            if (IPAddress.TryParse(hostName, out address))
-            {
-                return hostName;
-            }
-            IPAddress entry = Dns.GetHostAddresses(hostName).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork);
-            if (entry == null)
-            {
-                throw new SocketException((int)SocketError.HostNotFound);
-            }
-            return entry.ToString();
         }
 
         /// <summary>解析クラスなしの CGI が 401 を返したか</summary>
@@ -622,21 +607,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 default:
                     return LogOnResult.CommunicationError;
             }
-        }
-
-        /// <summary>"KEY=値" 行の応答を辞書にする</summary>
-        private static Dictionary<string, string> ParseReply(string reply)
-        {
-            Dictionary<string, string> values = new Dictionary<string, string>();
-            foreach (string line in reply.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
-            {
-                int pos = line.IndexOf('=');
-                if (pos > 0)
-                {
-                    values[line.Substring(0, pos).Trim()] = line.Substring(pos + 1).Trim();
-                }
-            }
-            return values;
         }
 
         private static string Get(Dictionary<string, string> values, string key, string defaultValue)
