@@ -34,8 +34,8 @@ namespace PropEditorNX.Tests
             PageDataDS ds = model.GetPageData_PageTimeDispView(recProp);
 
             PageDataDS.PageDataDTRow[] rows = ds.PageDataDT.Rows.Cast<PageDataDS.PageDataDTRow>().ToArray();
-            Assert.Equal(1, rows.Single(r => r.ItemID == 2).Value);   // 12H
-            Assert.Equal(1, rows.Single(r => r.ItemID == 3).Value);   // MM/DD/YYYY
+            Assert.Equal(1, rows.Single(r => r.ItemID == 2).Value);   // MM/DD/YYYY
+            Assert.Equal(12, rows.Single(r => r.ItemID == 3).Value);  // 12H
             Assert.Equal(1, rows.Single(r => r.ItemID == 5).Value);   // 夏時間 ON
         }
 
@@ -48,7 +48,7 @@ namespace PropEditorNX.Tests
             Assert.True(older.FutureVer);
             int order = -1;
             recProp.GetValue(22, ref order);
-            Assert.Equal(1, order);
+            Assert.Equal(12, order);
 
             DataFileCtrl otherModel = new DataFileNx30v43x();
             Assert.False(otherModel.Load((int)DataFileCtrl.FileType.Setting, DataFile("NX400_P.dat"), new RecPropertiesNx3V43x()));

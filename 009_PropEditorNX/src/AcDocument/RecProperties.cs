@@ -61,6 +61,7 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             public int[] Options;
             public string[] Texts;
             public TextProperty TextProp;
+            public bool IsHour;
         }
 
         #endregion
@@ -169,6 +170,14 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             PropSpec spec;
             if (_spec.TryGetValue(id, out spec) && spec.Options != null)
             {
+                if (spec.IsHour)
+                {
+                    int format = 24;
+                    GetValue(PROP_TIME_FORMAT, ref format);
+                    return (format == 12)
+                        ? ((option < 12) ? "AM " : "PM ") + ((option % 12 == 0) ? 12 : option % 12).ToString(CultureInfo.InvariantCulture)
+                        : option.ToString(CultureInfo.InvariantCulture);
+                }
                 int idx = Array.IndexOf(spec.Options, option);
                 if (idx >= 0 && spec.Texts != null && idx < spec.Texts.Length)
                 {
@@ -497,6 +506,12 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
                 Options = values.ToArray(),
                 Texts = values.Select(v => v.ToString(CultureInfo.InvariantCulture) + unit).ToArray(),
             };
+        }
+
+        /// <summary>時 (0～23) の選択肢 (表示は時刻表示 22 が 12 なら AM/PM 表記)</summary>
+        protected void DefHour(int id, int def)
+        {
+            _spec[id] = new PropSpec { Default = def, Check = CheckKind.Range, Options = Enumerable.Range(0, 24).ToArray(), IsHour = true };
         }
 
         /// <summary>真偽項目</summary>

@@ -456,7 +456,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         private static object ReadCombo(ComboBoxExt cmb, object org)
         {
             int iVal = cmb.GetInternalVal();
-            return (org is bool) ? (object)(iVal != 0) : iVal;
+            return iVal;
         }
 
         private Control NewCheck(object value, out Func<object> reader)

@@ -392,19 +392,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             pageDataDTRow = pageDS.PageDataDT.NewPageDataDTRow();
             pageDataDTRow.ItemID = (int)ItemID.TRIGGER_INPUT_SENSOR1_SETUP;
             pageDataDTRow.Title = GetWord(Res.VARIOUS_INPUT_1);
-            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, false, 0);
+            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, true, 0);
             pageDS.PageDataDT.Rows.Add(pageDataDTRow);
 
             pageDataDTRow = pageDS.PageDataDT.NewPageDataDTRow();
             pageDataDTRow.ItemID = (int)ItemID.TRIGGER_INPUT_SENSOR2_SETUP;
             pageDataDTRow.Title = GetWord(Res.VARIOUS_INPUT_2);
-            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, false, 1);
+            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, true, 1);
             pageDS.PageDataDT.Rows.Add(pageDataDTRow);
 
             pageDataDTRow = pageDS.PageDataDT.NewPageDataDTRow();
             pageDataDTRow.ItemID = (int)ItemID.TRIGGER_INPUT_SENSOR3_SETUP;
             pageDataDTRow.Title = GetWord(Res.VARIOUS_INPUT_3);
-            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, false, 2);
+            MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, true, 2);
             pageDS.PageDataDT.Rows.Add(pageDataDTRow);
 
             if (IsAlarmEventFaceAlarm())
@@ -412,7 +412,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 pageDataDTRow = pageDS.PageDataDT.NewPageDataDTRow();
                 pageDataDTRow.ItemID = (int)ItemID.TRIGGER_INPUT_SENSOR4_SETUP;
                 pageDataDTRow.Title = GetWord(Res.VARIOUS_INPUT_4);
-                MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, false, 3);
+                MakeCheckBoxData(PropDefine.EVENT_SENSOR0_ST_RECOND, pageDataDTRow, recProp, true, 3);
                 pageDS.PageDataDT.Rows.Add(pageDataDTRow);
             }
 

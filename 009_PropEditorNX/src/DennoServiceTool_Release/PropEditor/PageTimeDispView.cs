@@ -245,34 +245,34 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                         Hour = (int)tRow.Value;
                         break;
 	                case 31:
-		                _dctDaysInHourCombo.Add(12, tRow);
+		                _dctDaysInHourCombo[12] = tRow;
                         break;
                     case 32:
-		                _dctDaysInHourCombo.Add(24, tRow);
+		                _dctDaysInHourCombo[24] = tRow;
                         break;
                     case 34:
-		                _dctDaysOutHourCombo.Add(12, tRow);
+		                _dctDaysOutHourCombo[12] = tRow;
                         break;
                     case 35:
-		                _dctDaysOutHourCombo.Add(24, tRow);
+		                _dctDaysOutHourCombo[24] = tRow;
                         break;
                     case 45:
-		                _dctWeekInHourCombo.Add(12, tRow);
+		                _dctWeekInHourCombo[12] = tRow;
                         break;
                     case 46:
-		                _dctWeekInHourCombo.Add(24, tRow);
+		                _dctWeekInHourCombo[24] = tRow;
                         break;
                     case 48:
-		                _dctWeekOutHourCombo.Add(12, tRow);
+		                _dctWeekOutHourCombo[12] = tRow;
                         break;
                     case 49:
-		                _dctWeekOutHourCombo.Add(24, tRow);
+		                _dctWeekOutHourCombo[24] = tRow;
                         break;
                     case 8:
-		                _dctActTimeCombo.Add(12, tRow);
+		                _dctActTimeCombo[12] = tRow;
                         break;
                     case 9:
-                        _dctActTimeCombo.Add(24, tRow);
+                        _dctActTimeCombo[24] = tRow;
                         break;
                 }
             }

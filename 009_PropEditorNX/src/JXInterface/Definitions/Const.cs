@@ -18,7 +18,7 @@ namespace Lorvolin.Bus.JXInterface.Definitions
             public const int BASIC30 = 3000;
             public const int BASIC50 = 5000;
             public const int FULL = 6000;
-            public const int SYNC = 0;
+            public const int SYNC = 65534;      // 優先基本レート (個別設定の「左と同じ」)
         }
 
         /// <summary>解像度</summary>

@@ -19,5 +19,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNV.Spec
         ProjectFilePathSet = PropEditorNX_EventID.PropEditorNXMainView_ToolBarSave,
         /// <summary>開く</summary>
         ProjectFileOpen = PropEditorNX_EventID.PropEditorNXMainView_ToolBarOpen,
+        /// <summary>他アプリ起動 (ツール メニュー)</summary>
+        RunOtherApp = PropEditorNX_EventID.PropEditorNXMainView_RunOtherApp,
     }
 }

@@ -13,7 +13,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             public const int DisPrpShortModel = 1193;
             public const int DisPrpCarrierNo = 1194;
             public const int SelectResolutionRecord = 1195;
-            public const int SoundRestrictRecord = 1196;
+            /// <summary>録画設定でカメラの有無を見る値 [ch] (0: なし, 登録機種ID, 不明カメラ) = カメラ機種ID 488</summary>
+            public const int SoundRestrictRecord = 488;
         }
     }
 }

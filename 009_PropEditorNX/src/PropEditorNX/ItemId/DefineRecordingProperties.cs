@@ -7,18 +7,19 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     {
         public const int CarrierNo = 1174;
         public const int MainFaceJudgMode = 1175;
-        public const int AIQualityMode_15_15 = 1176;
+        public const int AIQualityMode_15_15 = 1016;
         public const int CamName = 1177;
-        public const int PrivacyGuardCameraMode = 1178;
+        public const int PrivacyGuardCameraMode = 1023;
         public const int FileBackSurroundingRecData = 1179;
         public const int ChangeMeasureMethod = 1180;
         public const int ChangeMeasureMethodF = 1181;
-        public const int ImageQualityRecord = 1182;
-        public const int AudioRecord = 1183;
-        public const int GPDManegeRecord = 1184;
-        public const int HeartRecord = 1185;
-        public const int SensorRecord = 1186;
-        public const int FrameRecord = 1187;
-        public const int ResolutionRecord = 1188;
+        /// <summary>録画設定の行 157～163 の値: SetRecPropertiesRecordingSetting が同じ順に 523/1015/524/525/528/926/927 へ書く</summary>
+        public const int ImageQualityRecord = 523;
+        public const int AudioRecord = 1015;
+        public const int GPDManegeRecord = 524;
+        public const int HeartRecord = 525;
+        public const int SensorRecord = 528;
+        public const int FrameRecord = 926;
+        public const int ResolutionRecord = 927;
     }
 }

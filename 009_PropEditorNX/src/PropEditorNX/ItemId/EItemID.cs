@@ -5,13 +5,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public static class EItemID
     {
-        public const int ID_CMDALM_TITLE = 2014;
-        public const int ID_CMDALM_ALARMMODE = 2015;
-        public const int ID_CMDALM_LOGWRITE = 2016;
-        public const int ID_CMDALM_CMDALMSETUP = 2017;
-        public const int ID_CMDALM_CMD = 2018;
-        public const int ID_CMDALM_RECCAM = 2019;
-        public const int ID_CMDALM_PRESETJUMP = 2020;
-        public const int ID_CMDALM_ALMOUT = 2021;
+        public const int ID_CMDALM_TITLE = 196;
+        public const int ID_CMDALM_ALARMMODE = 197;
+        public const int ID_CMDALM_LOGWRITE = 198;
+        public const int ID_CMDALM_CMDALMSETUP = 199;
+        public const int ID_CMDALM_CMD = 200;
+        public const int ID_CMDALM_RECCAM = 201;
+        public const int ID_CMDALM_PRESETJUMP = 202;
+        public const int ID_CMDALM_ALMOUT = 203;
     }
 }

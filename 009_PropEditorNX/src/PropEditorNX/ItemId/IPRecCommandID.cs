@@ -5,7 +5,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public static class IPRecCommandID
     {
-        public const int VER20_OVERLAY_CAMERA_ID = 1147;
+        /// <summary>カメラ機種ID [ch] (SearchCameraData に渡す値, カメラ登録が 488 へ書く)</summary>
+        public const int VER20_OVERLAY_CAMERA_ID = 488;
         public const int VER20_OVERLY__AI_PG_FLAG = 1148;
         public const int VER20_MICROPHONE_MICOROPHONE_SOURCE = 1149;
         public const int VER20_OVERLAY_ASSIGNMENT_FLAG = 1150;

@@ -8,15 +8,15 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <summary>システム管理の項目ID</summary>
         public static class IDEnum
         {
-            public const int SYSTEMMANAGE_TITLE = 2153;
-            public const int ERRORDETECT = 2154;
-            public const int ERRORDETECTBUZZOUT = 2155;
-            public const int POWER_OFF_INIT = 2156;
-            public const int HDD_PW_SAVE = 2157;
-            public const int HDD_USERS_TIME_WARN = 2158;
-            public const int HDD_DEL = 2159;
-            public const int CAMERATIMESYNC = 2160;
-            public const int SRVERRDETECT = 2161;
+            public const int SYSTEMMANAGE_TITLE = 502;
+            public const int ERRORDETECT = 503;
+            public const int ERRORDETECTBUZZOUT = 504;
+            public const int POWER_OFF_INIT = 505;
+            public const int HDD_PW_SAVE = 506;
+            public const int HDD_USERS_TIME_WARN = 508;
+            public const int HDD_DEL = 509;
+            public const int CAMERATIMESYNC = 510;
+            public const int SRVERRDETECT = 511;
         }
     }
 }

@@ -5,11 +5,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public static class NetworkExtensionSecurity
     {
-        public const int Header_BetweenSecurity = 2102;
-        public const int HTTP_Connection = 2103;
-        public const int Https_TcpPort = 2104;
-        public const int TLS1_1 = 2105;
-        public const int TLS1_2 = 2106;
-        public const int TLS1_3 = 2107;
+        public const int Header_BetweenSecurity = 512;
+        public const int HTTP_Connection = 513;
+        public const int Https_TcpPort = 514;
+        public const int TLS1_1 = 515;
+        public const int TLS1_2 = 516;
+        public const int TLS1_3 = 517;
     }
 }

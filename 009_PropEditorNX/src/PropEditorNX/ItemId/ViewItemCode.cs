@@ -5,14 +5,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public enum ViewItemCode
     {
-        CommonTrmAlm_Title = 2062,
-        CommonTrmAlmAlmMode = 2063,
-        CommonTrmAlmLogWrite = 2064,
-        CommonTrmAlmSetup_Title = 2065,
-        CommonTrm_Title = 2066,
-        CommonNoCamRec = 2067,
-        CommonNoCamPreset = 2068,
-        CommonNoAlmOut = 2069,
-        CommonNoAlmIn = 2070,
+        CommonTrmAlm_Title = 178,
+        CommonTrmAlmAlmMode = 179,
+        CommonTrmAlmLogWrite = 180,
+        CommonTrmAlmSetup_Title = 181,
+        CommonTrm_Title = 182,
+        CommonNoCamRec = 183,
+        CommonNoCamPreset = 184,
+        CommonNoAlmOut = 185,
+        CommonNoAlmIn = 186,
     }
 }

@@ -1057,8 +1057,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             // 開始
             _recorderSetMainView.ShowDialog();
 
-            // キャンセルしない
-            if (!_isCancel)
+            // キャンセルしない (「開く」で閉じた時は開いたファイルに保存しない)
+            if (!_isCancel && _closeFlag)
             {
                 SaveBinFile(OutPutBinPath);
             }
@@ -1448,7 +1448,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             //--------------------------------------------------------
             case (int)PropEditorNXEventArgs.EventType.MainView_SaveAsFile:
                 {
-                    e.ResultBool = SaveAsFile();
+                    // 表示中のページの入力を確定してから保存する
+                    TabDeselecting(ref e);
+                    e.ResultBool = e.ResultBool && SaveAsFile();
                     if (e.ResultBool == true)
                     {
                         SaveBinFile(OutPutBinPath);
@@ -2942,7 +2944,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             }
 
             string[] arrayFileName = null;
-            if (10 == CheckParam.IsSetupNameFormat(selectFile, ref arrayFileName))
+            if (10 == CheckParam.IsSetupNameFormat(Path.GetFileName(selectFile), ref arrayFileName))
             {
                 System.Windows.Forms.MessageBox.Show(this._recorderSetMainModel.GetWord((int)WordIds.ErrFileText),
                                   this._recorderSetMainModel.GetWord((int)WordIds.ErrTitle));
@@ -3059,7 +3061,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 tmpVer = tmpVer.ToUpper();
                 tmpVer = tmpVer.Substring(0, tmpVer.Length - 1) + "[0-9A-Za-z]";
 
-                if (Regex.IsMatch(tmpBuf, tmpVer))
+                if (Regex.IsMatch(tmpBuf, "^" + tmpVer + "$"))
                 {
                     strFileName = stVer;
                     break;

@@ -5,62 +5,62 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     public partial class Define
     {
         /// <summary>プロパティ番号 (特設システム)</summary>
-        public const int DEF_PROP_TOKU_FACEDETECT_ENABLE = 1242;
-        public const int DEF_PROP_TOKU_RESOL = 1243;
-        public const int DEF_PROP_TOKU_INFO_HOLD = 1244;
-        public const int DEF_PROP_TOKU_LEND_BUISYA = 1245;
-        public const int DEF_PROP_TOKU_ACCEPT_DATE = 1246;
+        public const int DEF_PROP_TOKU_FACEDETECT_ENABLE = 560;
+        public const int DEF_PROP_TOKU_RESOL = 559;
+        public const int DEF_PROP_TOKU_INFO_HOLD = 931;
+        public const int DEF_PROP_TOKU_LEND_BUISYA = 558;
+        public const int DEF_PROP_TOKU_ACCEPT_DATE = 933;
         public const int DEF_PROP_TOKU_CH = 1247;
-        public const int DEF_PROP_CAM_SSD_FOCUS = 1248;
-        public const int DEF_PROP_PORT802 = 1249;
+        public const int DEF_PROP_CAM_SSD_FOCUS = 1014;
+        public const int DEF_PROP_PORT802 = 972;
         public const int DEF_PROP_CAMERA_ALIVE_CHECK_INTERVAL = 973;
-        public const int DEF_PROP_SUPPORT_SSL = 1250;
+        public const int DEF_PROP_SUPPORT_SSL = 1029;
         public const int DEF_PROP_AI_FUNCTION = 1251;
         public const int DEF_PROP_CAMERA_NAME = 1252;
-        public const int DEF_PROP_PROXY = 1253;
+        public const int DEF_PROP_PROXY = 915;
         public const int DEF_PROP_CAMPORT = 917;
-        public const int DEF_PROP_AUTHMODE = 1254;
-        public const int DEF_PROP_USE_SSL = 1255;
+        public const int DEF_PROP_AUTHMODE = 920;
+        public const int DEF_PROP_USE_SSL = 916;
         public const int DEF_PROP_CDV_RET_SUCCESS = 0;
 
         /// <summary>項目ID (特設システム)</summary>
-        public const int DEFINE_ITEMID_BUSINESS_HEADTITLE = 2071;
-        public const int DEFINE_ITEMID_BUSINESS_FACEDETECT = 2072;
-        public const int DEFINE_ITEMID_BUSINESS_COUNT = 2073;
-        public const int DEFINE_ITEMID_BUSINESS_EXDETECT = 2074;
-        public const int DEFINE_ITEMID_BUSINESS_FACEENABLE = 2075;
-        public const int DEFINE_ITEMID_BUSINESS_MINSIZE = 2076;
-        public const int DEFINE_ITEMID_BUSINESS_INFO = 2077;
-        public const int DEFINE_ITEMID_BUSINESS_FACELEND = 2078;
-        public const int DEFINE_ITEMID_BUSINESS_FACETIME = 2079;
-        public const int DEFINE_ITEMID_BUSINESS_FACEDAY = 2080;
-        public const int DEFINE_ITEMID_BUSINESS_FACEEHOLIDAY = 2081;
-        public const int DEFINE_ITEMID_BUSINESS_DISPCHANNEL = 2082;
-        public const int DEFINE_ITEMID_HIGH_PERFORMANCE = 2083;
-        public const int DEFINE_ITEMID_HIGH_FOCUS = 2084;
-        public const int DEFINE_ITEMID_SECURITY_HEADTITLE = 2102;
-        public const int DEFINE_ITEMID_SECURITY_PORT = 2103;
-        public const int DEFINE_ITEMID_SECURITY_POLLING = 2104;
-        public const int DEFINE_ITEMID_SECURITY_TLS_MIN = 2105;
-        public const int DEFINE_ITEMID_SECURITY_TLS_MAX = 2106;
-        public const int DEFINE_ITEMID_SECURITY_TLS_13 = 2107;
-        public const int DEFINE_ITEMID_CONNECT_HEADTITLE = 2085;
-        public const int DEFINE_ITEMID_CONNECT_MODELNAME = 2086;
-        public const int DEFINE_ITEMID_CONNECT_CAMERA = 2087;
-        public const int DEFINE_ITEMID_CONNECT_PROXY = 2088;
-        public const int DEFINE_ITEMID_CONNECT_PORT = 2089;
-        public const int DEFINE_ITEMID_CONNECT_PTZUSE = 2090;
-        public const int DEFINE_ITEMID_CONNECT_AICAMERA = 2091;
-        public const int DEFINE_ITEMID_ENCRYPTION_HEADTITLE = 2092;
-        public const int DEFINE_ITEMID_ENCRYPTION_AUTHMODE = 2093;
-        public const int DEFINE_ITEMID_ENCRYPTION_CAMERA = 2094;
-        public const int DEFINE_ITEMID_ENCRYPTION_MODELNAME = 2095;
-        public const int DEFINE_ITEMID_ENCRYPTION_ELEMENT = 2096;
-        public const int DEFINE_ITEMID_ENCRYPTION_CAMERANAME = 2097;
-        public const int DEFINE_ITEMID_ENCRYPTION_DETAILCAMERANAME = 2098;
-        public const int DEFINE_ITEMID_ENCRYPTION_USE = 2099;
-        public const int DEFINE_ITEMID_ENCRYPTION_AICAMERA = 2100;
-        public const int DEFINE_ITEMID_ENCRYPTION_MODE = 2101;
+        public const int DEFINE_ITEMID_BUSINESS_HEADTITLE = 535;
+        public const int DEFINE_ITEMID_BUSINESS_FACEDETECT = 536;
+        public const int DEFINE_ITEMID_BUSINESS_COUNT = 537;
+        public const int DEFINE_ITEMID_BUSINESS_EXDETECT = 538;
+        public const int DEFINE_ITEMID_BUSINESS_FACEENABLE = 539;
+        public const int DEFINE_ITEMID_BUSINESS_MINSIZE = 540;
+        public const int DEFINE_ITEMID_BUSINESS_INFO = 541;
+        public const int DEFINE_ITEMID_BUSINESS_FACELEND = 542;
+        public const int DEFINE_ITEMID_BUSINESS_FACETIME = 543;
+        public const int DEFINE_ITEMID_BUSINESS_FACEDAY = 544;
+        public const int DEFINE_ITEMID_BUSINESS_FACEEHOLIDAY = 545;
+        public const int DEFINE_ITEMID_BUSINESS_DISPCHANNEL = 546;
+        public const int DEFINE_ITEMID_HIGH_PERFORMANCE = 548;
+        public const int DEFINE_ITEMID_HIGH_FOCUS = 549;
+        public const int DEFINE_ITEMID_SECURITY_HEADTITLE = 512;
+        public const int DEFINE_ITEMID_SECURITY_PORT = 513;
+        public const int DEFINE_ITEMID_SECURITY_POLLING = 514;
+        public const int DEFINE_ITEMID_SECURITY_TLS_MIN = 515;
+        public const int DEFINE_ITEMID_SECURITY_TLS_MAX = 516;
+        public const int DEFINE_ITEMID_SECURITY_TLS_13 = 517;
+        public const int DEFINE_ITEMID_CONNECT_HEADTITLE = 518;
+        public const int DEFINE_ITEMID_CONNECT_MODELNAME = 519;
+        public const int DEFINE_ITEMID_CONNECT_CAMERA = 520;
+        public const int DEFINE_ITEMID_CONNECT_PROXY = 521;
+        public const int DEFINE_ITEMID_CONNECT_PORT = 522;
+        public const int DEFINE_ITEMID_CONNECT_PTZUSE = 523;
+        public const int DEFINE_ITEMID_CONNECT_AICAMERA = 524;
+        public const int DEFINE_ITEMID_ENCRYPTION_HEADTITLE = 525;
+        public const int DEFINE_ITEMID_ENCRYPTION_AUTHMODE = 526;
+        public const int DEFINE_ITEMID_ENCRYPTION_CAMERA = 527;
+        public const int DEFINE_ITEMID_ENCRYPTION_MODELNAME = 528;
+        public const int DEFINE_ITEMID_ENCRYPTION_ELEMENT = 529;
+        public const int DEFINE_ITEMID_ENCRYPTION_CAMERANAME = 530;
+        public const int DEFINE_ITEMID_ENCRYPTION_DETAILCAMERANAME = 531;
+        public const int DEFINE_ITEMID_ENCRYPTION_USE = 532;
+        public const int DEFINE_ITEMID_ENCRYPTION_AICAMERA = 533;
+        public const int DEFINE_ITEMID_ENCRYPTION_MODE = 534;
 
         /// <summary>ワードID (特設システム)</summary>
         public const int DEFINE_WORDID_PANEL6040169 = 6040169;
@@ -93,13 +93,13 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int DEFINE_WORDID_RADIO6200105 = 6200105;
 
         /// <summary>項目ID (他機器接続)</summary>
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_CH_TITLE = 2085;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_MODEL_TITLE = 2086;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_ADDRESS_TITLE = 2087;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_CONNECT_WAY_TITLE = 2088;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_PORT_NO_TITLE = 2089;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_ENABLED = 2090;
-        public const int ITEM_ID_EXTENSION_CONNECT_LIST_DEVELOPER_EDIT_DISABLED = 2091;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_CH_TITLE = 518;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_MODEL_TITLE = 519;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_ADDRESS_TITLE = 520;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_CONNECT_WAY_TITLE = 521;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_PORT_NO_TITLE = 522;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_ENABLED = 523;
+        public const int ITEM_ID_EXTENSION_CONNECT_LIST_DEVELOPER_EDIT_DISABLED = 524;
 
         /// <summary>項目ID (カメラ登録 接続)</summary>
         public const int CMDID_ITEM_CH_NO = 2000;
@@ -116,38 +116,38 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             public const int EventOutsideEventRecData = 1258;
             public const int StreamMode = 1259;
             public const int EventSdBackNormalRecData = 1260;
-            public const int SmartCoding = 1261;
-            public const int StartDay = 1262;
-            public const int EndDay = 1263;
-            public const int SpecialDay = 1264;
-            public const int SubStreamRec = 1265;
+            public const int SmartCoding = 979;
+            public const int StartDay = 940;
+            public const int EndDay = 941;
+            public const int SpecialDay = 942;
+            public const int SubStreamRec = 937;
             public const int CamRecordSettingEnable = 1266;
-            public const int LiveSubStreamFrame = 1267;
-            public const int RecSubStreamFrame = 1268;
-            public const int SubStreamEventFrame = 1269;
-            public const int SubStreamTransferFrame = 1270;
-            public const int MonitorMainScreenDisplayTime = 1271;
-            public const int MonitorMainDetailDisplayPositon = 1272;
-            public const int CameraNo = 1273;
-            public const int MonitorLiveSwitchTime = 1274;
-            public const int MonitorLiveSwitchRoundNumber = 1275;
-            public const int MonitorLivePageSwitch = 1276;
-            public const int MonitorLiveSwitchScreen = 1277;
-            public const int MonitorOtherQuickOption = 1278;
-            public const int MonitorOtherAlwaysMonitorLink = 1279;
-            public const int SetMonSelPanel = 1280;
-            public const int CoridorControl = 1281;
-            public const int MonitorDiscussionTime = 1282;
-            public const int ShortTimePraySetting = 1283;
-            public const int IsMaintainImageAspectRatio = 1284;
-            public const int MonitorSubScreenDisplayTime = 1285;
-            public const int MonitorSubDetailDisplayPositon = 1286;
-            public const int MonitorSubAlwaysMonitorLink = 1287;
-            public const int MonitorSubPageSwitch = 1288;
-            public const int MonitorSubSwitchScreen = 1289;
-            public const int MonitorSubCorridorStyle = 1290;
-            public const int MonitorBrowserType = 1291;
-            public const int MonitorBrowserComment = 1292;
+            public const int LiveSubStreamFrame = 980;
+            public const int RecSubStreamFrame = 982;
+            public const int SubStreamEventFrame = 981;
+            public const int SubStreamTransferFrame = 983;
+            public const int MonitorMainScreenDisplayTime = 943;
+            public const int MonitorMainDetailDisplayPositon = 567;
+            public const int CameraNo = 568;
+            public const int MonitorLiveSwitchTime = 944;
+            public const int MonitorLiveSwitchRoundNumber = 946;
+            public const int MonitorLivePageSwitch = 945;
+            public const int MonitorLiveSwitchScreen = 947;
+            public const int MonitorOtherQuickOption = 952;
+            public const int MonitorOtherAlwaysMonitorLink = 948;
+            public const int SetMonSelPanel = 949;
+            public const int CoridorControl = 950;
+            public const int MonitorDiscussionTime = 951;
+            public const int ShortTimePraySetting = 984;
+            public const int IsMaintainImageAspectRatio = 1013;
+            public const int MonitorSubScreenDisplayTime = 953;
+            public const int MonitorSubDetailDisplayPositon = 569;
+            public const int MonitorSubAlwaysMonitorLink = 954;
+            public const int MonitorSubPageSwitch = 571;
+            public const int MonitorSubSwitchScreen = 573;
+            public const int MonitorSubCorridorStyle = 572;
+            public const int MonitorBrowserType = 955;
+            public const int MonitorBrowserComment = 958;
         }
 
         /// <summary>プロパティ番号 (録画 拡張)</summary>
@@ -187,7 +187,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             public const int AllSetting = 2057;
             public const int Camera = 2058;
             public const int Compression = 2059;
-            public const int SmartCoding = 2060;
+            public const int SmartCoding = 262;
             public const int SupportSD = 2061;
         }
 
@@ -236,12 +236,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <summary>項目ID (PageMonitor_MainMonitorView)</summary>
         public static class PageMonitor_MainMonitorView_CmdType
         {
-            public const int MainMonitor = 2108;
-            public const int DetailScreenDisplayTime = 2109;
-            public const int DetailScreenPosition = 2110;
-            public const int AddFaverateButton = 2111;
-            public const int Live_Detail_Cwpan = 2112;
-            public const int Camera = 2113;
+            public const int MainMonitor = 272;
+            public const int DetailScreenDisplayTime = 273;
+            public const int DetailScreenPosition = 274;
+            public const int AddFaverateButton = 275;
+            public const int Live_Detail_Cwpan = 276;
+            public const int Camera = 277;
         }
 
         /// <summary>項目ID (PageMonitor_OtherSettingView)</summary>

@@ -22,6 +22,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         private System.Windows.Forms.ToolStripButton toolStripBtnNew;
         private System.Windows.Forms.ToolStripButton toolStripBtnOpen;
         private System.Windows.Forms.ToolStripButton toolStripBtnSave;
+        private System.Windows.Forms.ToolStripMenuItem toolToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem downloadToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem uploadToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator stripSeparator3;
+        private System.Windows.Forms.ToolStripButton toolStripBtnDownload;
+        private System.Windows.Forms.ToolStripButton toolStripBtnUpload;
         /// <summary>
         /// 使用中のリソースをすべてクリーンアップします。
         /// </summary>
@@ -58,6 +64,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             this.toolStripBtnNew = new System.Windows.Forms.ToolStripButton();
             this.toolStripBtnOpen = new System.Windows.Forms.ToolStripButton();
             this.toolStripBtnSave = new System.Windows.Forms.ToolStripButton();
+            this.toolToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.downloadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.uploadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.stripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripBtnDownload = new System.Windows.Forms.ToolStripButton();
+            this.toolStripBtnUpload = new System.Windows.Forms.ToolStripButton();
             this.menuStripEditor.SuspendLayout();
             this.toolStripEditor.SuspendLayout();
             this.SuspendLayout();
@@ -86,7 +98,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             // menuStripEditor
             // 
             this.menuStripEditor.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.fileToolStripMenuItem});
+            this.fileToolStripMenuItem,
+            this.toolToolStripMenuItem});
             this.menuStripEditor.Location = new System.Drawing.Point(0, 0);
             this.menuStripEditor.Name = "menuStripEditor";
             this.menuStripEditor.Size = new System.Drawing.Size(1016, 26);
@@ -143,12 +156,36 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             this.closeToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
             this.closeToolStripMenuItem.Text = "終了(&X)";
             // 
+            // toolToolStripMenuItem
+            // 
+            this.toolToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.downloadToolStripMenuItem,
+            this.uploadToolStripMenuItem});
+            this.toolToolStripMenuItem.Name = "toolToolStripMenuItem";
+            this.toolToolStripMenuItem.Size = new System.Drawing.Size(74, 22);
+            this.toolToolStripMenuItem.Text = "ツール(&T)";
+            // 
+            // downloadToolStripMenuItem
+            // 
+            this.downloadToolStripMenuItem.Name = "downloadToolStripMenuItem";
+            this.downloadToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
+            this.downloadToolStripMenuItem.Text = "ダウンロード(&D)";
+            // 
+            // uploadToolStripMenuItem
+            // 
+            this.uploadToolStripMenuItem.Name = "uploadToolStripMenuItem";
+            this.uploadToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
+            this.uploadToolStripMenuItem.Text = "アップロード(&U)";
+            // 
             // toolStripEditor
             // 
             this.toolStripEditor.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripBtnNew,
             this.toolStripBtnOpen,
-            this.toolStripBtnSave});
+            this.toolStripBtnSave,
+            this.stripSeparator3,
+            this.toolStripBtnDownload,
+            this.toolStripBtnUpload});
             this.toolStripEditor.Location = new System.Drawing.Point(0, 26);
             this.toolStripEditor.Name = "toolStripEditor";
             this.toolStripEditor.Size = new System.Drawing.Size(1016, 25);
@@ -178,6 +215,27 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             this.toolStripBtnSave.Name = "toolStripBtnSave";
             this.toolStripBtnSave.Size = new System.Drawing.Size(23, 22);
             this.toolStripBtnSave.Text = "toolStripButton1";
+            // 
+            // stripSeparator3
+            // 
+            this.stripSeparator3.Name = "stripSeparator3";
+            this.stripSeparator3.Size = new System.Drawing.Size(6, 25);
+            // 
+            // toolStripBtnDownload
+            // 
+            this.toolStripBtnDownload.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripBtnDownload.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripBtnDownload.Name = "toolStripBtnDownload";
+            this.toolStripBtnDownload.Size = new System.Drawing.Size(23, 22);
+            this.toolStripBtnDownload.Text = "toolStripButton1";
+            // 
+            // toolStripBtnUpload
+            // 
+            this.toolStripBtnUpload.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripBtnUpload.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripBtnUpload.Name = "toolStripBtnUpload";
+            this.toolStripBtnUpload.Size = new System.Drawing.Size(23, 22);
+            this.toolStripBtnUpload.Text = "toolStripButton1";
             // 
             // PropEditorNXMainView
             // 

@@ -64,6 +64,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 toolStripBtnNew.Image = PropEditorNX.Properties.Resource.NewDocumentHS;
                 toolStripBtnOpen.Image = PropEditorNX.Properties.Resource.openHS;
                 toolStripBtnSave.Image = PropEditorNX.Properties.Resource.saveHS;
+                toolStripBtnDownload.Image = PropEditorNX.Properties.Resource.download;
+                toolStripBtnUpload.Image = PropEditorNX.Properties.Resource.upload;
+                downloadToolStripMenuItem.Image = PropEditorNX.Properties.Resource.download;
+                uploadToolStripMenuItem.Image = PropEditorNX.Properties.Resource.upload;
                 //クリックイベント
                 newToolStripMenuItem.Click += MenuNew_Click;
                 toolStripBtnNew.Click += MenuNew_Click;
@@ -72,6 +76,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 saveToolStripMenuItem.Click += MenuSave_Click;
                 toolStripBtnSave.Click += MenuSave_Click;
                 closeToolStripMenuItem.Click += MenuClose_Click;
+                downloadToolStripMenuItem.Click += MenuDownload_Click;
+                toolStripBtnDownload.Click += MenuDownload_Click;
+                uploadToolStripMenuItem.Click += MenuUpload_Click;
+                toolStripBtnUpload.Click += MenuUpload_Click;
             }else{
                 menuStripEditor.Visible = false;
                 toolStripEditor.Visible = false;
@@ -113,6 +121,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             this.toolStripBtnNew.ToolTipText = wordList[(int)WordIndex.ToolBarNew];
             this.toolStripBtnOpen.ToolTipText = wordList[(int)WordIndex.ToolBarOpen];
             this.toolStripBtnSave.ToolTipText = wordList[(int)WordIndex.ToolBarSave];
+            this.toolToolStripMenuItem.Text = wordList[(int)WordIndex.MenuBarTool];
+            this.downloadToolStripMenuItem.Text = WordCtrl.GetWord((int)WordIds.ManuBarDown);
+            this.uploadToolStripMenuItem.Text = WordCtrl.GetWord((int)WordIds.ManuBarUp);
+            this.toolStripBtnDownload.ToolTipText = WordCtrl.GetWord((int)WordIds.ToolTipTextDown);
+            this.toolStripBtnUpload.ToolTipText = WordCtrl.GetWord((int)WordIds.ToolTipTextUp);
         }
 
         /// <summary>モデルリストのViewを表示する</summary>
@@ -281,6 +294,28 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         private void MenuClose_Click(object sender, EventArgs e)
         {
             this.Close();
+        }
+
+        /// <summary>ダウンロード (ログ採取アプリ起動)</summary>
+        private void MenuDownload_Click(object sender, EventArgs e)
+        {
+            RunOtherApp(OtherAppIds.Download);
+        }
+
+        /// <summary>アップロード (アップロードアプリ起動)</summary>
+        private void MenuUpload_Click(object sender, EventArgs e)
+        {
+            RunOtherApp(OtherAppIds.Upload);
+        }
+
+        /// <summary>他アプリ起動通知</summary>
+        /// <param name="otherApp">起動するアプリ</param>
+        private void RunOtherApp(OtherAppIds otherApp)
+        {
+            m_otherApp = otherApp;
+            PropEditorNXEventArgs eve = new PropEditorNXEventArgs();
+            eve.EventID = (int)PropEditorNXMainViewEventKind.RunOtherApp;
+            this.PropEditorNXMainViewEvent(this, eve);
         }
 
         /// <summary>保存ボタン活性化制御</summary>
