@@ -132,6 +132,7 @@ namespace Lorvolin.Bus.AdminConsole.AcForms
             SetTextProp(ref _txtUser, this.TextPropAdminUser);
             SetTextProp(ref _txtPass, this.TextPropPass);
             SetTextProp(ref _txtConfirm, this.TextPropPass);
+            _txtPass.UseSystemPasswordChar = _txtConfirm.UseSystemPasswordChar = true;
         }
 
         /// <summary>
