@@ -3,35 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// <summary>
     /// 言語設定
     /// </summary>
-    public class PageLanguageView : PageBaseView
+    public class PageLanguageView : PageRowsView
     {
-        private readonly PageRowBuilder _rows;
-
-        public PageLanguageView()
-        {
-            _rows = new PageRowBuilder(this);
-        }
-
-        /// <summary>
-        /// ページ作成
-        /// </summary>
-        protected override void SetPageData()
-        {
-            _rows.Build(this.PageDataDS);
-        }
-
-        /// <summary>
-        /// 入力値をページデータへ書き戻す
-        /// </summary>
-        public override bool GetPageData(ref PageDataDS pageDataDS)
-        {
-            pageDataDS = this.PageDataDS;
-            return _rows.ReadBack(this.PageDataDS);
-        }
-
-        public override void SetFocus(int itemID)
-        {
-            _rows.Focus(itemID);
-        }
     }
 }

@@ -3,35 +3,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// <summary>
     /// メール通知設定 (送信者、SMTPサーバー、認証、アラームメール)
     /// </summary>
-    public class PageNetworkMailView : PageBaseView
+    public class PageNetworkMailView : PageRowsView
     {
-        private readonly PageRowBuilder _rows;
-
-        public PageNetworkMailView()
-        {
-            _rows = new PageRowBuilder(this);
-        }
-
-        /// <summary>
-        /// ページ作成
-        /// </summary>
-        protected override void SetPageData()
-        {
-            _rows.Build(this.PageDataDS);
-        }
-
-        /// <summary>
-        /// 入力値をページデータへ書き戻す
-        /// </summary>
-        public override bool GetPageData(ref PageDataDS pageDataDS)
-        {
-            pageDataDS = this.PageDataDS;
-            return _rows.ReadBack(this.PageDataDS);
-        }
-
-        public override void SetFocus(int itemID)
-        {
-            _rows.Focus(itemID);
-        }
     }
 }
