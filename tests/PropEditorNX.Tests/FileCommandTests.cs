@@ -179,11 +179,11 @@ namespace PropEditorNX.Tests
             Assert.Equal(0, rc);
             Assert.True(adminRefused);
             Assert.Equal(3, questions);
-            Assert.Contains("1165,0\ts\tadmin1", File.ReadAllLines(saved));
+            Assert.Contains("665,0\ts\tadmin1", File.ReadAllLines(saved));
             // 変更は保存したファイルへ入り、開いたファイルは上書きされない
             Assert.NotEqual(File.ReadAllText(saved), File.ReadAllText(older));
-            Assert.Contains("1165,0\ts\tadmin1", File.ReadAllLines(older));
-            Assert.Contains("1165,0\ts\tadmin2", File.ReadAllLines(closed));
+            Assert.Contains("665,0\ts\tadmin1", File.ReadAllLines(older));
+            Assert.Contains("665,0\ts\tadmin2", File.ReadAllLines(closed));
 
             // 終了時の確認で「いいえ」: 保存せずに終わる
             string before = File.ReadAllText(older);
@@ -212,9 +212,7 @@ namespace PropEditorNX.Tests
         [InlineData(typeof(PageNetworkAlmView), "GetPageData_PageNetworkAlmView")]
         [InlineData(typeof(PageNetworkPortForwardingView), "GetPageData_PageNetworkPortForwardingView")]
         [InlineData(typeof(PageUserBaseView), "GetPageData_PageUserBaseView")]
-        [InlineData(typeof(PageUserEntryView), "GetPageData_PageUserEntryView")]
         [InlineData(typeof(PageUserAdminSetupView), "GetPageData_PageUserAdminSetupView")]
-        [InlineData(typeof(PageUserHostEntryView), "GetPageData_PageUserHostAdminSetupView")]
         [InlineData(typeof(PageExtensionBusinessView), "GetPageData_PageExtensionBusinessView")]
         public void NewPageGivesBackWhatItShowed(Type pageType, string makeData, bool listOnly = false)
         {

@@ -267,6 +267,66 @@ namespace PropEditorNX.Tests
         }
 
         /// <summary>
+        /// ユーザー登録: 3 行目を使用にして名前と弱いパスワード → タブを離れられずメッセージ → 直して離れる →
+        /// 保存 → 開き直すと使用するユーザーとして先頭に詰めて登録されている
+        /// </summary>
+        [Fact]
+        public void UserRegisteredOnTheUserPageSurvivesSaveAndReopenAndAWeakPasswordIsRefused()
+        {
+            SharedInstance.DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            string saved = Path.Combine(Path.GetTempPath(), "rt_user.bin");
+            List<Exception> errors = new List<Exception>();
+            List<string> shown = new List<string>();
+            bool stayed = false;
+            string expected = null;
+
+            RunEditor(errors, (controller, main, menus, tabs) =>
+            {
+                expected = ((PropEditorNXMainModel)Field(controller, "_recorderSetMainModel")).GetWord(6200200);
+                menus[6].PerformClick();
+                SelectPage<PageUserEntryView>(tabs);
+                PageRowBuilder rows = (PageRowBuilder)Field(All(tabs.SelectedTab).OfType<PageUserEntryView>().Single(), "_rows");
+                ((CheckBox)rows.GetCells(ItemId.UserNameUsed)[2]).Checked = true;
+                rows.GetCells(ItemId.UserNameTextBox)[2].Text = "user3";
+                rows.GetCells(ItemId.PasswordTextBox)[2].Text = "abcdefgh";
+
+                System.Windows.Forms.Timer box = new System.Windows.Forms.Timer { Interval = 200 };
+                box.Tick += (s, e) =>
+                {
+                    Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x != main);
+                    if (msg == null)
+                    {
+                        return;
+                    }
+                    box.Stop();
+                    shown.AddRange(msg.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(msg)));
+                    msg.Close();
+                };
+                box.Start();
+                menus[7].PerformClick();
+                stayed = All(tabs.SelectedTab).OfType<PageUserEntryView>().Any();
+
+                rows.GetCells(ItemId.PasswordTextBox)[2].Text = "Abcdef12";
+                menus[7].Focus();       // クリックと同じく、フォーカスはパスワード欄からボタンへ
+                menus[7].PerformClick();
+                Assert.True((bool)Invoke(controller, "SaveBinFile", saved));
+                Assert.True((bool)Invoke(controller, "LoadBinFile", saved));
+            });
+            Assert.Empty(errors);
+            Assert.Contains(expected, shown);
+            Assert.True(stayed);
+
+            UiThread.Run(() =>
+            {
+                PropEditorNXMainController reopened = Start(saved);
+                Assert.True((bool)Invoke(reopened, "LoadBinFile", saved));
+                PropEditorNXMainModel model = (PropEditorNXMainModel)Field(reopened, "_recorderSetMainModel");
+                Assert.Equal(new List<string> { "user3" }, model.UserListCreate(reopened.GetRecProperties()));
+                reopened.Dispose();
+            });
+        }
+
+        /// <summary>
         /// 既定テンプレートでエディタを表示し、表示後に画面操作を行って閉じる
         /// </summary>
         private static void RunEditor(List<Exception> errors, Action<PropEditorNXMainController, Form, List<Button>, TabControl> act)

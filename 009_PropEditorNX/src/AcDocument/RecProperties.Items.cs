@@ -90,7 +90,11 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             DefNumberText(624, 80, 1, 65535);
             DefNumberText(625, 5, 1, 60);                                   // タイムアウト
             DefIpAddr(627, new byte[] { 127, 0, 0, 1 });                    // ホストアドレス
-            DefIpAddr(677, new byte[] { 127, 0, 0, 1 });                    // 許可ホスト アドレス
+            DefIpAddr(677, new byte[0]);                                    // 許可ホスト アドレス (未使用のホストは空)
+
+            //--- ユーザー管理 [ユーザー / ホスト] ---
+            DefRange(674, 129, 0, 255);                                     // ユーザー 開始モニター (未使用のユーザーは 129)
+            DefRange(974, 129, 0, 255);                                     // ホスト 開始モニター (未使用のホストは 129)
 
             //--- メール ---
             DefMail(632, 64);

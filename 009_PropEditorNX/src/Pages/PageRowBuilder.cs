@@ -340,6 +340,45 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             return true;
         }
 
+        /// <summary>
+        /// 使用する行だけを詰めた一覧で、ページデータの写しを作る
+        /// (モデルは一覧の先頭から件数分を「使用」として書き込む)
+        /// </summary>
+        /// <param name="usedId">使用フラグ (List&lt;bool&gt;) の項目ID</param>
+        /// <param name="dropIds">書き戻さない (表示だけの) 項目ID</param>
+        public static PageDataDS KeepUsed(PageDataDS pageDataDS, int usedId, params int[] dropIds)
+        {
+            PageDataDS copy = new PageDataDS();
+            foreach (PageDataDS.PageDataDTRow row in pageDataDS.PageDataDT.Rows)
+            {
+                copy.PageDataDT.ImportRow(row);
+            }
+            List<bool> used = null;
+            foreach (PageDataDS.PageDataDTRow row in copy.PageDataDT.Rows)
+            {
+                if (row.ItemID == usedId) used = row.Value as List<bool>;
+            }
+            foreach (PageDataDS.PageDataDTRow row in copy.PageDataDT.Select())
+            {
+                IList list = row.Value as IList;
+                if (Array.IndexOf(dropIds, row.ItemID) >= 0)
+                {
+                    row.Delete();
+                }
+                else if (used != null && row.ItemID != usedId && list != null && !list.IsFixedSize && list.Count == used.Count)
+                {
+                    IList kept = (IList)Activator.CreateInstance(list.GetType());
+                    for (int i = 0; i < used.Count; i++)
+                    {
+                        if (used[i]) kept.Add(list[i]);
+                    }
+                    row.Value = kept;
+                }
+            }
+            copy.AcceptChanges();
+            return copy;
+        }
+
         /// <summary>項目のコントロールにフォーカスする</summary>
         public void Focus(int itemId)
         {

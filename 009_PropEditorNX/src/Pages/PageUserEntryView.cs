@@ -95,6 +95,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                     return false;
                 }
             }
+            // 使用するユーザーだけを返す (管理者名は表示だけ)
+            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, (int)ItemId.UserNameUsed, (int)ItemId.AdministratorName);
             return true;
         }
 

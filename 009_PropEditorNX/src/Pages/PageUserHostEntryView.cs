@@ -50,7 +50,10 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public override bool GetPageData(ref PageDataDS pageDataDS)
         {
             pageDataDS = this.PageDataDS;
-            return _rows.ReadBack(this.PageDataDS);
+            if (!_rows.ReadBack(this.PageDataDS)) return false;
+            // 使用するホストだけを返す
+            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, (int)ItemId.UserNameUsedFlag2);
+            return true;
         }
 
         public override void SetFocus(int itemID)

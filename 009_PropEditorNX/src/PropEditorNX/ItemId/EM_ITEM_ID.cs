@@ -9,7 +9,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int SD_BACKUP_REC_CAM_SET_TITLE = 2030;
         public const int SD_BACKUP_REC_CAM_TYPE_TITLE = 2031;
         public const int SD_BACKUP_REC_CAM_SET_COMP_LST = 2032;
-        public const int SD_BACKUP_TITLE = 2033;
+        public const int SD_BACKUP_TITLE = 260;
         public const int SD_BACKUP_LIST = 2034;
     }
 }

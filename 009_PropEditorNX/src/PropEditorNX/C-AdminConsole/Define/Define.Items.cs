@@ -113,9 +113,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             public const int Cam_AISetting = 1256;
             public const int EventOutsideNormalRecData = 1257;
-            public const int EventOutsideEventRecData = 1258;
+            public const int EventOutsideEventRecData = 934;
             public const int StreamMode = 1259;
-            public const int EventSdBackNormalRecData = 1260;
+            public const int EventSdBackNormalRecData = 935;
             public const int SmartCoding = 979;
             public const int StartDay = 940;
             public const int EndDay = 941;
@@ -165,7 +165,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             public const int Compression = 2024;
             public const int EventPacket = 2025;
             public const int EventOutside_normalData = 2026;
-            public const int EventOutside_eventData = 2027;
+            public const int EventOutside_eventData = 254;
             public const int SupportAICamera = 2028;
         }
 
@@ -176,7 +176,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             public const int AllSetting = 2030;
             public const int Camera = 2031;
             public const int Compression = 2032;
-            public const int NormalRecData = 2033;
+            public const int NormalRecData = 260;
             public const int SupportSD = 2034;
         }
 
