@@ -5,7 +5,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public class PageRowsView : PageBaseView
     {
-        private readonly PageRowBuilder _rows;
+        /// <summary>行の組み立てと書き戻し</summary>
+        protected readonly PageRowBuilder _rows;
 
         public PageRowsView()
         {

@@ -4,30 +4,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// ユーザー管理 管理者設定
     /// 管理者名は空にできず、パスワードは強度を満たすこと
     /// </summary>
-    public class PageUserAdminSetupView : PageBaseView
+    public class PageUserAdminSetupView : PageRowsView
     {
-        private readonly PageRowBuilder _rows;
-
-        public PageUserAdminSetupView()
-        {
-            _rows = new PageRowBuilder(this);
-        }
-
-        /// <summary>
-        /// ページ作成
-        /// </summary>
-        protected override void SetPageData()
-        {
-            _rows.Build(this.PageDataDS);
-        }
-
         /// <summary>
         /// 入力値をページデータへ書き戻す (管理者名かパスワードが空、またはパスワードが弱ければ false)
         /// </summary>
         public override bool GetPageData(ref PageDataDS pageDataDS)
         {
-            pageDataDS = this.PageDataDS;
-            if (!_rows.ReadBack(this.PageDataDS)) return false;
+            if (!base.GetPageData(ref pageDataDS)) return false;
             Define.ePasswordType type = Define.ePasswordType.AlphaNumeric;
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
@@ -45,11 +29,6 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 }
             }
             return true;
-        }
-
-        public override void SetFocus(int itemID)
-        {
-            _rows.Focus(itemID);
         }
     }
 }
