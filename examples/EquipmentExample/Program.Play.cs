@@ -305,16 +305,18 @@ namespace EquipmentExample
                     }
                 case "sdbackup":
                     {
-                        if (string.IsNullOrEmpty(recorder.Uid))
+                        bool loggedOn = string.IsNullOrEmpty(recorder.Uid);
+                        if (loggedOn)
                         {
                             Console.WriteLine("logon: " + recorder.RecorderLogOn(LogOnCondition.Normal) + " uid=" + recorder.Uid);
                         }
                         ISdBackup sdBackup = (ISdBackup)EquipmentManager.Instance.QueryCommand(id, "SdBackup", null).Command;
                         sdBackup.QueryHasSdData();
                         sdBackup.BeginSdBackup();
-                        // 状態取得でコピー中になったことを確かめる（状態取得が使った画面の領域は返す）
+                        // 状態取得でコピー中になったことを確かめる（状態取得が使った画面の領域は返し、この動詞でログオンしていればログオフする）
                         int rc = Status(recorder, (IStatus)EquipmentManager.Instance.QueryCommand(id, "Status", null).Command);
                         SharedMemoryComponent.EquipmentIDProcPartSet(SharedMemoryName.PLAY, id, 1, 0);
+                        LogOffAfterDownload(id, loggedOn);
                         return rc;
                     }
                 case "forcedstop":

@@ -91,6 +91,8 @@ namespace EquipmentExample
                         return 2;
                 }
             }
+            // 再生画面が閉じるときと同じく、状態取得を止めてから終わる（UID の解放は logoff が行う）
+            recorder.RecorderLogOffNotReleaseUId(NetworkErrorStatus.Normal);
             return rc;
         }
 
