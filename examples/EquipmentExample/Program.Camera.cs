@@ -101,6 +101,8 @@ namespace EquipmentExample
                 Console.WriteLine("logon: " + recorder.RecorderLogOn(LogOnCondition.Normal) + " uid=" + recorder.Uid);
             }
             string what = verb;
+            // 結果を返すのはプリセット登録だけ（他の操作は結果を返さない）
+            string returned = "no result returned";
             switch (verb)
             {
                 case "ptz":
@@ -211,8 +213,10 @@ namespace EquipmentExample
                 case "presetentry":
                     {
                         int no = int.Parse(words.Dequeue());
+                        // 直接制御カメラがプリセット登録を持たなければ null
                         PresetEntryInfoCommon entry = (PresetEntryInfoCommon)Command<ICameraPresetEntry>(recorder, "CameraEntry").PresetEntry(ch, no, 0, "preset " + no);
-                        what += " " + no + ": " + entry.Result;
+                        what += " " + no;
+                        returned = entry == null ? "NotSupported" : entry.Result.ToString();
                     }
                     break;
                 case "preset":
@@ -259,9 +263,10 @@ namespace EquipmentExample
             }
             CameraModel directCamera = DirectCamera(recorder.EquipmentId, ch);
             bool directOnly = verb == "privacy" || verb == "superdynamic" || verb == "compensation" || verb == "abf";
-            Console.WriteLine(what + " ch" + ch + (directCamera == null ? (directOnly ? " (not sent: the recorder has no CGI for it, only a direct camera takes it)" : " (through the recorder)")
-                : " -> direct camera " + directCamera.CameraId + ": " + DirectCommandText(directCamera.CameraId, verb)));
-            return 0;
+            string done = directCamera == null ? (directOnly ? "not sent (the recorder has no CGI for it, only a direct camera takes it)" : returned)
+                : DirectCommandText(directCamera.CameraId, verb, returned);
+            Console.WriteLine(what + " ch" + ch + (directCamera == null ? " through the recorder: " : " -> direct camera " + directCamera.CameraId + ": ") + done);
+            return done == returned && returned != "NotSupported" ? 0 : 1;
         }
 
         /// <summary>
@@ -286,8 +291,10 @@ namespace EquipmentExample
             ILive live = (ILive)info.Command;
             live.StartLive(new[] { video }, 1);
             WebMediaActiveX control = (WebMediaActiveX)video.AxHost;
-            Console.WriteLine("live ch" + ch + " -> direct camera " + camera.CameraId + ": logon=" + equipment.LogOnInfo.Result + " uid=" + equipment.LogOnInfo.Uid
-                + " delivery=" + equipment.LogOnInfo.Delivery + " stream=" + equipment.StreamType + " status=" + video.Status + " ShowMode=" + control.ShowMode);
+            bool loggedOn = equipment.LogOnInfo.Result == LogOnResult.Ok;
+            // ログオンを拒まれたときは、その結果だけを表示する（配信情報は空のログオン情報の既定値）
+            Console.WriteLine("live ch" + ch + " -> direct camera " + camera.CameraId + ": logon=" + equipment.LogOnInfo.Result + (loggedOn ? " uid=" + equipment.LogOnInfo.Uid
+                + " delivery=" + equipment.LogOnInfo.Delivery + " stream=" + equipment.StreamType + " status=" + video.Status + " ShowMode=" + control.ShowMode : ""));
             foreach (KeyValuePair<string, string> url in new Dictionary<string, string>
             {
                 { "H264StartUrl", control.H264StartUrl }, { "HealthCheckUrl", control.HealthCheckUrl }, { "RTSPPathName", control.RTSPPathName },
@@ -299,7 +306,6 @@ namespace EquipmentExample
                     Console.WriteLine("  " + url.Key + "=" + url.Value);
                 }
             }
-            bool loggedOn = equipment.LogOnInfo.Result == LogOnResult.Ok;
             live.StopLive(new[] { video }, loggedOn ? NetworkErrorStatus.Normal : NetworkErrorStatus.WARN_LOGINFAIL);
             equipment.StopLogOnRetry();
             ErrorEventManager.Instance.NetworkError -= onError;
@@ -320,8 +326,8 @@ namespace EquipmentExample
             return cameras.FirstOrDefault(c => c.ChannelId == ch && c.GetTarget == (int)GetTarget.DirectCamera);
         }
 
-        /// <summary>直接制御カメラが持つコマンドの名前（持たなければ NotSupported）</summary>
-        private static string DirectCommandText(int cameraId, string verb)
+        /// <summary>直接制御カメラへの操作の結果（コマンドを持たなければ NotSupported）</summary>
+        private static string DirectCommandText(int cameraId, string verb, string returned)
         {
             Dictionary<string, string> names = new Dictionary<string, string>
             {
@@ -332,7 +338,7 @@ namespace EquipmentExample
                 { "abf", "CameraAutoBackFocus" },
             };
             CommandInfo info = EquipmentManager.Instance.QueryCommand(cameraId, names[verb]);
-            return info.Command == null ? names[verb] + " " + info.CommandStatus : info.Command.GetType().FullName;
+            return info.Command == null ? names[verb] + " " + info.CommandStatus : returned;
         }
 
         private static int Usage(string verb)
