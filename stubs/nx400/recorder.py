@@ -667,7 +667,11 @@ class Handler(BaseHTTPRequestHandler):
     def cgi_ptz(self):
         if not self.session_or_403():
             return
-        self.camera_command('ch%s' % self.q.get('CH', '?'))
+        ch = self.q.get('CH', '?')
+        if not ch.isdigit() or int(ch) not in self.rec.cams:
+            self.note = 'no camera on ch %s' % ch
+            return self.reply('Not Found', 404)
+        self.camera_command('ch%s' % ch)
 
     # ---- the recorder's port as a direct camera (CameraH265 driver log-on; control is camctrl.cgi) ----
 
