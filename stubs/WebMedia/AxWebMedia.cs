@@ -16,7 +16,7 @@ using System.Windows.Forms;
 namespace AxWEBMEDIALib
 {
     /// <summary>
-    /// WebMedia ActiveX の代替コントロール（映像のデコードはしない）
+    /// WebMedia ActiveX の代替コントロール（配信はせず、再生中は現在のフレームを JPEG で取り込んでデコードする）
     /// </summary>
     public class AxWebMedia : Control
     {
@@ -432,19 +432,19 @@ namespace AxWEBMEDIALib
             return b < 0 && line.Length == 0 ? null : line.ToString();
         }
 
-        /// <summary>デコード画像を取得する（常に null）</summary>
+        /// <summary>デコード画像を取得する（再生中でなければ null）</summary>
         public Image GetDecodeImageData(out string frameDate, out int timeMode)
         {
             return GetImageData(out frameDate, out timeMode);
         }
 
-        /// <summary>デコード画像を取得する（常に null）</summary>
+        /// <summary>デコード画像を取得する（再生中でなければ null）</summary>
         public Image GetDecodeImageData2(ref string frameDate, ref int timeMode)
         {
             return GetImageData(out frameDate, out timeMode);
         }
 
-        /// <summary>魚眼デコード画像を取得する（常に null）</summary>
+        /// <summary>魚眼デコード画像を取得する（再生中でなければ null）</summary>
         public Image GetFishEyeDecodeImageData(out string frameDate, out int timeMode, int width, int height)
         {
             return GetImageData(out frameDate, out timeMode);
