@@ -1,7 +1,5 @@
 // Stand-in for ASM970.Lib.VIApi.LibVIAPILight, the VideoInsight IP Server client library, which can't be had here.
-// It logs on to and searches a stand-in server of this process (see SearchClient, RecorderServer).
-using System;
-
+// It logs on to and searches the stand-in server over HTTP (see SearchClient).
 namespace ASM970.Lib.VIApi
 {
     /// <summary>VideoInsight IP Server client.</summary>
@@ -10,10 +8,10 @@ namespace ASM970.Lib.VIApi
         /// <summary>1: a recording is returned only once it has ended inside the range (one still going on is left for a later search).</summary>
         public int SearchResultFilterEndTime { get; set; }
 
-        /// <summary>Whether a recording answers a search of [start, end).</summary>
-        protected override bool Match(Recording recording, DateTime start, DateTime end)
+        /// <summary>1: only recordings that end inside the searched range.</summary>
+        protected override int FilterEndTime
         {
-            return SearchResultFilterEndTime == 0 ? base.Match(recording, start, end) : recording.End > start && recording.End <= end;
+            get { return SearchResultFilterEndTime; }
         }
     }
 }

@@ -1,19 +1,19 @@
 // Stand-in for the ASM970 client libraries (ASM970.Lib.EvApi / ASM970.Lib.VIApi), which can't be had here:
-// the session and recording search both client classes share. Open logs on to a RecorderServer of this process,
-// Search lists its recordings of the channels that overlap the range, one line each:
+// the session and recording search both client classes share. They talk over HTTP to the stand-in WV-ASR500 server
+// (stubs/nx400/recorder.py, CGIs asr500_logon/search/logout.cgi) at IPAddr:Port. Open logs on with UserName/Password,
+// Search lists the server's recordings of the channels that overlap the range, one line each:
 // "ch,yyyy/MM/dd HH:mm:ss,yyyy/MM/dd HH:mm:ss,event,audio(1/0),+hh:mm,summer(1/0)" (UTC times), each ended by CRLF.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
-using System.Linq;
+using System.IO;
+using System.Net;
 
 namespace ASM970.Lib
 {
     /// <summary>Session with a stand-in server.</summary>
     public abstract class SearchClient : IDisposable
     {
-        private const string LINE_DATE_FORMAT = "yyyy/MM/dd HH:mm:ss";
-        private RecorderServer _server;
+        private string _uid;
 
         /// <summary>Server address.</summary>
         public string IPAddr { get; set; }
@@ -26,26 +26,34 @@ namespace ASM970.Lib
         /// <summary>Lines of the last search.</summary>
         public string SearchResult { get; private set; }
 
+        /// <summary>1: only recordings that end inside the searched range.</summary>
+        protected virtual int FilterEndTime
+        {
+            get { return 0; }
+        }
+
         /// <summary>Log on: 0 ok, -1 no server at the address, -2 user or password refused.</summary>
         public int Open()
         {
-            RecorderServer server = RecorderServer.Find(IPAddr, Port);
-            if (server == null)
+            string reply;
+            int status = Get("asr500_logon.cgi", out reply);
+            if (status == 200 && reply.StartsWith("UID=", StringComparison.Ordinal))
             {
-                return -1;
+                _uid = reply.Substring(4).TrimEnd('&', '\r', '\n');
+                return 0;
             }
-            if (server.UserName != UserName || server.Password != Password)
-            {
-                return -2;
-            }
-            _server = server;
-            return 0;
+            return status == 0 ? -1 : -2;
         }
 
         /// <summary>Log off.</summary>
         public void Close()
         {
-            _server = null;
+            string reply;
+            if (_uid != null)
+            {
+                Get("asr500_logout.cgi?UID=" + _uid, out reply);
+            }
+            _uid = null;
         }
 
         /// <summary>Log off.</summary>
@@ -61,37 +69,43 @@ namespace ASM970.Lib
         public int Search(uint[] ch, string from, string to, uint searchKey, int option)
         {
             SearchResult = string.Empty;
-            if (_server == null)
+            if (_uid == null)
             {
                 return -1;
             }
-            DateTime start, end;
-            if (!ParseDate(from, out start) || !ParseDate(to, out end))
+            string reply;
+            int status = Get(string.Format(CultureInfo.InvariantCulture, "asr500_search.cgi?UID={0}&CH={1}&FROM={2}&TO={3}&FILTER_END={4}",
+                _uid, string.Join(",", ch), Uri.EscapeDataString(from ?? string.Empty), Uri.EscapeDataString(to ?? string.Empty), FilterEndTime), out reply);
+            if (status == 200)
             {
-                return -3;
+                SearchResult = reply;
+                return 0;
             }
-            List<Recording> found;
-            lock (RecorderServer.Servers)
-            {
-                found = _server.Recordings.Where(r => ch.Contains(r.Ch) && Match(r, start, end)).OrderBy(r => r.Start).ToList();
-            }
-            SearchResult = string.Concat(found.Select(r => string.Join(",",
-                r.Ch.ToString(CultureInfo.InvariantCulture),
-                r.Start.ToString(LINE_DATE_FORMAT, CultureInfo.InvariantCulture),
-                r.End.ToString(LINE_DATE_FORMAT, CultureInfo.InvariantCulture),
-                r.Event, r.Audio ? "1" : "0", _server.TimeZone, _server.Summertime ? "1" : "0") + "\r\n"));
-            return 0;
+            return status == 400 ? -3 : -1;
         }
 
-        /// <summary>Whether a recording answers a search of [start, end).</summary>
-        protected virtual bool Match(Recording recording, DateTime start, DateTime end)
+        /// <summary>GET a CGI of the server: the HTTP status (0 = no answer) and the reply.</summary>
+        private int Get(string cgi, out string reply)
         {
-            return recording.Start < end && recording.End > start;
-        }
-
-        private static bool ParseDate(string value, out DateTime date)
-        {
-            return DateTime.TryParseExact((value ?? string.Empty).Replace(" U", " "), LINE_DATE_FORMAT, CultureInfo.InvariantCulture, DateTimeStyles.None, out date);
+            reply = string.Empty;
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format(CultureInfo.InvariantCulture, "http://{0}:{1}/cgi-bin/{2}", IPAddr, Port, cgi));
+            request.Credentials = new NetworkCredential(UserName, Password);
+            request.Proxy = null;
+            request.Timeout = 10000;
+            try
+            {
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    reply = reader.ReadToEnd();
+                    return (int)response.StatusCode;
+                }
+            }
+            catch (WebException ex)
+            {
+                HttpWebResponse response = ex.Response as HttpWebResponse;
+                return response == null ? 0 : (int)response.StatusCode;
+            }
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for ASM970.Lib.EvApi.UserEvAPI, the WV-ASR500 client library, which can't be had here.
-// It logs on to and searches a stand-in server of this process (see SearchClient, RecorderServer).
+// It logs on to and searches the stand-in WV-ASR500 server over HTTP (see SearchClient).
 namespace ASM970.Lib.EvApi
 {
     /// <summary>WV-ASR500 client.</summary>

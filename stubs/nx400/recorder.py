@@ -934,6 +934,46 @@ def start_ftp(r, port):
     threading.Thread(target=server.serve_forever, kwargs={'handle_exit': False}, daemon=True).start()
 
 
+# ---- WV-ASR500: log-on and recording search answered to the ASM970 client stand-in (stubs/ASM970/SearchClient.cs) ----
+
+def asr500_logon(h):
+    """asr500_logon.cgi (Basic/Digest with --user/--password): a UID, as nx400_login.cgi gives one."""
+    uid = h.rec.logon()
+    if uid is None:
+        h.note = 'max users'
+        return h.reply('AS60_ERR="01";\r\n', 503)
+    h.note = 'UID %s (%d logged on)' % (uid, len(h.rec.sessions))
+    h.reply('UID=%s&\r\n' % uid)
+
+
+def asr500_search(h):
+    """asr500_search.cgi?UID=&CH=0,1&FROM=&TO=[&FILTER_END=1] (UTC "yyyy/MM/dd UHH:mm:ss", channels 0-based): the
+    recordings overlapping [FROM, TO) (FILTER_END=1: ending inside it), one "ch,start,end,event,audio(1/0),+hh:mm,summer(1/0)"
+    line each (UTC), each ended by CRLF; 400 for a bad date."""
+    r, q = h.rec, h.q
+    if h.session_or_403() is None:
+        return
+    try:
+        frm, to = [dt.datetime.strptime(q.get(k, '').replace(' U', ' '), '%Y/%m/%d %H:%M:%S') for k in ('FROM', 'TO')]
+    except ValueError:
+        return h.reply('bad date\r\n', 400)
+    chs, fmt = {int(c) + 1 for c in q.get('CH', '').split(',') if c}, '%Y/%m/%d %H:%M:%S'
+    zone = '%s%02d:%02d' % ('-' if r.tz < 0 else '+', abs(r.tz) // 60, abs(r.tz) % 60)
+    out = []
+    for x in r.recs:
+        s, e = r.to_gmt(x.start), r.to_gmt(x.end)
+        if x.ch in chs and (frm < e <= to if q.get('FILTER_END') == '1' else s < to and e > frm):
+            out.append('%d,%s,%s,%s,%d,%s,0\r\n' % (x.ch - 1, s.strftime(fmt), e.strftime(fmt), media._EVENT[x.trigger],
+                                                    x.audio, zone))
+    h.note = '%d recordings' % len(out)
+    h.reply(''.join(out))
+
+
+ROUTES.update({'/cgi-bin/asr500_logon.cgi': asr500_logon, '/cgi-bin/asr500_search.cgi': asr500_search,
+               '/cgi-bin/asr500_logout.cgi': H.cgi_logout})
+AUTH_PATHS.add('/cgi-bin/asr500_logon.cgi')
+
+
 def main(argv=None):
     ap = argparse.ArgumentParser(description=__doc__.split('\n')[0])
     ap.add_argument('--port', type=int, default=8080, help='HTTP port (default 8080)')

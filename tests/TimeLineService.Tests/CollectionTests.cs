@@ -1,5 +1,4 @@
 using System;
-using System.Collections.ObjectModel;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Xunit;
@@ -42,15 +41,21 @@ namespace TimeLineService.Tests
         }
 
         [Fact]
-        public void Asr500SearchResultBecomesARowInRecorderLocalTime()
+        public void Asr500SearchResultsBecomeRowsInRecorderLocalTime()
         {
-            Collection<TimeLineInfoModel> rows = new TimeLineInfo().SelectTimeLineInfo(ServiceRun.AsrId, 201, _run.AsrRecording.Start.AddHours(9), "MAN");
-            Assert.Single(rows);
-            Assert.Equal(_run.AsrRecording.End.AddHours(9), rows[0].Fin);
-            Assert.Equal(1, rows[0].Ch);
-            Assert.Equal("+0900", rows[0].Tzn);
-            Assert.Equal("A", rows[0].Av);
-            Assert.Equal(1, ServiceRun.Count("T_TIMELINEINFO", "EquipmentId = " + ServiceRun.AsrId));
+            // ASR500 は録画装置と同じ録画を持つ: 検索結果の各行（UTC）が .n3n の行と同じ現地時刻・イベントの行になる
+            string asr = "EquipmentId = " + ServiceRun.AsrId;
+            long rows = ServiceRun.Count("T_TIMELINEINFO", asr);
+            Assert.True(rows > 0);
+            Assert.Equal(rows, ServiceRun.Count("T_TIMELINEINFO a", asr + " AND Ch = 1 AND CameraId = 201 AND Tzn = '+0900' AND Av = 'V' AND EXISTS " +
+                "(SELECT 1 FROM T_TIMELINEINFO n WHERE n.EquipmentId = " + ServiceRun.NxId + " AND n.Ch = 1 AND n.Start = a.Start AND n.Fin = a.Fin AND n.Event = a.Event)"));
+        }
+
+        [Fact]
+        public void Asr500RefusedLogOnLeavesErrorRowsAndNoRows()
+        {
+            Assert.True(ServiceRun.Count("T_TIMELINECOLERROR", "EquipmentId = " + ServiceRun.AsrWrongId) > 0);
+            Assert.Equal(0, ServiceRun.Count("T_TIMELINEINFO", "EquipmentId = " + ServiceRun.AsrWrongId));
         }
 
         [Fact]

@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
-using ASM970.Lib;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Mono.Data.Sqlite;
 using WindowsService1;
@@ -13,17 +12,17 @@ using WindowsService1;
 namespace TimeLineService.Tests
 {
     /// <summary>
-    /// A recorder stand-in (stubs/nx400, .n3n over FTP) and a WV-ASR500 stand-in (stubs/ASM970) registered in the
-    /// ASM300 DB, a failed range left from before, and one collection pass of the service (OnStart .. OnStop).
+    /// A recorder stand-in (stubs/nx400, .n3n over FTP) and a WV-ASR500 stand-in (the same script with the same
+    /// recordings, searched through stubs/ASM970) registered in the ASM300 DB, the latter also with a wrong password,
+    /// a failed range left from before, and one collection pass of the service (OnStart .. OnStop).
     /// </summary>
     public sealed class ServiceRun : IDisposable
     {
-        public const int NxId = 1, AsrId = 2;
+        public const int NxId = 1, AsrId = 2, AsrWrongId = 3;
         public readonly DateTime StartUtc = DateTime.UtcNow;
         public DateTime ErrorStart { get; private set; }
         public DateTime ErrorEnd { get; private set; }
-        public Recording AsrRecording { get; private set; }
-        private readonly Process _recorder;
+        private readonly Process _recorder, _asr500;
 
         public ServiceRun()
         {
@@ -33,27 +32,37 @@ namespace TimeLineService.Tests
                 root = Path.GetDirectoryName(root);
             }
             int http = FreePort(), ftp = FreePort(), asr = FreePort();
-            DateTime local = StartUtc.AddHours(9);
-            _recorder = Process.Start(new ProcessStartInfo("python3", string.Format(CultureInfo.InvariantCulture,
-                "\"{0}\" --port {1} --ftp-port {2} --cameras 2 --rec-from \"{3:yyyy-MM-dd HH:mm}\" --rec-to \"{4:yyyy-MM-dd HH:mm}\"",
-                Path.Combine(root, "stubs", "nx400", "recorder.py"), http, ftp, local.AddHours(-4), local.AddHours(1)))
-                { UseShellExecute = false, RedirectStandardOutput = true });
-            _recorder.OutputDataReceived += (s, e) => { };
-            _recorder.BeginOutputReadLine();
+            _recorder = StartRecorder(root, "--port " + http + " --ftp-port " + ftp);
+            _asr500 = StartRecorder(root, "--port " + asr + " --ftp-port 0 --password asr");
             try
             {
                 Prepare(http, ftp, asr);
             }
             catch
             {
-                _recorder.Kill();
+                Dispose();
                 throw;
             }
         }
 
+        private Process StartRecorder(string root, string ports)
+        {
+            DateTime local = StartUtc.AddHours(9);
+            Process process = Process.Start(new ProcessStartInfo("python3", string.Format(CultureInfo.InvariantCulture,
+                "\"{0}\" {1} --cameras 2 --rec-from \"{2:yyyy-MM-dd HH:mm}\" --rec-to \"{3:yyyy-MM-dd HH:mm}\"",
+                Path.Combine(root, "stubs", "nx400", "recorder.py"), ports, local.AddHours(-4), local.AddHours(1)))
+                { UseShellExecute = false, RedirectStandardOutput = true });
+            process.OutputDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            return process;
+        }
+
         private void Prepare(int http, int ftp, int asr)
         {
-            WaitFor(() => { using (TcpClient c = new TcpClient()) { try { c.Connect("127.0.0.1", http); return true; } catch (SocketException) { return false; } } }, 20);
+            foreach (int port in new[] { http, asr })
+            {
+                WaitFor(() => { using (TcpClient c = new TcpClient()) { try { c.Connect("127.0.0.1", port); return true; } catch (SocketException) { return false; } } }, 20);
+            }
 
             File.Delete(AsDbManager.DbPath);
             using (SqliteConnection db = AsDbManager.Open())
@@ -61,25 +70,21 @@ namespace TimeLineService.Tests
             {
                 command.CommandText = string.Format(CultureInfo.InvariantCulture,
                     "INSERT INTO T_MEQUIPMENT (EquipmentId, CatalogName, DispCatalogName, IPAddress, HttpPortNo, FtpPortNo, EquipmentLoginId, EquipmentLoginPass, TimeZone) VALUES " +
-                    "({0}, 'NX400', 'WJ-NX400', '127.0.0.1', {2}, {3}, 'admin', 'admin12345', 540), ({1}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 21, 'admin', 'asr', 83);" +
-                    "INSERT INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName) VALUES (101, {0}, 1, 'WV-S1132'), (102, {0}, 2, 'WV-S1132'), (201, {1}, 1, 'WV-S1132');",
-                    NxId, AsrId, http, ftp, asr);
+                    "({0}, 'NX400', 'WJ-NX400', '127.0.0.1', {2}, {3}, 'admin', 'admin12345', 540), ({1}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 0, 'admin', 'asr', 83), " +
+                    "({5}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 0, 'admin', 'wrong', 83);" +
+                    "INSERT INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName) VALUES (101, {0}, 1, 'WV-S1132'), (102, {0}, 2, 'WV-S1132'), (201, {1}, 1, 'WV-S1132'), (301, {5}, 1, 'WV-S1132');",
+                    NxId, AsrId, http, ftp, asr, AsrWrongId);
                 command.ExecuteNonQuery();
             }
 
             DateTime minute = new DateTime(StartUtc.Year, StartUtc.Month, StartUtc.Day, StartUtc.Hour, StartUtc.Minute, 0);
-            AsrRecording = new Recording { Ch = 0, Start = minute.AddMinutes(-40), End = minute.AddMinutes(-30), Event = "MAN", Audio = true };
-            RecorderServer server = new RecorderServer { IPAddr = "127.0.0.1", Port = (ushort)asr, UserName = "admin", Password = "asr" };
-            server.Recordings.Add(AsrRecording);
-            RecorderServer.Servers.Add(server);
-
             ServiceAccess.NewTimeLineDb();
             ErrorStart = minute.AddHours(-3);
             ErrorEnd = ErrorStart.AddMinutes(30);
             new TimeLineInfo().AddTimeLineColErrorInfo(minute.AddHours(-1), NxId, ErrorStart, ErrorEnd);
 
-            // 最新・過去・エラーデータの収集が一巡するまで（残したエラー情報が消えるまで）
-            RunOnce(() => Count("T_TIMELINECOLERROR", "EquipmentId = " + NxId) == 0);
+            // 最新・過去・エラーデータの収集が一巡するまで（残したエラー情報が消え、パスワード誤りのエラー情報が残るまで）
+            RunOnce(() => Count("T_TIMELINECOLERROR", "EquipmentId = " + NxId) == 0 && Count("T_TIMELINECOLERROR", "EquipmentId = " + AsrWrongId) > 0);
         }
 
         /// <summary>Rows of a time line DB table.</summary>
@@ -112,7 +117,7 @@ namespace TimeLineService.Tests
         public void Dispose()
         {
             _recorder.Kill();
-            RecorderServer.Servers.Clear();
+            _asr500.Kill();
         }
 
         private static void WaitFor(Func<bool> done, int seconds)
