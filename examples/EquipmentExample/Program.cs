@@ -36,6 +36,10 @@ namespace EquipmentExample
             {
                 return RegisterCameras(args);
             }
+            if (args.Length >= 4 && args[1] == "sddownload")
+            {
+                return SdDownload(args);
+            }
             int id;
             if (args.Length < 2 || !int.TryParse(args[0], out id))
             {

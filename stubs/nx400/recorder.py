@@ -38,7 +38,7 @@ WEIGHTS = [70, 10, 4, 5, 4, 3, 4]
 AUTH_PATHS = {'/cgi-bin/nx400_hdrinfo.cgi', '/cgi-bin/nx400_micinfo.cgi', '/cgi-bin/nx400_failover.cgi',
               '/cgi-bin/nx400_health.cgi', '/cgi-bin/asr500_health.cgi', '/cgi-bin/nx400_ptz.cgi',
               '/cgi-bin/camctrl.cgi', '/cgi-bin/cam_logon.cgi', '/cgi-bin/cam_streammode.cgi',
-              '/cgi-bin/cam_internetmode.cgi', '/cgi-bin/cam_audiostatus.cgi'}
+              '/cgi-bin/cam_internetmode.cgi', '/cgi-bin/cam_audiostatus.cgi', '/cgi-bin/sd_download.cgi'}
 AUTH_IDS = {'HTTP_Download_Cgi'}
 
 
@@ -708,6 +708,18 @@ class Handler(BaseHTTPRequestHandler):
         self.note = 'camera live=%s' % c['live']
         self.reply('OK\r\n')
 
+    def cgi_sd_download(self):
+        """--sd-card: the card's recording of SLOT 1 with the start DATE (yyMMddHHmmss) and extension TYPE; 404 if none."""
+        if not self.session_or_403():
+            return
+        q = self.q
+        name = next((n for n in sd_card(self.rec) if q.get('SLOT') == '1' and n[4:16] == q.get('DATE')
+                     and n.endswith('.' + q.get('TYPE', ''))), None)
+        if name is None:
+            return self.reply('Not Found', 404)
+        self.note = name
+        self.reply(ftp_file(self.rec, name), ctype='application/octet-stream')
+
     def cgi_camctrl(self):
         port = self.server.server_address[1]
         # on 60000+ch (--camera-ports) the command reaches the camera of that channel
@@ -858,13 +870,23 @@ ROUTES = {
     '/cgi-bin/nx400_ptz.cgi': H.cgi_ptz, '/cgi-bin/camctrl.cgi': H.cgi_camctrl,
     '/cgi-bin/cam_logon.cgi': H.cgi_cam_logon, '/cgi-bin/cam_logoff.cgi': H.cgi_cam_session,
     '/cgi-bin/cam_streammode.cgi': H.cgi_cam_session, '/cgi-bin/cam_internetmode.cgi': H.cgi_cam_session,
-    '/cgi-bin/cam_audiostatus.cgi': H.cgi_cam_session,
+    '/cgi-bin/cam_audiostatus.cgi': H.cgi_cam_session, '/cgi-bin/sd_download.cgi': H.cgi_sd_download,
     '/cgi-bin/camera.cgi': H.stream_camera, '/cgi-bin/playaudio.cgi': H.stream_audio,
 }
 STREAMS = {H.stream_camera, H.stream_audio, H.cgi_httpdl}
 START = time.time()
 
 NAME_RE = re.compile(r'^(\d{3})_(\d{12})_(\d{3,})((?:_\d\d)+)\.(n3r|n3a|n3n)$')
+
+
+def rec_name(x):
+    return '%03d_%s_%02d%02d_00_00_00.n3r' % (x.ch, x.start.strftime('%y%m%d%H%M%S'),
+                                            (x.end - x.start).seconds // 60, (x.end - x.start).seconds % 60)
+
+
+def sd_card(r):
+    """Files on the SD card of a camera (--sd-card): its recordings, named as the recorder names them."""
+    return {rec_name(x) for x in r.recs} if r.o.sd_card else set()
 
 
 def ftp_file(r, name):
@@ -895,7 +917,7 @@ def start_ftp(r, port):
 
     class Auth(DummyAuthorizer):
         def validate_authentication(self, username, password, handler):
-            if time.time() > r.ftp_until:
+            if time.time() > r.ftp_until and not r.o.sd_card:
                 raise AuthenticationFailed('FTP is off (send FTP_On_Cgi first)')
             DummyAuthorizer.validate_authentication(self, username, password, handler)
 
@@ -903,7 +925,7 @@ def start_ftp(r, port):
         def open(self, filename, mode):
             with r.lock:
                 data = ftp_file(r, os.path.basename(filename))
-            if data is None or 'r' not in mode:
+            if data is None or 'r' not in mode or (r.o.sd_card and os.path.basename(filename) not in sd_card(r)):
                 raise FilesystemError('No such file')
             f = io.BytesIO(data)
             f.name = filename
@@ -922,9 +944,7 @@ def start_ftp(r, port):
         def listdir(self, path):
             if os.path.basename(path.rstrip('/')) != 'MASTER_DATA':
                 return AbstractedFS.listdir(self, path)
-            return ['%03d_%s_%02d%02d_00_00_00.n3r' % (x.ch, x.start.strftime('%y%m%d%H%M%S'),
-                                                      (x.end - x.start).seconds // 60, (x.end - x.start).seconds % 60)
-                    for x in r.recs]
+            return [rec_name(x) for x in r.recs]
 
     auth = Auth()
     auth.add_user(r.o.user, r.o.password, root, perm='elr')
@@ -969,6 +989,8 @@ def main(argv=None):
                     help='also answer on 60000+ch for each camera (NX100 drag zoom posts there)')
     ap.add_argument('--delivery', default='AutoUnicast', choices=['Multicast', 'AutoUnicast', 'ManualUnicast', 'DualJpeg'],
                     help='delivery reported to a CameraH265 log-on (cam_logon.cgi) on this port')
+    ap.add_argument('--sd-card', action='store_true',
+                    help='a camera whose SD card holds its recordings: FTP (no FTP_On_Cgi) and sd_download.cgi serve them')
     ap.add_argument('--table', default=TABLE, help='CgiTable.txt shared with the driver')
     o = ap.parse_args(argv)
     if o.ftp_port:
@@ -997,6 +1019,9 @@ def main(argv=None):
         o.model, r.max_ch, len(r.cams), len(r.recs), r.recs[0].start if r.recs else '-',
         r.recs[-1].end if r.recs else '-', o.port, ', ftp 127.0.0.1:%d' % o.ftp_port if o.ftp_port else '',
         len(Handler.table)), flush=True)
+    if o.sd_card:
+        card = sorted(sd_card(r))
+        print('SD card (slot 1): %d files%s' % (len(card), ', %s .. %s' % (card[0], card[-1]) if card else ''), flush=True)
     try:
         httpd.serve_forever()
     except KeyboardInterrupt:

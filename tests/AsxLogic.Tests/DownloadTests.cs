@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -13,24 +14,31 @@ using Lorvolin.Bus.Asx.FW.Equipments;
 using Lorvolin.Bus.Asx.Logic.AsDB;
 using Lorvolin.Bus.Asx.Logic.DataModel.OperationDataModel;
 using Lorvolin.Bus.Asx.Logic.Equipments;
+using Lorvolin.Bus.Asx.Logic.Equipments.CameraH265;
+using Lorvolin.Bus.Asx.Logic.Equipments.Common;
 using Lorvolin.Bus.Asx.Logic.Equipments.Nx400;
 using Xunit;
 
 namespace AsxLogic.Tests
 {
-    /// <summary>録画データのダウンロード（FTP、HTTP_Download_Cgi、httpdl.cgi の MP4）</summary>
-    public class DownloadTests : IClassFixture<DownloadTests.StandIn>, IDisposable
+    /// <summary>録画データのダウンロード（FTP、HTTP_Download_Cgi、httpdl.cgi の MP4）、カメラの SD メモリーカード、ダウンロードキューの判定</summary>
+    public class DownloadTests : IClassFixture<DownloadTests.StandIn>, IClassFixture<DownloadTests.SdCamera>, IDisposable
     {
         private static int _nextId = 160;
         private readonly StandIn _standIn;
+        private readonly SdCamera _sdCamera;
         private readonly List<string> _folders = new List<string>();
 
-        /// <summary>stubs/nx400/recorder.py（HTTP と FTP、空きポート、2024-01-01 10:00-11:00 の録画）</summary>
-        public sealed class StandIn : IDisposable
+        /// <summary>stubs/nx400/recorder.py（HTTP と FTP、空きポート、2024-01-01 10:00-11:00 の録画、版 2.60）</summary>
+        public class StandIn : IDisposable
         {
             private readonly Process _process;
 
-            public StandIn()
+            public StandIn() : this("--cameras 2 --firmware 2.60")
+            {
+            }
+
+            protected StandIn(string options)
             {
                 string dir = Path.GetDirectoryName(new Uri(typeof(StandIn).Assembly.CodeBase).LocalPath);
                 while (!File.Exists(Path.Combine(dir, "stubs/nx400/recorder.py")))
@@ -42,7 +50,7 @@ namespace AsxLogic.Tests
                 ManualResetEvent ready = new ManualResetEvent(false);
                 _process = new Process();
                 _process.StartInfo = new ProcessStartInfo("python3", string.Format(
-                    "stubs/nx400/recorder.py --port {0} --ftp-port {1} --cameras 2 --rec-from \"2024-01-01 10:00\" --rec-to \"2024-01-01 11:00\"", Port, FtpPort))
+                    "stubs/nx400/recorder.py --port {0} --ftp-port {1} {2} --rec-from \"2024-01-01 10:00\" --rec-to \"2024-01-01 11:00\"", Port, FtpPort, options))
                 {
                     WorkingDirectory = dir, UseShellExecute = false, RedirectStandardOutput = true,
                 };
@@ -63,9 +71,18 @@ namespace AsxLogic.Tests
             }
         }
 
-        public DownloadTests(StandIn standIn)
+        /// <summary>SD メモリーカードに 10:00-11:00 の録画（10 分ずつ）を持つカメラ（アカウント cam）</summary>
+        public sealed class SdCamera : StandIn
+        {
+            public SdCamera() : base("--cameras 1 --sd-card --user cam --password cam12345")
+            {
+            }
+        }
+
+        public DownloadTests(StandIn standIn, SdCamera sdCamera)
         {
             _standIn = standIn;
+            _sdCamera = sdCamera;
         }
 
         public void Dispose()
@@ -226,6 +243,72 @@ namespace AsxLogic.Tests
             // /sys にはファイルを作れない（root でも）
             var statuses = Download(Component("Download", _standIn.Port, _standIn.FtpPort), At(10, 0), At(10, 10), false, "/sys");
             Assert.Equal(Codes(new[] { DownloadStatus.Downloading, DownloadStatus.DownloadFail, DownloadStatus.Downloading, DownloadStatus.DownloadFail }), Codes(statuses));
+        }
+
+        /// <summary>ダウンロードキューはレコーダの表示カタログ名で WV-ASR500 を飛ばす</summary>
+        [Fact]
+        public void DispCatalogName1IsTheRegisteredDisplayName()
+        {
+            int nx = Interlocked.Increment(ref _nextId), asr = Interlocked.Increment(ref _nextId);
+            using (EquipmentInfo db = new EquipmentInfo())
+            {
+                db.AddEquipmentInfo(new EquipmentModel { EquipmentId = nx, CatalogName = "NX400", DispCatalogName = "WJ-NX400", IPAddress = "127.0.0.1" });
+                db.AddEquipmentInfo(new EquipmentModel { EquipmentId = asr, CatalogName = "NX400", DispCatalogName = "WV-ASR500", IPAddress = "127.0.0.1" });
+            }
+            Assert.Equal("WJ-NX400", EquipmentManager.Instance.GetInfo(nx, "DispCatalogName1"));
+            Assert.Equal("WV-ASR500", EquipmentManager.Instance.GetInfo(asr, "DispCatalogName1"));
+        }
+
+        /// <summary>古い版で登録された NX の版をダウンロードキューが機器に問い合わせる CGI</summary>
+        [Fact]
+        public void RecorderGetInfoCgiGivesTheRecordersVersion()
+        {
+            GetInfoData data = (GetInfoData)CgiSender.Instance.CallCgi(new HttpConnection("127.0.0.1", _standIn.Port, false, HttpConnection.AuthenticationType.Digest),
+                "Recorder_GetInfo_Cgi", CgiSender.GetRandomValue);
+            Assert.Equal(CatalogInfoCallCgiResult.Complete, data.Result);
+            Assert.Equal("2.60", data.Item.Version);
+        }
+
+        /// <summary>
+        /// カメラの SD メモリーカードから FTP（ファイル名）または CGI（ダウンロード情報リスト）でダウンロードし、
+        /// DownloadEvent の "状態値:ファイル名" を順に返す（DownloadFinalEvent を待つ）
+        /// </summary>
+        private string[] SdDownload(bool cgi, string dir, params string[] names)
+        {
+            int id = Interlocked.Increment(ref _nextId);
+            using (EquipmentInfo db = new EquipmentInfo())
+            {
+                db.AddEquipmentInfo(new EquipmentModel
+                {
+                    EquipmentId = id, CatalogName = "CameraH265", IPAddress = "127.0.0.1", HttpPortNo = _sdCamera.Port, FtpPortNo = _sdCamera.FtpPort,
+                    EquipmentLoginId = "cam", EquipmentLoginPass = "cam12345", Authentication = HttpConnection.AuthenticationType.Digest,
+                });
+            }
+            ICameraFtpDownload download = (ICameraFtpDownload)EquipmentManager.Instance.QueryCommand(id, cgi ? "SDMemoryCardCgiOperation" : "SDMemoryCardOperation").Command;
+            CameraH265Component camera = (CameraH265Component)EquipmentManager.Instance.Equipments[id];
+            camera.LogOn();
+            var events = new List<string>();
+            var final = new ManualResetEvent(false);
+            download.DownloadEvent += (s, e) => events.Add((int)e.ResultDownloadFilesStatus + ":" + e.ResultDownloadFilesName);
+            download.DownloadFinalEvent += (s, e) => final.Set();
+            download.Uid = camera.LogOnInfo.Uid;
+            download.StartFTPDownload(new Collection<string>(names), dir, false, false, cgi ? new Collection<SDDownloadInfo>(
+                names.Select(n => new SDDownloadInfo { sdslot = 1, type = "n3r", sDate = n.Substring(4, 12) }).ToList()) : null, 1);
+            Assert.True(final.WaitOne(30000));
+            camera.LogOff();
+            return events.ToArray();
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void CameraSdFilesLandUnderTheirNamesAndAFileTheCardLacksIsNG(bool cgi)
+        {
+            const string first = "001_240101100000_1000_00_00_00.n3r", second = "001_240101101000_1000_00_00_00.n3r", lacking = "001_240101093000_1000_00_00_00.n3r";
+            string dir = NewFolder();
+            Assert.Equal(new[] { "2:" + first, "2:" + second, "0:" + second }, SdDownload(cgi, dir, first, second));
+            Assert.Equal(new[] { first + ":True", second + ":True" }, Saved(dir));
+            Assert.Equal(new[] { "2:" + lacking, "1:" + lacking }, SdDownload(cgi, NewFolder(), lacking));
         }
     }
 }

@@ -85,8 +85,15 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <param name="equipmentId">装置ID</param>
         /// <param name="key">キー</param>
         /// <param name="defaultValue">未定義時の値（null なら未定義は ArgumentException）</param>
+        /// <remarks>DispCatalogName1（表示カタログ名）は機器タイプでなく機器の登録情報（T_MEQUIPMENT.DispCatalogName）が持つ</remarks>
         public string GetInfo(int equipmentId, string key, string defaultValue = null)
         {
+            if (key == "DispCatalogName1")
+            {
+                EquipmentModel model;
+                ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(equipmentId, out model);
+                return model.DispCatalogName;
+            }
             string value = GetRegisteredType(equipmentId).GetInfo(key);
             if (value == null)
             {

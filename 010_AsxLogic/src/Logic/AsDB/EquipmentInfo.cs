@@ -123,13 +123,13 @@ namespace Lorvolin.Bus.Asx.Logic.AsDB
             using (SqliteCommand command = AsDbManager.Command(_connection,
                 "INSERT OR REPLACE INTO T_MEQUIPMENT (EquipmentId, CatalogName, VersionNo, IPAddress, HttpPortNo, FtpPortNo, " +
                 "EquipmentLoginId, EquipmentLoginPass, UseHttpFlag, UseFtpFlag, SslFlag, Authentication, " +
-                "LiveResolutionScreen1, LiveResolutionScreen4, FailoverMode, TimeZone) " +
-                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15)",
+                "LiveResolutionScreen1, LiveResolutionScreen4, FailoverMode, TimeZone, DispCatalogName) " +
+                "VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16)",
                 equipment.EquipmentId, equipment.CatalogName, equipment.VersionNo ?? string.Empty, equipment.IPAddress,
                 equipment.HttpPortNo, equipment.FtpPortNo, equipment.EquipmentLoginId ?? string.Empty,
                 equipment.EquipmentLoginPass ?? string.Empty, equipment.UseHttpFlag ? 1 : 0, equipment.UseFtpFlag ? 1 : 0,
                 equipment.SslFlag ? 1 : 0, (int)equipment.Authentication, equipment.LiveResolutionScreen1,
-                equipment.LiveResolutionScreen4, equipment.FailoverMode, equipment.TimeZone))
+                equipment.LiveResolutionScreen4, equipment.FailoverMode, equipment.TimeZone, equipment.DispCatalogName ?? string.Empty))
             {
                 command.ExecuteNonQuery();
             }

@@ -37,6 +37,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         private string _convertedProxyName = string.Empty;
         private string _dispCatalogName = string.Empty;
         private int _childId;
+        private int _ftpPort;
         private CompressType _imageFormat = CompressType.H264;
         private bool _cipher;
         private string _cipherKey = string.Empty;
@@ -68,6 +69,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
         public string Version { get { return _version; } }
         /// <summary>機器タイプ</summary>
         public EquipmentType EquipmentType { get { return _equipmentType; } }
+        /// <summary>FTP ポート番号（SD メモリーカードのダウンロード）</summary>
+        public int FtpPort { get { return _ftpPort; } }
         /// <summary>子機器 ID（接続先録画装置のチャンネル番号）</summary>
         public int ChildId { get { return _childId; } }
         /// <summary>映像の圧縮形式</summary>
@@ -127,6 +130,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             ASDBRemoteObjectManager.Instance.ASDB.GetEquipmentInfo(id, out equipment);
             _hostName = equipment.IPAddress;
             _httpPort = equipment.HttpPortNo;
+            _ftpPort = equipment.FtpPortNo;
             _userName = equipment.EquipmentLoginId;
             _password = SecureStringConverter.Encode(equipment.EquipmentLoginPass);
             _sslFlag = equipment.SslFlag;
