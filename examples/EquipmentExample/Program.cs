@@ -92,7 +92,9 @@ namespace EquipmentExample
                     case "ptz": case "pad": case "padend": case "dragzoom": case "zoom": case "focus": case "direct": case "auto": case "aux": case "presetentry": case "preset": case "wiper": case "privacy": case "superdynamic": case "compensation": case "abf": case "live": case "wait": rc = Camera(recorder, verb, words); break;
                     default:
                         Console.Error.WriteLine("unknown verb: " + verb);
-                        return 2;
+                        rc = 2;
+                        words.Clear();
+                        break;
                 }
             }
             // 再生画面が閉じるときと同じく、状態取得を止めてから終わる（UID の解放は logoff が行う）
