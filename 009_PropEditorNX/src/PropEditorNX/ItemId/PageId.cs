@@ -5,11 +5,11 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
     /// </summary>
     public static class PageId
     {
-        public const int MonitorMainMonitorViewCameraTitle = 2108;
-        public const int MonitorMainMonitorViewDisp = 2109;
-        public const int MonitorMainMonitorViewPosition = 2110;
-        public const int MonitorMainMonitorViewEdit = 2111;
-        public const int MonitorMainMonitorViewCamera = 2112;
-        public const int MonitorMainMonitorViewCameraChTitle = 2113;
+        public const int MonitorMainMonitorViewCameraTitle = 272;
+        public const int MonitorMainMonitorViewDisp = 273;
+        public const int MonitorMainMonitorViewPosition = 274;
+        public const int MonitorMainMonitorViewEdit = 275;
+        public const int MonitorMainMonitorViewCamera = 276;
+        public const int MonitorMainMonitorViewCameraChTitle = 277;
     }
 }

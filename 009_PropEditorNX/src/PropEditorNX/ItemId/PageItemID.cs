@@ -19,8 +19,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int UserName = 65;
         public const int Password = 66;
         public const int PortNo = 67;
-        public const int Save = 68;
-        public const int Cancel = 69;
+        public const int Save = 71;
+        public const int Cancel = 72;
         public const int TryEncounterAIFace = 546;
         public const int AuthMethodHeader = 64;
         public const int DisableEditList = 73;
@@ -31,7 +31,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         public const int CAMERA_SETTING = 2057;
         public const int MODEL_NO = 2058;
         public const int ENCODER_TYPE = 2059;
-        public const int EVENT_SMARTCODING_MODE = 2060;
+        public const int EVENT_SMARTCODING_MODE = 262;
         public const int CAM_USABLE_IVS_ENCORDER = 2061;
     }
 }
