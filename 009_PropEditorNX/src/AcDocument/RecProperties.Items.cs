@@ -86,9 +86,10 @@ namespace Lorvolin.Bus.AdminConsole.AcDocument
             DefText(493, string.Empty, 32, 4, "", true);                    // カメラ パスワード
             DefIpAddr(618, new byte[] { 127, 0, 0, 1 });
             DefText(622, string.Empty, 32, 4);
-            DefText(623, string.Empty, 32, 4, "", true);
-            DefNumberText(624, 80, 1, 65535);
-            DefNumberText(625, 5, 1, 60);                                   // タイムアウト
+            DefMail(623, 64);                                               // メール 送信先メールアドレス
+            DefText(624, string.Empty, 32, 4);                              // メール ログイン名
+            DefText(625, string.Empty, 32, 4, "", true);                    // メール パスワード
+            DefNumberText(626, 25, 1, 65535);                               // メール ポート番号
             DefIpAddr(627, new byte[] { 127, 0, 0, 1 });                    // ホストアドレス
             DefIpAddr(677, new byte[0]);                                    // 許可ホスト アドレス (未使用のホストは空)
 
