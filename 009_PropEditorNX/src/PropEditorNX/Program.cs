@@ -14,7 +14,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         /// <summary>
         /// エントリポイント
         /// </summary>
-        /// <param name="args">[0] バージョン (Define.NvRecVersion の名前, 省略時 Nx4VLatest)  [1] 開く設定ファイル (省略可)</param>
+        /// <param name="args">[0] バージョン (Define.NvRecVersion の名前, 省略時 Nx4VLatest)  [1] 開く設定ファイル (省略可, "" で省略)
+        /// [2] 色モード (0:標準 1:白 2:黒, 省略時 0)</param>
         /// <returns>0: 正常終了 1: 起動できない</returns>
         [STAThread]
         public static int Main(string[] args)
@@ -34,11 +35,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             }
 
             string version = (args.Length > 0) ? args[0] : Define.ModelKeyNX400 + "V" + Define.VersionKeyLatest;
-            string inputPath = (args.Length > 1) ? Path.GetFullPath(args[1]) : null;
+            string inputPath = (args.Length > 1 && args[1].Length > 0) ? Path.GetFullPath(args[1]) : null;
+            int colorMode = (args.Length > 2) ? int.Parse(args[2], CultureInfo.InvariantCulture) : 0;
 
             while (true)
             {
-                PropEditorNXMainController controller = PropEditorNXMainController.CreateController(version, Define.ActionMode.Exec, 0);
+                PropEditorNXMainController controller = PropEditorNXMainController.CreateController(version, Define.ActionMode.Exec, colorMode);
                 if (controller == null)
                 {
                     Console.Error.WriteLine("PropEditorNX: unknown version '" + version + "'");
