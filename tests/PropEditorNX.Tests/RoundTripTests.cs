@@ -28,6 +28,7 @@ namespace PropEditorNX.Tests
         [InlineData(1, "PageCameraAdvancedSettingView", "GetPageData_PageCameraAdvancedSttingView", 80)]  // AI 画質 (1016)
         [InlineData(3, "PageEventAdvancedView", "GetPageData_PageEventAdvancedView", 213)]        // 撮影間隔 (563)
         [InlineData(3, "PageEventTrmAlmView", "GetPageData_PageEventTrmAlmView", 179)]            // タイマーアラーム 録画モード (534)
+        [InlineData(4, "PageMonitorMainMonitorView", "GetPageData_PageMonitorMainMonitorView", 273)]  // 画面表示時間 (943)
         [InlineData(4, "PageMonitorAdvancedView", "GetPageData_PageMonitorAdvancedView", 321)]    // (959)
         [InlineData(5, "PageNetworkDDNSView", "GetPageData_PageNetworkDDNSView", 371)]            // DDNS (604)
         [InlineData(6, "PageUserBaseView", "GetPageData_PageUserBaseView", 434)]                  // イベント監視 (654)
@@ -73,6 +74,7 @@ namespace PropEditorNX.Tests
                     newValue = (range != null) ? range.Select(c => c.Value).First(v => v >= 0 && v != oldValue) : 1 - oldValue;
                     row.Value = newValue;
                     page.SetPageData(ds);
+                    row.Value = oldValue;       // 新しい値は画面にだけある
 
                     // タブを離れる (別のメニューへ)
                     menus[(menuIndex + 1) % menus.Count].PerformClick();
@@ -130,12 +132,13 @@ namespace PropEditorNX.Tests
                 Assert.False(model.CheckRecProperties_SecuritySslPort(recProp, "0"));
                 Assert.False(model.CheckRecProperties_SecurityPcSslPort(recProp, "abc"));
 
-                // ネットワーク (メール): ポート番号とメールアドレス, 拒否した項目にフォーカス
+                // ネットワーク (メール): ログイン名は英数字, ポート番号とメールアドレス, 拒否した項目にフォーカス
                 PageDataDS mail = model.GetPageData_PageNetworkMailView(recProp);
-                mail.PageDataDT.Cast<PageDataDS.PageDataDTRow>().First(r => r.ItemID == 382).Value = "80a";
+                mail.PageDataDT.Cast<PageDataDS.PageDataDTRow>().First(r => r.ItemID == 382).Value = "ab12";
+                mail.PageDataDT.Cast<PageDataDS.PageDataDTRow>().First(r => r.ItemID == 384).Value = "70000";
                 int focus = 0;
                 Assert.False(model.CheckRecProperties(recProp, mail, ref focus));
-                Assert.Equal(382, focus);
+                Assert.Equal(384, focus);
 
                 PageDataDS alarm = model.GetPageData_PageNetworkAlmView(recProp);
                 alarm.PageDataDT.Cast<PageDataDS.PageDataDTRow>().First(r => r.ItemID == 404).Value = "user@";
@@ -213,6 +216,62 @@ namespace PropEditorNX.Tests
                 List<PageDataDS.PageDataDTRow> rec = model.GetPageData_PageRecordingSettingView(reopened.GetRecProperties()).PageDataDT.Cast<PageDataDS.PageDataDTRow>().ToList();
                 Assert.Equal(newQuality, rec.First(r => r.ItemID == 159).Value);      // 画質 (524)
                 Assert.Equal(newSchedule, rec.First(r => r.ItemID == 161).Value);     // スケジュール (528)
+                reopened.Dispose();
+            });
+        }
+
+        /// <summary>
+        /// カメラ登録: サブウィンドウで CH1 に機種・アドレス・認証・ユーザー名を登録して [保存] → 一覧に表示 →
+        /// メニューを離れる → 保存 → 開き直した一覧にも表示
+        /// </summary>
+        [Fact]
+        public void CameraRegisteredInTheSubWindowShowsInTheListAndSurvivesSaveAndReopen()
+        {
+            SharedInstance.DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            string saved = Path.Combine(Path.GetTempPath(), "rt_camera.bin");
+            List<Exception> errors = new List<Exception>();
+            string buttons = null, words = null, digest = null;
+            List<string> shown = null;
+
+            RunEditor(errors, (controller, main, menus, tabs) =>
+            {
+                PropEditorNXMainModel model = (PropEditorNXMainModel)Field(controller, "_recorderSetMainModel");
+                digest = model.GetWord(6030155);
+                words = model.GetWord(6000221) + "/" + model.GetWord(6000194);      // 保存 / キャンセル
+                menus[1].PerformClick();
+                SelectPage<PageCameraRegistListView>(tabs);
+                OnSubWindow(f =>
+                {
+                    PageCameraRegistView view = All(f).OfType<PageCameraRegistView>().Single();
+                    object ch1 = ((System.Collections.IDictionary)Field(view, "m_dicViewItem"))[1];
+                    Func<string, Control> cell = name => (Control)ch1.GetType().GetProperty(name).GetValue(ch1, null);
+                    ((ComboBoxExt)cell("Model")).SelectedIndex = 1;
+                    cell("Address").Text = "192.168.0.10";
+                    ((ComboBoxExt)cell("Auth")).SetInternalVal(1);
+                    cell("UserName").Text = "user";
+                    cell("Password").Text = "pass1234";
+                    buttons = ((Button)Field(view, "btn_Save")).Text + "/" + ((Button)Field(view, "btn_Cancel")).Text;
+                    ((Button)Field(view, "btn_Save")).PerformClick();
+                });
+                All(tabs.SelectedTab).OfType<ButtonExt>().First().PerformClick();
+                PageRowBuilder rows = (PageRowBuilder)Field(All(tabs.SelectedTab).OfType<PageCameraRegistListView>().Single(), "_rows");
+                shown = new[] { EnumPropEditorNX.DisPrp_CamName, EnumPropEditorNX.Authentication, EnumPropEditorNX.DisPrp_ShortModel }.Select(id => rows.GetCells(id)[0].Text).ToList();
+
+                menus[2].PerformClick();
+                Assert.True((bool)Invoke(controller, "SaveBinFile", saved));
+                Assert.True((bool)Invoke(controller, "LoadBinFile", saved));
+            });
+            Assert.Empty(errors);
+            Assert.Equal(words, buttons);
+            Assert.Equal(new List<string> { "192.168.0.10", digest, "user" }, shown);
+
+            UiThread.Run(() =>
+            {
+                PropEditorNXMainController reopened = Start(saved);
+                Assert.True((bool)Invoke(reopened, "LoadBinFile", saved));
+                List<PageDataDS.PageDataDTRow> list = PageData(reopened, "GetPageData_PageCameraRegistListView", reopened.GetRecProperties()).PageDataDT.Cast<PageDataDS.PageDataDTRow>().ToList();
+                Assert.Equal("192.168.0.10", ((List<string>)list.Single(r => r.ItemID == EnumPropEditorNX.DisPrp_CamName).Value)[0]);
+                Assert.Equal(digest, ((List<string>)list.Single(r => r.ItemID == EnumPropEditorNX.Authentication).Value)[0]);
                 reopened.Dispose();
             });
         }
