@@ -299,19 +299,7 @@ namespace PropEditorNX.Tests
                     ScheduleCtrl sche = All(f).OfType<ScheduleCtrl>().Single();
                     SetRange((TimeRangeCtrl)Field(sche, "timeRange_T1_S1"), 2, 1, 4, 3);   // 1:00 ～ 3:30
                     SetRange((TimeRangeCtrl)Field(sche, "timeRange_T1_S2"), 3, 1, 5, 1);   // 2:00 ～ 4:00
-                    System.Windows.Forms.Timer box = new System.Windows.Forms.Timer { Interval = 200 };
-                    box.Tick += (s, e) =>
-                    {
-                        Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && !(x is SubWindowView) && x != main);
-                        if (msg == null)
-                        {
-                            return;
-                        }
-                        box.Stop();
-                        shown.AddRange(msg.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(msg)));
-                        msg.Close();
-                    };
-                    box.Start();
+                    OnMessageBox(x => x.Modal && !(x is SubWindowView) && x != main, shown);
                     ((Button)Field(sche, "btn_Save")).PerformClick();
                     stayedOpen = f.Visible;
                     ((Button)Field(sche, "btn_Cancel")).PerformClick();
@@ -349,19 +337,7 @@ namespace PropEditorNX.Tests
                 rows.GetCells(ItemId.UserNameTextBox)[2].Text = "user3";
                 rows.GetCells(ItemId.PasswordTextBox)[2].Text = "abcdefgh";
 
-                System.Windows.Forms.Timer box = new System.Windows.Forms.Timer { Interval = 200 };
-                box.Tick += (s, e) =>
-                {
-                    Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x != main);
-                    if (msg == null)
-                    {
-                        return;
-                    }
-                    box.Stop();
-                    shown.AddRange(msg.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(msg)));
-                    msg.Close();
-                };
-                box.Start();
+                OnMessageBox(x => x != main, shown);
                 menus[7].PerformClick();
                 stayed = All(tabs.SelectedTab).OfType<PageUserEntryView>().Any();
 
@@ -435,6 +411,24 @@ namespace PropEditorNX.Tests
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>メッセージボックスが開いたら、その文言を集めて閉じる</summary>
+        private static void OnMessageBox(Func<Form, bool> isBox, List<string> shown)
+        {
+            System.Windows.Forms.Timer box = new System.Windows.Forms.Timer { Interval = 200 };
+            box.Tick += (s, e) =>
+            {
+                Form msg = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && isBox(x));
+                if (msg == null)
+                {
+                    return;
+                }
+                box.Stop();
+                shown.AddRange(msg.GetType().GetFields(Any).Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(msg)));
+                msg.Close();
+            };
+            box.Start();
         }
 
         private static void SelectPage<T>(TabControl tabs)
