@@ -121,6 +121,8 @@ namespace PropEditorNX.Tests
         {
             string dir = Path.Combine(Path.GetTempPath(), "pe_file_" + Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(dir);
+            // 開くダイアログはデスクトップから始まる (無ければ Mono は前回のフォルダを使い、それが消えていると止まる)
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             string saved = Path.Combine(dir, "WJ-NX400_127.0.0.1_v4.40.bin");
             string older = Path.Combine(dir, "WJ-NX400_127.0.0.1_v4.30.bin");
             string closed = Path.Combine(dir, "WJ-NX400_127.0.0.1_v4.30_closed.bin");
