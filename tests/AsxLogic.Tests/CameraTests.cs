@@ -246,13 +246,10 @@ namespace AsxLogic.Tests
             live.StopLive(new[] { video }, NetworkErrorStatus.Normal);
         }
 
+        /// <summary>ライブ画面と同じく録画装置から作る（直接制御カメラのチャンネルは EquipmentManager がカメラの機器タイプで作る）</summary>
         private static IVideoActiveX NewVideo(int cameraId)
         {
-            CameraH265Component camera = (CameraH265Component)Equipment(cameraId, "Live");
-            IVideoActiveX video = (IVideoActiveX)camera.EquipmentType.NewControl("Live");
-            video.EquipmentId = cameraId;
-            video.CameraId = cameraId;
-            return video;
+            return ((Nx400Component)Equipment(EquipmentId, "CameraPanTilt")).NewVideoActiveX(cameraId, "Live", false);
         }
     }
 }

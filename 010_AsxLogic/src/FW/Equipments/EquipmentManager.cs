@@ -167,19 +167,36 @@ namespace Lorvolin.Bus.Asx.FW.Equipments
         /// <summary>機器の映像表示コントロールを生成する</summary>
         public IVideoActiveX NewVideoActiveX(int equipmentId, int cameraId, string type, bool dewarpCheckResult)
         {
-            return ((ExistingRecorder)GetEquipment(equipmentId)).NewVideoActiveX(cameraId, type, dewarpCheckResult);
+            ExistingRecorder recorder = GetEquipment(equipmentId) as ExistingRecorder;
+            if (recorder != null)
+            {
+                return recorder.NewVideoActiveX(cameraId, type, dewarpCheckResult);
+            }
+            // 録画装置以外（直接制御カメラ）は機器タイプのコントロール。ライブ制御は EquipmentId がカメラの装置ID であることを求める
+            IVideoActiveX activeX = (IVideoActiveX)GetRegisteredType(equipmentId).NewControl(type);
+            activeX.EquipmentId = equipmentId;
+            activeX.CameraId = cameraId;
+            return activeX;
         }
 
-        /// <summary>映像表示コントロールに機器のイベントを付ける</summary>
+        /// <summary>映像表示コントロールに機器のイベントを付ける（録画装置以外はエラーイベントの処理を持たないので何もしない）</summary>
         public void AddActiveXEvent(IVideoActiveX activeX, int equipmentId, int cameraId)
         {
-            ((ExistingRecorder)GetEquipment(equipmentId)).AddActiveXEvent(activeX, cameraId);
+            ExistingRecorder recorder = GetEquipment(equipmentId) as ExistingRecorder;
+            if (recorder != null)
+            {
+                recorder.AddActiveXEvent(activeX, cameraId);
+            }
         }
 
-        /// <summary>映像表示コントロールから機器のイベントを外す</summary>
+        /// <summary>映像表示コントロールから機器のイベントを外す（録画装置以外は何もしない）</summary>
         public void DeleteActiveXEvent(IVideoActiveX activeX, int equipmentId, int cameraId)
         {
-            ((ExistingRecorder)GetEquipment(equipmentId)).DeleteActiveXEvent(activeX, cameraId);
+            ExistingRecorder recorder = GetEquipment(equipmentId) as ExistingRecorder;
+            if (recorder != null)
+            {
+                recorder.DeleteActiveXEvent(activeX, cameraId);
+            }
         }
 
         /// <summary>カメラID から機器のカメラを返す（登録が無ければ null）</summary>
