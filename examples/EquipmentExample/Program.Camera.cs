@@ -280,12 +280,12 @@ namespace EquipmentExample
                 Console.WriteLine("live: ch" + ch + " is not a direct camera");
                 return 1;
             }
+            // ライブ画面と同じく録画装置から映像表示コントロールを受け取る（直接制御カメラのチャンネルはカメラの機器タイプのもの）
+            IVideoActiveX video = recorder.NewVideoActiveX(camera.CameraId, "Live", false);
+            recorder.AddActiveXEvent(video, camera.CameraId);
+            video.Tag = 0;
             CommandInfo info = EquipmentManager.Instance.QueryCommand(camera.CameraId, "Live");
             CameraH265Component equipment = (CameraH265Component)EquipmentManager.Instance.Equipments[camera.CameraId];
-            IVideoActiveX video = (IVideoActiveX)equipment.EquipmentType.NewControl("Live");
-            video.EquipmentId = camera.CameraId;
-            video.CameraId = camera.CameraId;
-            video.Tag = 0;
             EventHandler<NetworkErrorEventArgs> onError = (s, e) => Console.WriteLine("network error event: " + e.NetworkErrorInfo + " " + e.MessageId);
             ErrorEventManager.Instance.NetworkError += onError;
             ILive live = (ILive)info.Command;
@@ -307,6 +307,7 @@ namespace EquipmentExample
                 }
             }
             live.StopLive(new[] { video }, loggedOn ? NetworkErrorStatus.Normal : NetworkErrorStatus.WARN_LOGINFAIL);
+            recorder.DeleteActiveXEvent(video, camera.CameraId);
             equipment.StopLogOnRetry();
             ErrorEventManager.Instance.NetworkError -= onError;
             Console.WriteLine("live stopped: status=" + video.Status + " ShowMode=" + control.ShowMode + " uid=" + equipment.LogOnInfo.Uid);
