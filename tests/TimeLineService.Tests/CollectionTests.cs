@@ -59,6 +59,15 @@ namespace TimeLineService.Tests
         }
 
         [Fact]
+        public void VideoInsightWithoutLicenceIsNeitherSearchedNorCollected()
+        {
+            // VI の登録があってもサービスは開始し他の機器を収集する（ServiceRun）。VI は未許諾: 検索しない（収集期間もエラー情報も無い）
+            string vi = "EquipmentId = " + ServiceRun.ViId;
+            Assert.Equal(0, ServiceRun.Count("T_TIMELINEINFO", vi) + ServiceRun.Count("T_TIMELINECOLRANGE", vi) + ServiceRun.Count("T_TIMELINECOLERROR", vi));
+            Assert.True(ServiceRun.Count("T_TIMELINEINFO", "EquipmentId = " + ServiceRun.AsrId) > 0);
+        }
+
+        [Fact]
         public void AFailedRangeIsCollectedAgainAndItsErrorRowRemoved()
         {
             Assert.Equal(0, ServiceRun.Count("T_TIMELINECOLERROR", "EquipmentId = " + ServiceRun.NxId));

@@ -13,12 +13,12 @@ namespace TimeLineService.Tests
 {
     /// <summary>
     /// A recorder stand-in (stubs/nx400, .n3n over FTP) and a WV-ASR500 stand-in (the same script with the same
-    /// recordings, searched through stubs/ASM970) registered in the ASM300 DB, the latter also with a wrong password,
-    /// a failed range left from before, and one collection pass of the service (OnStart .. OnStop).
+    /// recordings, searched through stubs/ASM970) registered in the ASM300 DB, the latter also with a wrong password
+    /// and as a VideoInsight IP Server (no licence), a failed range left from before, and one collection pass of the service (OnStart .. OnStop).
     /// </summary>
     public sealed class ServiceRun : IDisposable
     {
-        public const int NxId = 1, AsrId = 2, AsrWrongId = 3;
+        public const int NxId = 1, AsrId = 2, AsrWrongId = 3, ViId = 4;
         public readonly DateTime StartUtc = DateTime.UtcNow;
         public DateTime ErrorStart { get; private set; }
         public DateTime ErrorEnd { get; private set; }
@@ -71,9 +71,9 @@ namespace TimeLineService.Tests
                 command.CommandText = string.Format(CultureInfo.InvariantCulture,
                     "INSERT INTO T_MEQUIPMENT (EquipmentId, CatalogName, DispCatalogName, IPAddress, HttpPortNo, FtpPortNo, EquipmentLoginId, EquipmentLoginPass, TimeZone) VALUES " +
                     "({0}, 'NX400', 'WJ-NX400', '127.0.0.1', {2}, {3}, 'admin', 'admin12345', 540), ({1}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 0, 'admin', 'asr', 83), " +
-                    "({5}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 0, 'admin', 'wrong', 83);" +
-                    "INSERT INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName) VALUES (101, {0}, 1, 'WV-S1132'), (102, {0}, 2, 'WV-S1132'), (201, {1}, 1, 'WV-S1132'), (301, {5}, 1, 'WV-S1132');",
-                    NxId, AsrId, http, ftp, asr, AsrWrongId);
+                    "({5}, 'NX400', 'WV-ASR500', '127.0.0.1', {4}, 0, 'admin', 'wrong', 83), ({6}, 'VI', 'VideoInsight IP Server', '127.0.0.1', {4}, 0, 'admin', 'asr', 83);" +
+                    "INSERT INTO T_MCAMERA (CameraId, EquipmentId, ChannelId, CatalogName) VALUES (101, {0}, 1, 'WV-S1132'), (102, {0}, 2, 'WV-S1132'), (201, {1}, 1, 'WV-S1132'), (301, {5}, 1, 'WV-S1132'), (401, {6}, 1, 'WV-S1132');",
+                    NxId, AsrId, http, ftp, asr, AsrWrongId, ViId);
                 command.ExecuteNonQuery();
             }
 
