@@ -277,6 +277,64 @@ namespace PropEditorNX.Tests
         }
 
         /// <summary>
+        /// スマートコーディング: カメラ登録で CH1 に H.265 機種, CH2 に M-JPEG 機種 → CH1 だけ選択可 → CH1 を ON →
+        /// メニューを離れる → 保存 → 開き直して ON
+        /// </summary>
+        [Fact]
+        public void SmartCodingCanBeSwitchedOnOnlyForAnH265CameraAndSurvivesSaveAndReopen()
+        {
+            SharedInstance.DataPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
+            string saved = Path.Combine(Path.GetTempPath(), "rt_smartcoding.bin");
+            List<Exception> errors = new List<Exception>();
+            bool[] enabled = null;
+            bool switched = false;
+
+            RunEditor(errors, (controller, main, menus, tabs) =>
+            {
+                menus[1].PerformClick();
+                SelectPage<PageCameraRegistListView>(tabs);
+                OnSubWindow(f =>
+                {
+                    PageCameraRegistView view = All(f).OfType<PageCameraRegistView>().Single();
+                    foreach (int ch in new[] { 1, 2 })
+                    {
+                        object row = ((System.Collections.IDictionary)Field(view, "m_dicViewItem"))[ch];
+                        Func<string, Control> cell = name => (Control)row.GetType().GetProperty(name).GetValue(row, null);
+                        ComboBoxExt model = (ComboBoxExt)cell("Model");
+                        model.SelectedIndex = model.FindStringExact(ch == 1 ? "LV-C4500" : "LV-C1100");     // H.265 / M-JPEG
+                        cell("UserName").Text = "user";
+                        cell("Password").Text = "pass1234";
+                    }
+                    ((Button)Field(view, "btn_Save")).PerformClick();
+                });
+                All(tabs.SelectedTab).OfType<ButtonExt>().First().PerformClick();
+
+                menus[3].PerformClick();
+                SelectPage<PageEventSmartCodingView>(tabs);
+                System.Collections.IDictionary items = (System.Collections.IDictionary)Field(All(tabs.SelectedTab).OfType<PageEventSmartCodingView>().Single(), "m_dicViewItem");
+                List<ComboBoxExt> combos = new[] { 0, 1 }.Select(i => (ComboBoxExt)items[i].GetType().GetProperty("SmartCoding").GetValue(items[i], null)).ToList();
+                enabled = combos.Select(c => c.Enabled).ToArray();
+                switched = combos[0].SetInternalVal(1);
+
+                menus[4].PerformClick();
+                Assert.True((bool)Invoke(controller, "SaveBinFile", saved));
+                Assert.True((bool)Invoke(controller, "LoadBinFile", saved));
+            });
+            Assert.Empty(errors);
+            Assert.Equal(new[] { true, false }, enabled);
+            Assert.True(switched);
+
+            UiThread.Run(() =>
+            {
+                PropEditorNXMainController reopened = Start(saved);
+                Assert.True((bool)Invoke(reopened, "LoadBinFile", saved));
+                List<PageDataDS.PageDataDTRow> rows = PageData(reopened, "GetPageData_PageEventSmartCodingView", reopened.GetRecProperties()).PageDataDT.Cast<PageDataDS.PageDataDTRow>().ToList();
+                Assert.Equal(new[] { 1, 0 }, ((List<int>)rows.Single(r => r.ItemID == Define.PageEventSmartCoding_CmdType.SmartCoding).Value).Take(2));
+                reopened.Dispose();
+            });
+        }
+
+        /// <summary>
         /// スケジュール: 時間帯が重なると [保存] で「入力値が正しくありません」, 画面は閉じず値も変わらない
         /// </summary>
         [Fact]
