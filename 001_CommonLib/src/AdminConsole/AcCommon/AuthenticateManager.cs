@@ -8,6 +8,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         private string m_strToolUser;
         private string m_strToolPass;
         private Mutex m_AuthMutex = null;
+        private bool m_bOwnsMutex = false;
 
         public string ToolUser
         {
@@ -65,7 +66,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
         {
             if (m_AuthMutex != null)
             {
-                m_AuthMutex.ReleaseMutex();
+                if (m_bOwnsMutex) m_AuthMutex.ReleaseMutex();
                 m_AuthMutex.Close();
             }
         }
@@ -81,7 +82,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
             if (String.Compare(aesCry.Encode(strPass), this.m_strToolPass) != 0) return false;
 
             // 認証成功時
-            m_AuthMutex = new Mutex(true, this.MUTEXNAME);
+            m_AuthMutex = new Mutex(true, this.MUTEXNAME, out m_bOwnsMutex);
 
             return true;
 
