@@ -729,7 +729,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
 
             int ret = (int)CheckParam.ChkRet.RetFormatOther;
             //文節確認
-            if (reg == Regex.IsMatch(addr, @"[0-9A-Za-z\._\-@]+"))
+            if (reg == Regex.IsMatch(addr, @"^[0-9A-Za-z\._\-@]+$"))
             {
                 MatchCollection matches = Regex.Matches(addr, "@");
                 if (2 > matches.Count && !Regex.IsMatch(addr, "(^@|@$)"))  //@が1つ以下で、先頭・末尾にない場合
@@ -878,7 +878,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                 {
                     a = userName[i];
                     j = Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin.SaCommonDefine.ValidSpecialStringsDeviceAccessUserName.IndexOf(a);
-                    if (0 <= j)
+                    if (0 > j && !IsAlphaLargeCheck(a) && !IsAlphaSmallCheck(a) && !IsNumericCheck(a))
                     {
                         {
                             ba_flg = true;
@@ -886,6 +886,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                         }
                     }
                 }
+                ret = !ba_flg;
             }
             catch (Exception)
             {
