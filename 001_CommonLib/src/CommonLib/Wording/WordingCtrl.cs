@@ -337,7 +337,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                     {
                         if ( True == IsValidWordId(strWord[(int)Column.WordId]) )
                         {
-                            strLine = strWord[nWordCol];
+                            strLine = ( nWordCol < strWord.Length ) ? strWord[nWordCol] : string.Empty;
                             AdjustWording(ref strLine);
                             if ( True == m_WordTable.ContainsKey(Convert.ToInt32(strWord[(int)Column.WordId])) )
                             {
@@ -499,7 +499,7 @@ namespace Lorvolin.Bus.AdminConsole.AcCommon
                         {
                             if ( True == IsValidWordId(strWord[(int)Column.WordId]) )
                             {
-                                strLine1 = strWord[nWordCol];
+                                strLine1 = ( nWordCol < strWord.Length ) ? strWord[nWordCol] : string.Empty;
                                 AdjustWording(ref strLine1);
                                 if ( True == m_WordTable.ContainsKey(Convert.ToInt32(strWord[(int)Column.WordId])) )
                                 {
