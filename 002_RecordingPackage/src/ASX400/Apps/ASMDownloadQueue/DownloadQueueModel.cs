@@ -375,6 +375,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
             {
                 if (_dlCheckTask == null)
                 {
+                    _checkContinueFlg = true;
                     _dlCheckTask = Task.Run(() => N3rHttpDlCheck(mainWindow));
                 }
 
@@ -464,7 +465,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
 
                                                 if (cgiGetInfo.Result == CatalogInfoCallCgiResult.Complete)
                                                 {
-                                                    bnewVer = versionCheck(catName, double.Parse(cgiGetInfo.Item.Version));
+                                                    bnewVer = versionCheck(catName, double.Parse(cgiGetInfo.Item.Version, CultureInfo.InvariantCulture));
                                                     if (bnewVer == true)
                                                     {
                                                         _n3rHttpDlOkList.Add(equipmentId);
@@ -1341,7 +1342,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                            chkViewer, chkReservedSD, chkAudio);
                 }
             }
-            else
+            else if (_cameraDownloadComponent != null)
             {
                 // カメラのダウンロード開始
                 _cameraDownloadComponent.Uid = uid;
@@ -1353,6 +1354,10 @@ namespace Lorvolin.Bus.Asx.Gui.ASMDownloadQueue
                 _cameraDownloadComponent.StartFTPDownload(
                         downloadFileList, dirPath, false,
                         bSD2ndOrMini, downloadList, cameraCh);
+            }
+            else
+            {
+                ProcessDownloadEventNG(null);
             }
         }
 
