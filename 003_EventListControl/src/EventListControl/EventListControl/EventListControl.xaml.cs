@@ -457,7 +457,7 @@ namespace Lorvolin.Bus.Asx.Gui.ASMWpfLibrary.EventListControl
                 int column = int.Parse(((MenuItem) sender).Tag.ToString());
                 FilteredEvent(sender,
                     new EventListControlFilterEventArgs(e.RoutedEvent, null, column,
-                        ((List<EventListData>) EventList.ItemsSource).Count));
+                        ((List<EventListData>) EventList.ItemsSource)?.Count ?? 0));
             }
         }
 
