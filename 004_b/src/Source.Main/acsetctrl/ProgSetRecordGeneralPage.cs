@@ -275,7 +275,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 						{
 							if (m_PropertyValue[(int)CndeSettingIndex.LiveRecStartFTPOpt4] != null && string.Empty != (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStartFTPOpt4])
 							{
-								if (0 != (intResult = CreateCGIParm(98, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStartFTPOpt4], ref strCGIParm))) return intResult;
+								if (0 != (intResult = CreateCGIParm(107, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStartFTPOpt4], ref strCGIParm))) return intResult;
 								strList.Add(strCGIParm);
 							}
 						}
