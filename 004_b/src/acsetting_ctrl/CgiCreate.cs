@@ -562,7 +562,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         }
 
                         WkCgiText = null;
-                        TmpValue = m_PropertyValue[163];
+                        TmpValue = m_PropertyValue[163] ?? (Int32)(-1);
                         if (m_ValueChangeFlag[163] == FLAG_TRUE)
                         {
                             if ((TmpValue != null) && (-1 != (Int32)TmpValue))
@@ -1064,7 +1064,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         }
 
                         WkCgiText = null;
-                        Object work_Kind = m_PropertyValue_Ch[Tmpi, 23];
+                        Object work_Kind = m_PropertyValue_Ch[Tmpi, 23] ?? (Int32)(-1);
                         if (m_ValueChangeFlag_Ch[Tmpi, 23] == FLAG_TRUE && (work_Kind != null) && (-1 != (Int32)work_Kind))
                         {
                             result = CreateCGIParm(293, (Int32)work_Kind, ref WkCgiText);
@@ -1136,7 +1136,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
                         }
 
                         WkCgiText = null;
-                        TmpValue = m_PropertyValue_Ch[Tmpi, 29];
+                        TmpValue = m_PropertyValue_Ch[Tmpi, 29] ?? (Int32)(-1);
                         if (m_ValueChangeFlag_Ch[Tmpi, 29] == FLAG_TRUE)
                         {
                             if ((TmpValue != null) && (-1 != (Int32)TmpValue))
