@@ -297,6 +297,9 @@ namespace WindowsService1
         /// <summary> ダウンロードで使用するファイル名リスト </summary>
         private string[] _downloadFileName;
 
+        /// <summary> 検索処理用排他オブジェクト </summary>
+        private readonly object _searchLock = new object();
+
         /// <summary> ダウンロードコンポーネント </summary>
         private IFtpDownload _downLoadComponent;
 
@@ -1795,7 +1798,7 @@ namespace WindowsService1
                     CommandInfo dlCommandInfo = EquipmentManager.Instance.QueryCommand(_equipmentModels[equipIdx].EquipmentId, commandType, null);
                     if (dlCommandInfo.CommandStatus == CommandStatus.Success)
                     {
-                        _downLoadComponent = (IFtpDownload)dlCommandInfo.Command;
+                        downLoadComponent = (IFtpDownload)dlCommandInfo.Command;
                     }
                 }
                 else
@@ -2421,7 +2424,7 @@ namespace WindowsService1
                     CommandInfo dlCommandInfo = EquipmentManager.Instance.QueryCommand(_equipmentModels[equipIdx].EquipmentId, commandType, null);
                     if (dlCommandInfo.CommandStatus == CommandStatus.Success)
                     {
-                        _downLoadComponent = (IFtpDownload)dlCommandInfo.Command;
+                        downLoadComponent = (IFtpDownload)dlCommandInfo.Command;
                     }
                 }
 
@@ -3182,6 +3185,7 @@ namespace WindowsService1
         private int StartRecordSearch(Collection<string> downloadFileNameList, string path, int equipIdx, ref Collection<string> asr500ResultList, ref ASM970.Lib.EvApi.UserEvAPI evAPI, ref ASM970.Lib.VIApi.LibVIAPILight viAPI)
         {
             int retval = 1;
+            lock (_searchLock)
             try
             {
                 if (downloadFileNameList == null || string.IsNullOrEmpty(path))
