@@ -203,7 +203,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments
                 short channel = hdrInfoItem.Channel;
 
                 // タイムゾーンは事前にリストを作成しているため、サイズが合わなくなる場合も考慮する。
-                int cameraTimeZone = summerInfoItem.GetCameraTimeZones()[channel - 1];
+                var cameraTimeZones = summerInfoItem.GetCameraTimeZones();
+                int cameraTimeZone = (channel >= 1 && channel <= cameraTimeZones.Count()) ? cameraTimeZones[channel - 1] : _timeZone;
 
                 // 000システムの登録元バージョンが取得出来ないためVersionは別に取得。
                 CameraCatalogInfo cameraCatalogInfo;
