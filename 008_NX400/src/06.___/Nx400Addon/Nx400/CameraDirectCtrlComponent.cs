@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private int _fourPtzNo = 0;
 
         /// <summary>４画面切替制御CGI引数格納配列</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>Nx400コンポーネント</summary>
         private Nx400Component _equipment;
