@@ -155,7 +155,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             }
             set
             {
-                if (value > 0 || value != SearchNumberUnlimited)
+                if (value > 0 || value == SearchNumberUnlimited)
                 {
                     _maxSearchNum = value;
                     return;
