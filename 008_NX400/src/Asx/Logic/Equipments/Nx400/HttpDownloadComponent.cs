@@ -67,8 +67,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 string fname = "";
                 int ud = src.LastIndexOf("_");
 
-                ud = src.LastIndexOf("_", ud - 1);
-                ud = src.LastIndexOf("_", ud - 1);
+                ud = ud > 0 ? src.LastIndexOf("_", ud - 1) : -1;
+                ud = ud > 0 ? src.LastIndexOf("_", ud - 1) : -1;
                 if (ud > 0)
                 {
                     fname = src.Substring(ud + 1);
