@@ -40,7 +40,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 }
                 finally
                 {
-                    if (ms != null)
+                    if (ms != null && retBmpImage == null)
                     {
                         ms.Close();
                         ms = null;
