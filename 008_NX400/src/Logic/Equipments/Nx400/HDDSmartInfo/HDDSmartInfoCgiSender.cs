@@ -71,7 +71,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                         result = (HDDSmartInfoCgiManager)CgiSender.Instance.CallCgi(cgiCon, "NX400_Get_SCID_Cgi", encodeUserName, encodePass, result.KeyCode, CgiSender.GetRandomValue);
                     }
 
-                    if (result.Result == HDDSmartResult.Success)
+                    if (result != null && result.Result == HDDSmartResult.Success)
                     {
                         csid = result.CSID;
                     }
@@ -90,7 +90,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
             tcntst = System.Environment.TickCount - tcntst;
             APLog.Print("Nx400", APLog.LogLevel.Debug, "HDDSmartInfoCgiSender.AcquireRecorderCSID() End time=" + tcntst);
-            return result.Result;
+            return result != null ? result.Result : HDDSmartResult.AccessFailure;
         }
 
         #endregion
