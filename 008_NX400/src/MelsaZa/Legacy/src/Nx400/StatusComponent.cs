@@ -322,7 +322,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					return mutex.WaitOne(timeout, false );
 				}
 			} 
-				catch(AbandonedMutexException e ){APLog.Print( "Program.WaitMutex", APLog.LogLevel.D, e.ToString() );} 
+				catch(AbandonedMutexException e ){APLog.Print( "Program.WaitMutex", APLog.LogLevel.D, e.ToString() ); return true;} 
 			return false;
 		}
 
@@ -732,6 +732,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					{
 						APLog.Print( Nx400Component.APP_NAME, APLog.LogLevel.D, "ObjectDisposedException：インスタンスは既に破棄されています。" );
 						return;
+					}
+					catch( System.ApplicationException )
+					{
+						APLog.Print( Nx400Component.APP_NAME, APLog.LogLevel.D, "StatusComponent.SendStatusThread() Mutex未所有のため解放なし" );
 					}
 					ExceptionManager.Instance.ThrowException( e );
 				}
