@@ -1040,7 +1040,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                             String errMsgId = String.Empty;
                             if (webException.Status == WebExceptionStatus.ProtocolError)
                             {
-                                int statusCode = (int)((FtpWebResponse)webException.Response).StatusCode;
+                                int statusCode = (webException.Response is HttpWebResponse) ? (int)((HttpWebResponse)webException.Response).StatusCode : (int)((FtpWebResponse)webException.Response).StatusCode;
 
                                 switch (statusCode)
                                 {
@@ -1067,7 +1067,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                                 }
 
                                 APLog.Print("Nx400", APLog.LogLevel.DEBUG, "DownLoadComponentNx400.FtpDownloadThread() ProtocolError Status Code :" + statusCode);
-                                APLog.Print("Nx400", APLog.LogLevel.DEBUG, "DownLoadComponentNx400.FtpDownloadThread() ProtocolError Status Description :" + ((FtpWebResponse)webException.Response).StatusDescription);
+                                APLog.Print("Nx400", APLog.LogLevel.DEBUG, "DownLoadComponentNx400.FtpDownloadThread() ProtocolError Status Description :" + ((webException.Response is HttpWebResponse) ? ((HttpWebResponse)webException.Response).StatusDescription : ((FtpWebResponse)webException.Response).StatusDescription));
                             }
                             else
                             {
