@@ -30,7 +30,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         /// <summary>
         /// タイマ
         /// </summary>
-        private static Timer _timer;
+        private Timer _timer;
 
         /// <summary>
         /// タイマの間隔
