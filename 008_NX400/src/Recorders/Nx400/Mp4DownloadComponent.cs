@@ -290,6 +290,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					{
 						LogOnResult logresult = LogOnResult.HttpUnknownErr;
 						bool dupFlag = false;
+						bool retryNext = false;
 						string uIdCode = string.Empty;
 						string serverResult = string.Empty;
 						try
@@ -354,6 +355,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 									AppendSystemLog(SYS_LOG_DOWNLOAD_ERR, equipment.EquipmentId, equipment.UserName);
 								}
 
+								retryNext = retry < _ftpDownloadMaxRetryCount;
 								continue;
 							}
 
@@ -697,13 +699,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 									_equipment.HostName, _equipment.HttpPort, _equipment.ProxySetting,
 									_equipment.ProxyName, _equipment.ProxyPort, _equipment.SslFlag, uIdCode);
 							}
-							if (!_stopFlg)
+							if (!retryNext)
 							{
-								FtpDownloadFinalEvent(new DownloadFinalEventArgs(viewationResult));
+								if (!_stopFlg)
+								{
+									FtpDownloadFinalEvent(new DownloadFinalEventArgs(viewationResult));
+								}
+								// 報告書作成のために、ダウンロードしたファイル名を通知する
+								List<String> lst = (from data in downloadList where (Path.GetExtension(data).ToUpper() == ".MP4" || Path.GetExtension(data).ToUpper() == ".N3R" || Path.GetExtension(data).ToUpper() == ".N3A") select Path.GetFileName(data)).ToList<string>();
+								FtpDownloadEvent(new DownloadEventArgs(filename, subFolder, status, downloadFileName.Length, lst));
 							}
-							// 報告書作成のために、ダウンロードしたファイル名を通知する
-							List<String> lst = (from data in downloadList where (Path.GetExtension(data).ToUpper() == ".MP4" || Path.GetExtension(data).ToUpper() == ".N3R" || Path.GetExtension(data).ToUpper() == ".N3A") select Path.GetFileName(data)).ToList<string>();
-							FtpDownloadEvent(new DownloadEventArgs(filename, subFolder, status, downloadFileName.Length, lst));
 						}
 					}
 					APLog.Print("Nx400", APLog.LogLevel.Info, "Mp4DownloadThread ダウンロード終了：" + filename);
