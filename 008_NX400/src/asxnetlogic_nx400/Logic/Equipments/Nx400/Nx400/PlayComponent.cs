@@ -669,10 +669,12 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         {
             int equipmentIndex = 0;
             LogOnResult ret = LogOnResult.Error;
+            bool locked = false;
 
             try
             {
                 WaitMutex(memMutex);
+                locked = true;
                 for (int i = 0; i < activeXList.Length; i++)
                 {
                     APLog.Print("Nx400", APLog.LogLevel.DEBUG, "LiveComponent.StartLive() Ch=" + activeXList[i].ChannelNo + ", LiveImageSorce=" +
@@ -698,11 +700,16 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, _equipment.UID);
 
+                locked = false;
                 ReleaseMutex(memMutex);
             }
             catch (Exception ex)
             {
                 APLog.Print("Nx400", APLog.LogLevel.DEBUG, "PlayComponentNx400.RecorderLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 ExceptionManager.Instance.ThrowException(ex);
             }
 
@@ -712,17 +719,20 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private void RecorderLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
         {
             int equipmentIndex = 0;
+            bool locked = false;
             try
             {
                 switch (networkErrorStatus)
                 {
                     case NetworkErrorStatus.Retried:
                         WaitMutex(memMutex);
+                        locked = true;
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
                         {
                             equipmentIndex = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, equipmentIndex);
                         }
+                        locked = false;
                         ReleaseMutex(memMutex);
                         break;
                     case NetworkErrorStatus.Started:
@@ -730,8 +740,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                     case NetworkErrorStatus.ProhibitLiveRetry:
                     default:
                         WaitMutex(memMutex);
+                        locked = true;
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, equipmentIndex);
                         int equipmentCount = SharedMemoryComponent.EquipmentIDSearch(shareMemName, _equipment.EquipmentId);
+                        locked = false;
                         ReleaseMutex(memMutex);
                         
                         if(equipmentCount <= 0)
@@ -745,11 +757,13 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                     case NetworkErrorStatus.StreamStarted:
                     case NetworkErrorStatus.Finished:
                         WaitMutex(memMutex);
+                        locked = true;
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
                         {
                             equipmentIndex = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, _equipment.EquipmentId, areaNo, equipmentIndex);
                         }
+                        locked = false;
                         ReleaseMutex(memMutex);
                         break;
                 }
@@ -757,6 +771,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             catch (Exception ex)
             {
                 APLog.Print("Nx400", APLog.LogLevel.DEBUG, "PlayComponentNx400.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 ExceptionManager.Instance.ThrowException(ex);
             }
         }
@@ -807,6 +825,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                 }
                 playInfo.IsHddSleepReponse = true;
                 await InitializeDecideOperation(activeX, playInfo, shareMemName, areaNo, memMutex, screenNumber, st2);
+            }
+            catch (Exception ex)
+            {
+                APLog.Print("Nx400", APLog.LogLevel.ERROR, "PlayComponentNx400.AsyncInitializeDecideOperation() ★Exception ex=" + ex.ToString());
             }
             finally
             {
