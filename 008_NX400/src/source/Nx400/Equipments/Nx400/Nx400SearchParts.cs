@@ -56,6 +56,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
         private int resultItemRecordNoListCount;
 
+        private bool isStreamSecondPass;
+
         #endregion
 
         #region 内部コンスタント
@@ -154,7 +156,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             }
             set
             {
-                if (value > 0 | value != SearchNumberUnlimited)
+                if (value > 0 | value == SearchNumberUnlimited)
                 {
                     _maxSearchNum = value;
                 }
@@ -198,6 +200,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
                 this.targetEquipment = targetEquipment;
                 this.condition = condition;
+                isStreamSecondPass = false;
 
                 cscSearching.Start();
             }
@@ -209,7 +212,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         }
         private void Execute2()
         {
-            condition.StreamSearch = SearchEventExistence.Negate;
+            isStreamSecondPass = true;
 
             cscSearching.Start();
         }
@@ -331,7 +334,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                         item.EquipmentId = _equipment.EquipmentId;
                         item.CameraId = EquipmentManager.GetCameraKeyFromChannel(_equipment.EquipmentId, item.ChannelId).CameraId;
 
-                        if (condition.StreamSearch == SearchEventExistence.Negate)
+                        if (condition.StreamSearch == SearchEventExistence.Negate || isStreamSecondPass)
                             item.StreamType = 2;
                         else
                             item.StreamType = 1;
@@ -384,7 +387,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         {
             if (SearchComplete != null)
             {
-                if (condition.StreamSearch == SearchEventExistence.Posit)
+                if (condition.StreamSearch == SearchEventExistence.Posit && !isStreamSecondPass &&
+                    outerStatus != SearchProcessStatus.SearchCancelled && outerStatus != SearchProcessStatus.SearchError)
                 {
                     searchMatchCount2 = searchMatchCount;
                     resultItemRecordNoListCount = resultItemRecordNoList.Count;
@@ -485,7 +489,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             String[] cgiArgs;
             SearchCgiRet searchRet;
 
-            if (condition.StreamSearch == SearchEventExistence.Negate)
+            if (condition.StreamSearch == SearchEventExistence.Negate || isStreamSecondPass)
             {
                 oplStream = "ON";
             }
