@@ -144,7 +144,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
         public static DateTime NonDelimiterDateTimeString2DateTime(String dateTime)
         {
-            StringBuilder sb = new StringBuilder(dateTime);
+            StringBuilder sb = new StringBuilder(dateTime.Substring(0, 12));
 
             sb.Insert(sb.Length - 2, ":");
             sb.Insert(sb.Length - 5, ":");
