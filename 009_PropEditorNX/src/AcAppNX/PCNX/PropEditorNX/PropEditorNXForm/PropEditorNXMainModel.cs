@@ -1431,7 +1431,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
 
                             for (int i = 0; i < 32; i++)
                             {
-                                if (i < list_Result_MoveObjectDetectDataTime_RefCamera.Count)
+                                if (i < list_Result_MoveObjectDetectDataTime_RefCamera_51.Count)
                                 {
                                     list_int_16 = list_Result_MoveObjectDetectDataTime_RefCamera_51[i];
 
