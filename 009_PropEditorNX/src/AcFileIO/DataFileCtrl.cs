@@ -189,7 +189,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                 return "x\t" + string.Concat(bin.Select(b => b.ToString("X2", CultureInfo.InvariantCulture)).ToArray());
             }
             string str = (value as string) ?? string.Empty;
-            return "s\t" + str.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n");
+            return "s\t" + str.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r");
         }
 
         private static bool TryParseValue(string type, string text, out object value)
@@ -230,7 +230,7 @@ namespace Lorvolin.Bus.AdminConsole.AcFileIO
                         if (text[n] == '\\' && n + 1 < text.Length)
                         {
                             n++;
-                            sb.Append(text[n] == 't' ? '\t' : (text[n] == 'n' ? '\n' : text[n]));
+                            sb.Append(text[n] == 't' ? '\t' : (text[n] == 'n' ? '\n' : (text[n] == 'r' ? '\r' : text[n])));
                         }
                         else
                         {
