@@ -774,7 +774,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             if (cmbDateFormat == 0)
             {
-                SetComboData(ref CmbBox, _dctActTimeCombo[12], value, true);
+                SetComboData(ref CmbBox, dctDataFormat[12], value, true);
             }
             else
             {
