@@ -310,7 +310,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             {
                 pnl_PortForwarding.Visible = false;
                 pnl_cmb_EasyIPTime.Location = new Point(pnl_PortForwarding.Location.X, pnl_PortForwarding.Location.Y);
-                pnl_btn_StaticRoute.Location = new Point(pnl_cmb_EasyIPTime.Location.X, pnl_cmb_EasyIPTime.Location.Y);
+                pnl_btn_StaticRoute.Location = new Point(pnl_cmb_EasyIPTime.Location.X, pnl_cmb_EasyIPTime.Location.Y + pnl_cmb_EasyIPTime.Height + 2);
             }
 
             if (Static_route_ENABLE)
