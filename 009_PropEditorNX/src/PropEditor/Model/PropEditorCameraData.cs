@@ -83,7 +83,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX {
             var data = SearchCameraData(modelID);
             if (data == null) { return ret; }
 
-            ret = SearchSupportCamIndex(data.ModelName);
+            ret = SearchSupportCamIndex(data.ModelNameDisp);
             return ret;
         }
 
