@@ -202,7 +202,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                         // サブストリームで 正面顔検出設定が メインストリームと連動で、 メインストリーム側が 現在 正面顔選択されているものは連動表示のみとし、ユーザーから操作不可で0固定
                     else
                     {
-                        recProp.GetValue((int)DefineRecordingProperties.CarrierNo, i, ref supportMultiSSCameraMode);
+                        recProp.GetValue((int)DefineRecordingProperties.MainFaceJudgMode, i, ref supportMultiSSCameraMode);
                         if ((supportMultiSSCameraMode == 1))
                         {
                             isFaceCount = false;
