@@ -841,7 +841,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             // MIX3
             row = ds.PageDataDT.NewPageDataDTRow();
             row.ItemID = (int)ItemId.HostUserCheckPasswordMix3;
-            recProp.GetValue((int)RecPropertiesNx4V10x.RcDatatrnsferRemoteViewerFlag, ref ck);
+            ck = this.IsUserPassCheckTypeMix3();
             if (ck == true)
             {
                 row.Value = 1;
