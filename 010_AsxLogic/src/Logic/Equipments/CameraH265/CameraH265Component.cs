@@ -387,6 +387,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             {
                 _audioStatus.AudioInfo.Result = CameraAudioResult.AnalysisNg;
             }
+            catch (ArgumentException)
+            {
+                _audioStatus.AudioInfo.Result = CameraAudioResult.AnalysisNg;
+            }
         }
 
         #endregion
@@ -427,7 +431,27 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 
         private void RetryLogOn()
         {
-            LogOnInfo info = SendLogOn(false);
+            LogOnInfo info;
+            try
+            {
+                info = SendLogOn(false);
+            }
+            catch (KeyNotFoundException)
+            {
+                return;
+            }
+            catch (FormatException)
+            {
+                return;
+            }
+            catch (ArgumentException)
+            {
+                return;
+            }
+            catch (OverflowException)
+            {
+                return;
+            }
             if (info.Result != LogOnResult.Ok)
             {
                 return;
