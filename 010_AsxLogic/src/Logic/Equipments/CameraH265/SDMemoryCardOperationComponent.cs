@@ -84,7 +84,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 {
                     data = downloadList == null ? FtpGet(fileName) : CgiGet(downloadList[done]);
                 }
-                catch (WebException ex)
+                catch (Exception ex) when (ex is WebException || ex is IOException)
                 {
                     APLog.Print("CameraH265", APLog.LogLevel.ERROR, "SDMemoryCardOperationComponent.DownloadThread() ★WebException " + fileName + " ex=" + ex.Message);
                     status = CameraDownloadStatus.NG;
