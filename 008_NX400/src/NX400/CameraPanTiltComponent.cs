@@ -23,10 +23,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private int _fourPtzNo = 0;
 
         /// <summary>CGI入力項目保存用</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>定期的にCGIを送信するためのタイマー</summary>
-        private static Timer _timer;
+        private Timer _timer;
 
         /// <summary>親機器</summary>
         private Nx400Component _equipment;

@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         /// <summary>直接制御カメラのコマンド名</summary>
         private const string COMMAND_NAME = "CameraDirectCtrl";
 
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         // 制御CGIのエラー値を格納する変数
         private int _error = 0;

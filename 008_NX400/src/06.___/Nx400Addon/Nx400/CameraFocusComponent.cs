@@ -20,7 +20,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private string[] _args;
 
         /// <summary>フォーカス制御用のタイマー</summary>
-        private static Timer _timer;
+        private Timer _timer;
 
         /// <summary>Nx400コンポーネント</summary>
         private Nx400Component _equipment;
