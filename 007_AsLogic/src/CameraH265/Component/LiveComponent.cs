@@ -3424,9 +3424,11 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 		/// <param name="WebVideoList">WebVideoオブジェクトリスト</param>
 		private void CameraLogOnWithInfoShare(SharedMemoryName shareMemName, int areaNo, Mutex memMutex, IVideoActiveX[] activeXList)
 		{
+            bool locked = false;
             try
             {
                 WaitMutex(memMutex);
+                locked = true;
 
                 // カメラ起動プロセスが排他的にアクセスする部分をMUTEXで保護
                 int procCheck = infoShareLocalProcCheck(areaNo);
@@ -3439,12 +3441,17 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                     SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, shareMemAreaNo, (Int32.Parse(_equipment.LogOnInfo.Uid)));
                 }
 
+                locked = false;
                 ReleaseMutex(memMutex);
 
             }
             catch (Exception ex)
             {
                 APLog.Print(LOGGER, APLog.LogLevel.DEBUG, "LiveComponent.CameraLogOnWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
 				Exceptions.ExceptionManager.Instance.ThrowException(ex);
             }
         }
@@ -3459,21 +3466,28 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
 		private void CameraLogOffWithInfoShare(NetworkErrorStatus networkErrorStatus, SharedMemoryName shareMemName, int areaNo, Mutex memMutex)
 		{
             int procId = -1;
+            bool locked = false;
             try
             {
                 WaitMutex(memMutex);
+                locked = true;
 
                 // 共有メモリに登録されている機器ID＆Proc情報をクリア
                 SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, procId);
                 // 共有メモリから機器ID＆カメラ起動pID＆カメラ起動番号情報削除
                 SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId);
 
+                locked = false;
                 ReleaseMutex(memMutex);
 
             }
             catch (Exception ex)
             {
                 APLog.Print(LOGGER, APLog.LogLevel.DEBUG, "LiveComponent.CameraLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
 				Exceptions.ExceptionManager.Instance.ThrowException(ex);
             }
         }

@@ -44,6 +44,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         {
             
             int areaStatus = 0;    //開始
+            bool locked = false;
 
             try
             {
@@ -54,8 +55,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                     case NetworkErrorStatus.CANNCEL_ALLOCATE:
                     default:
                         WaitMutex(memMutex);
+                        locked = true;
                         SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, areaStatus);
                         int count = SharedMemoryComponent.EquipmentIDSearch(shareMemName, this._equipment.EquipmentId);
+                        locked = false;
                         ReleaseMutex(memMutex);
 
                         if (count <= 0)
@@ -75,12 +78,14 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
                     case NetworkErrorStatus.DISCONNECT:
                         //他のプロセスで映している機器かどうかをみる
                         WaitMutex(memMutex);
+                        locked = true;
                         if (SharedMemoryComponent.EquipmentIDSearchCount(shareMemName, _equipment.EquipmentId) > 1)
                         {
                             // 他プロセスで映している場合のみ、ステータスをデフォルト状態に戻す
                             areaStatus = 0;
                             SharedMemoryComponent.EquipmentIDProcPartSet(shareMemName, this._equipment.EquipmentId, areaNo, areaStatus);
                         }
+                        locked = false;
                         ReleaseMutex(memMutex);
                         break;
                 }
@@ -88,6 +93,10 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             catch (Exception ex)
             {
                 APLog.Print("Nx400", APLog.LogLevel.NORMAL, "ForcedStopComponent.RecorderLogOffWithInfoShare() ★Exception ex=" + ex.ToString());
+                if (locked)
+                {
+                    ReleaseMutex(memMutex);
+                }
                 ExceptionManager.Instance.ThrowException(ex);
             }
         }
