@@ -3220,8 +3220,8 @@ namespace WindowsService1
                     string setfilename = "";
 
                     int lastIndex = fileName.LastIndexOf("_");
-                    lastIndex = fileName.LastIndexOf("_", lastIndex - 1);
-                    lastIndex = fileName.LastIndexOf("_", lastIndex - 1);
+                    lastIndex = lastIndex > 0 ? fileName.LastIndexOf("_", lastIndex - 1) : -1;
+                    lastIndex = lastIndex > 0 ? fileName.LastIndexOf("_", lastIndex - 1) : -1;
                     if (lastIndex > 0)
                     {
                         setfilename = fileName.Substring(lastIndex + 1);

@@ -599,8 +599,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
             {
                 String data = "";
                 int temp = str.LastIndexOf("_");
-                temp = str.LastIndexOf("_", temp - 1);
-                temp = str.LastIndexOf("_", temp - 1);
+                temp = temp > 0 ? str.LastIndexOf("_", temp - 1) : -1;
+                temp = temp > 0 ? str.LastIndexOf("_", temp - 1) : -1;
                 if (temp > 0)
                 {
                     data = str.Substring(temp + 1);
@@ -726,8 +726,8 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 
                 String data = "";
                 int temp = str.LastIndexOf("_");
-                temp = str.LastIndexOf("_", temp - 1);
-                temp = str.LastIndexOf("_", temp - 1);
+                temp = temp > 0 ? str.LastIndexOf("_", temp - 1) : -1;
+                temp = temp > 0 ? str.LastIndexOf("_", temp - 1) : -1;
                 if (temp > 0)
                 {
                     data = str.Substring(temp + 1);
