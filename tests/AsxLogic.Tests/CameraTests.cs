@@ -46,7 +46,9 @@ namespace AsxLogic.Tests
             public Devices()
             {
                 Recorder = new FakeRecorder(Routes("rec:", new[] { "nx400_start.cgi", "nx400_screen.cgi", "nx400_logout.cgi", "nx400_ptz.cgi" }, "UID=901&"));
-                Camera = new FakeRecorder(Routes("cam:", new[] { "camctrl.cgi", "cam_logon.cgi", "cam_logoff.cgi", "cam_streammode.cgi" }, "UID=77\r\nDELIVERY=AutoUnicast\r\n"));
+                Dictionary<string, Func<HttpListenerRequest, Tuple<int, string>>> cameraRoutes = Routes("cam:", new[] { "camctrl.cgi", "cam_logon.cgi", "cam_logoff.cgi", "cam_streammode.cgi" }, "UID=77\r\nDELIVERY=AutoUnicast\r\n");
+                cameraRoutes.Add("cam_audiostatus.cgi", r => Tuple.Create(200, "AUDIO_MODE=UNKNOWN_MODE\r\nOUT_STATUS=OUT\r\nOUT_UID=\r\n"));
+                Camera = new FakeRecorder(cameraRoutes);
                 RefusingCamera = new FakeRecorder(new Dictionary<string, Func<HttpListenerRequest, Tuple<int, string>>>
                 {
                     { "cam_logon.cgi", r => Tuple.Create(401, "Unauthorized") },
@@ -124,6 +126,31 @@ namespace AsxLogic.Tests
             Thread.Sleep(1300);
             Assert.True(sent >= 2);
             Assert.Equal(sent, Sent("rec:nx400_ptz.cgi?UID=901&CH=1&CMD=UP").Length);
+        }
+
+        [Fact]
+        public void ZoomOfTwoRecordersRepeatsForEach()
+        {
+            var other = new ConcurrentQueue<string>();
+            Func<HttpListenerRequest, Tuple<int, string>> log = r => { other.Enqueue(r.Url.AbsolutePath + r.Url.Query); return Tuple.Create(200, r.Url.AbsolutePath.EndsWith("start.cgi") ? "UID=902&" : "OK"); };
+            using (var rec = new FakeRecorder(new[] { "nx400_start.cgi", "nx400_screen.cgi", "nx400_logout.cgi", "nx400_ptz.cgi" }.ToDictionary(n => n, n => log)))
+            {
+                using (EquipmentInfo db = new EquipmentInfo())
+                {
+                    db.AddEquipmentInfo(new EquipmentModel { EquipmentId = EquipmentId + 1, CatalogName = "NX400", IPAddress = "127.0.0.1", HttpPortNo = rec.Port });
+                    db.AddCameraInfo(new CameraModel { CameraId = (EquipmentId + 1) * 1000 + 1, EquipmentId = EquipmentId + 1, ChannelId = 1, GetTarget = 1, CompressType = 5 });
+                }
+                ((Nx400Component)Equipment(EquipmentId + 1, "CameraZoom")).RecorderLogOn(LogOnCondition.Normal);
+                ICameraZoom first = Command<ICameraZoom>(EquipmentId, "CameraZoom");
+                ICameraZoom second = Command<ICameraZoom>(EquipmentId + 1, "CameraZoom");
+                first.Tele(1, 0);
+                second.Wide(1, 0);
+                Thread.Sleep(1300);
+                first.End(1);
+                second.End(1);
+                Assert.True(Sent("rec:nx400_ptz.cgi?UID=901&CH=1&CMD=TELE").Length >= 2);
+                Assert.True(other.Count(q => q.Contains("CMD=WIDE")) >= 2);
+            }
         }
 
         [Theory]
@@ -218,6 +245,28 @@ namespace AsxLogic.Tests
                 command.CommandText = "SELECT COUNT(*) FROM T_NETWORKERRORLOG WHERE EquipmentId = " + cameraId + " AND MessageId = 'NW_LOG_HTTPS_CONNECTION_REFUSED'";
                 return Convert.ToInt32(command.ExecuteScalar());
             }
+        }
+
+        [Fact]
+        public void AudioStatusWithAModeTheDriverDoesNotKnowIsAnAnalysisError()
+        {
+            CameraH265Component camera = (CameraH265Component)Equipment(EquipmentId * 1000 + 2, "Live");
+            CameraAudioResult result = CameraAudioResult.Ng;
+            camera.StartAudioStatus();
+            try
+            {
+                DateTime limit = DateTime.UtcNow.AddSeconds(10);
+                while ((result = camera.AudioStatus.AudioInfo.Result) == CameraAudioResult.Ng && DateTime.UtcNow < limit)
+                {
+                    Thread.Sleep(100);
+                }
+                Thread.Sleep(500);
+            }
+            finally
+            {
+                camera.StopAudioStatus();
+            }
+            Assert.Equal(CameraAudioResult.AnalysisNg, result);
         }
 
         [Theory]

@@ -215,6 +215,58 @@ namespace AsxLogic.Tests
         }
 
         [Fact]
+        public void Mp4WithRefusedLogOnReportsOneResult()
+        {
+            string dir = NewFolder();
+            int id = Interlocked.Increment(ref _nextId);
+            using (EquipmentInfo db = new EquipmentInfo())
+            {
+                db.AddEquipmentInfo(new EquipmentModel
+                {
+                    EquipmentId = id, CatalogName = "NX400", IPAddress = "127.0.0.1", HttpPortNo = _standIn.Port, FtpPortNo = _standIn.FtpPort, TimeZone = 540,
+                    EquipmentLoginId = "admin", EquipmentLoginPass = "wrong12345", Authentication = HttpConnection.AuthenticationType.Digest,
+                });
+            }
+            IFtpDownload download = (IFtpDownload)EquipmentManager.Instance.QueryCommand(id, "Mp4Download", null).Command;
+            var files = download.GetDownloadFileNames(new[] { 2 }, At(10, 0), At(10, 10), true, EXTENSION.MP4);
+            var statuses = new List<DownloadStatus>();
+            int finals = 0;
+            download.DownloadEvent += (s, e) => statuses.Add(e.ResultDownloadFilesStatus);
+            download.DownloadFinalEvent += (s, e) => finals++;
+            download.StartDownloadFiles(files, dir, false, false, true);
+            DateTime limit = DateTime.Now.AddSeconds(15);
+            while (DateTime.Now < limit)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.Equal(1, finals);
+            Assert.Equal(Codes(new[] { DownloadStatus.Error }), Codes(statuses));
+        }
+
+        [Fact]
+        public void HttpInfoFileNotFoundIsRetriedNotCast()
+        {
+            IFtpDownload download = null;
+            var routes = new Dictionary<string, Func<HttpListenerRequest, Tuple<int, string>>>
+            {
+                { "as_getinfo.cgi", r => Tuple.Create(200, "MODEL=WJ-NX400\r\nVERSION=2.10\r\nEXT_FUNCTIONS=FUNCTION_20201031-SEC\r\n") },
+                { "nx400_start.cgi", r => Tuple.Create(200, "UID=777&") },
+                { "nx400_screen.cgi", r => Tuple.Create(200, "OK") },
+                { "nx400_logout.cgi", r => Tuple.Create(200, "OK") },
+                { "httpdl.cgi", r => { download.SvStopDownloadFiles(); return Tuple.Create(404, "Not Found"); } },
+            };
+            using (var fake = new FakeRecorder(routes))
+            {
+                string dir = NewFolder();
+                download = Component("Download", fake.Port, 21);
+                int certificateError;
+                var files = download.GetDownloadInfoFileNames(new[] { 2 }, At(10, 0), At(10, 30), 0, EXTENSION.n3n, out certificateError);
+                Assert.Equal(-1, download.SvStartDownloadFiles(files, dir, false, false, false, out certificateError));
+            }
+        }
+
+        [Fact]
         public void InfoFileThatIsNotPrintableShiftJisIsDropped()
         {
             // HTTP ダウンロード対応の機器（FUNCTION_20201031-SEC）：情報ファイルは httpdl.cgi の KIND=LIST

@@ -334,6 +334,66 @@ namespace AsxLogic.Tests
         }
 
         [Fact]
+        public void UnlimitedMaxSearchNumIsTakenAndZeroRefused()
+        {
+            ISearch search = Command<ISearch>("Search");
+            search.MaxSearchNum = SearchComponent.SearchNumberUnlimited;
+            Assert.Equal(SearchComponent.SearchNumberUnlimited, search.MaxSearchNum);
+            Assert.Throws<ArgumentOutOfRangeException>(() => search.MaxSearchNum = 0);
+            IVmdSearch vmd = Command<IVmdSearch>("VmdSearch");
+            vmd.MaxSearchNum = VmdSearchComponent.SearchNumberUnlimited;
+            Assert.Equal(VmdSearchComponent.SearchNumberUnlimited, vmd.MaxSearchNum);
+            Assert.Throws<ArgumentOutOfRangeException>(() => vmd.MaxSearchNum = 0);
+        }
+
+        /// <summary>前の持ち主が解放せずに終わった Mutex：状態スレッドは一度だけ取って解放し、他を待たせない</summary>
+        [Fact]
+        public void StatusThreadReleasesAnAbandonedMutex()
+        {
+            Mutex mutex = new Mutex();
+            Thread owner = new Thread(() => mutex.WaitOne());
+            owner.Start();
+            owner.Join();
+            Equipment().StartStatus(LogOnResult.Ok, Lorvolin.Bus.Asx.FW.Common.SharedMemoryName.PLAY, 1, mutex, false);
+            try
+            {
+                Thread.Sleep(500);
+                Assert.True(mutex.WaitOne(2000));
+                mutex.ReleaseMutex();
+            }
+            finally
+            {
+                Equipment().RecorderLogOff(NetworkErrorStatus.Normal);
+            }
+        }
+
+        [Fact]
+        public void StreamSearchSearchesTwiceAndLeavesTheConditionAlone()
+        {
+            SearchCondition condition = Condition(new DateTime(2025, 12, 31, 6, 0, 0), new DateTime(2026, 1, 1, 9, 0, 0));
+            condition.StreamSearch = SearchEventExistence.Posit;
+            RunSearch("Search", condition, 185001, 185002);
+            Assert.Equal(new[] { "STREAM=OFF", "STREAM=ON" }, Sent("nx400_card.cgi?UID=901&CMD=SEARCH").Select(q => q.Split('&')[2]));
+            Assert.Equal(SearchEventExistence.Posit, condition.StreamSearch);
+        }
+
+        [Fact]
+        public void StreamSearchThatFailsIsNotSearchedAgain()
+        {
+            SearchCondition condition = Condition(new DateTime(2026, 1, 1, 9, 0, 0), new DateTime(2025, 12, 31, 6, 0, 0));
+            condition.StreamSearch = SearchEventExistence.Posit;
+            try
+            {
+                Assert.Equal(SearchProcessStatus.SearchError, RunSearch("Search", condition, 185001).Status);
+                Assert.Single(Sent("nx400_card.cgi?UID=901&CMD=SEARCH"));
+            }
+            finally
+            {
+                Equipment().RecorderLogOff(NetworkErrorStatus.Normal);
+            }
+        }
+
+        [Fact]
         public void SearchErrors()
         {
             SearchCondition condition = Condition(new DateTime(2026, 1, 1, 9, 0, 0), new DateTime(2025, 12, 31, 6, 0, 0));

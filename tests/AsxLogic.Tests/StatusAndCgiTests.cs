@@ -47,6 +47,15 @@ namespace AsxLogic.Tests
             }
         }
 
+        [Theory]
+        [InlineData("260101090000")]
+        [InlineData("26010109000000")]
+        public void SearchRowPlayTimeIsYyMMddHHmmss(string playTime)
+        {
+            var ret = (SearchCgiRet)new SearchCgiRetAnalyzer().Analyze("STATUS=0\r\nMAX_ITEM_NO=1\r\nITEM_DATA01=260101090000,00,0,1,SCHEDULE,0,000100,0,f.n3r,+0900," + playTime + "\r\n", HttpStatusCode.OK, false);
+            Assert.Equal(new DateTime(2026, 1, 1, 9, 0, 0), Assert.Single(ret.ResultItems).RecordDateTime.Gmt);
+        }
+
         [Fact]
         public void StatusWithMissingKeyIsError()
         {
