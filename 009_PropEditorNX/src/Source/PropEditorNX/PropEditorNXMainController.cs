@@ -1453,8 +1453,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                     e.ResultBool = e.ResultBool && SaveAsFile();
                     if (e.ResultBool == true)
                     {
-                        SaveBinFile(OutPutBinPath);
-                        LoadBinFile(OutPutBinPath);
+                        e.ResultBool = SaveBinFile(OutPutBinPath) && LoadBinFile(OutPutBinPath);
                     }
                 }
                 break;
