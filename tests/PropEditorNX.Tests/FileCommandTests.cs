@@ -204,6 +204,40 @@ namespace PropEditorNX.Tests
             Directory.Delete(dir, true);
         }
 
+        [Fact]
+        public void NewAfterAFailedSaveKeepsTheEdits()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pe_fail_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(Path.Combine(dir, "taken.bin"));
+            int questions = 0;
+
+            int rc = RunEditor(new[] { "Nx4VLatest" },
+                S(() => MainShowing("Ver.4.40"), () =>
+                {
+                    ComboBox combo = All(Shown<PropEditorNXMainView>()).OfType<PageTimeDispView>().SelectMany(p => All(p)).OfType<ComboBoxExt>().First(c => c.Items.Count > 1);
+                    combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
+                    Menu("newToolStripMenuItem");
+                }),
+                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
+                S(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin1", "Abcdef12")),
+                S(() => Shown<SaveDialogForm>() != null, () =>
+                {
+                    TextBox[] boxes = All(Shown<SaveDialogForm>()).OfType<TextBox>().ToArray();
+                    boxes[0].Text = dir;
+                    boxes[1].Text = "taken.bin";
+                    Click(Shown<SaveDialogForm>(), "Save");
+                }),
+                // 保存できない: 知らせて、新規作成はしない (変更は残り、終了時にまた確認される)
+                S(() => ShownByType("MessageBox") != null, () => Click(ShownByType("MessageBox"), "OK")),
+                S(() => ShownByType("MessageBox") != null || MainShowing("Ver.4.40"), () => { if (ShownByType("MessageBox") != null) Click(ShownByType("MessageBox"), "OK"); }),
+                S(() => MainShowing("Ver.4.40"), () => Menu("closeToolStripMenuItem")),
+                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "No"); }));
+
+            Assert.Equal(0, rc);
+            Assert.Equal(2, questions);
+            Directory.Delete(dir, true);
+        }
+
         [Theory]
         [InlineData(typeof(PageLanguageView), "GetPageData_PageLanguageView")]
         [InlineData(typeof(PageCameraRegistListView), "GetPageData_PageCameraRegistListView", true)]
