@@ -139,6 +139,10 @@ namespace AcCommon.Tests
             Assert.False(first.CheckAuthentication("tool", "wrong"));
             Assert.True(first.CheckAuthentication("tool", "pass"));
             Assert.True(new AuthenticateManager().IsAuthenticate());
+            // 先の保持中にもう一つがログインして閉じても、持っていない Mutex は解放しない
+            var second = new AuthenticateManager { ToolUser = aes.Encode("tool"), ToolPass = aes.Encode("pass") };
+            Assert.True(second.CheckAuthentication("tool", "pass"));
+            second.Dispose();
             first.Dispose();
             Assert.False(new AuthenticateManager().IsAuthenticate());
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Lorvolin.Bus.AdminConsole.AcCommon.SystemAdmin;
 using Lorvolin.Bus.AdminConsole.AcSettingCtrl;
+using Lorvolin.Bus.AdminConsole.AcSettingCtrl.Properties;
 using Xunit;
 
 namespace AcSettingCtrl.Tests
@@ -42,6 +43,19 @@ namespace AcSettingCtrl.Tests
             Assert.Equal("/cgi-bin/camera", send.CGIName);
             Assert.Equal("camera_name=Gate+1&public_zone=1", send.CGIParm);
             Assert.False(dev.m_AdminRegistFlag);
+        }
+
+        [Fact]
+        public void FourthLiveRecStartOptionIsSentUnderItsOwnName()
+        {
+            var dev = Camera((int)eModelNo.SC_HD50, 1);
+            dev.m_PropertyValue[(int)CndeSettingIndex.LiveRecStartFTPOpt4] = "tok4";
+            dev.m_ValueChangeFlag[(int)CndeSettingIndex.LiveRecStartFTPOpt4] = true;
+
+            Assert.True(cgi.CgiCreateProc(ref dev));
+
+            var send = Assert.Single(dev.m_CgiSendTable);
+            Assert.Equal("live_rec_start_ftpopt4=tok4", send.CGIParm);
         }
 
         [Fact]
