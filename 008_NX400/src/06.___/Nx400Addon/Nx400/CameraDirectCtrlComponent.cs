@@ -21,7 +21,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         private int _fourPtzNo = 0;
 
         /// <summary>４画面切替制御CGI引数格納配列</summary>
-        private static string[] _args;
+        private string[] _args;
 
         /// <summary>Nx400コンポーネント</summary>
         private Nx400Component _equipment;
@@ -29,7 +29,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
         /// <summary>直接制御カメラのコマンド名</summary>
         private const string COMMAND_NAME = "CameraDirectCtrl";
 
-        private static Timer _timer = null;
+        private Timer _timer = null;
 
         // 制御CGIのエラー値を格納する変数
         private int _error = 0;
