@@ -262,8 +262,8 @@ namespace PropEditorNX.Tests
                 controller.Initialize();
                 RecProperties recProp = controller.GetRecProperties();
                 Assert.True(new DataFileNx40v43x().Load((int)DataFileCtrl.FileType.Setting, controller.InputBinPath, recProp));
-                recProp.SetValue((int)RecPropertiesNx4V10x.RecAdminUserName, 0, "admin1");
-                recProp.SetValue((int)RecPropertiesNx4V10x.RecAdminUserPassword, 0, "Abcdef12");
+                recProp.SetValue(RecPropertiesNx4V10x.RecAdminUserName, 0, "admin1");
+                recProp.SetValue(RecPropertiesNx4V10x.RecAdminUserPassword, 0, "Abcdef12");
 
                 PropEditorNXMainModel model = new PropEditorNXMainModel();
                 model.RecType = Define.NvRecType.NX400;

@@ -93,8 +93,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 return false;
             }
             SharedInstance.Wording = wording;
-            SharedInstance.StdFontFaceName = wording.GetWord(6200020);
-            SharedInstance.StdFontSize = Convert.ToSingle(wording.GetWord(6200021), CultureInfo.InvariantCulture);
+            SharedInstance.StdFontFaceName = wording.GetWord((int)Define.WordIds.FontName);
+            SharedInstance.StdFontSize = Convert.ToSingle(wording.GetWord((int)Define.WordIds.FontSize), CultureInfo.InvariantCulture);
             return true;
         }
     }
