@@ -25,7 +25,7 @@ namespace PropEditorNX.Tests
             public Action Do;
         }
 
-        private static Step S(Func<bool> when, Action act)
+        private static Step StepWhen(Func<bool> when, Action act)
         {
             return new Step { When = when, Do = act };
         }
@@ -131,46 +131,46 @@ namespace PropEditorNX.Tests
 
             int rc = RunEditor(new[] { "Nx4VLatest" },
                 // 名前を付けて保存: 管理者がいないので先に登録 (弱いパスワードは拒否される)
-                S(() => MainShowing("Ver.4.40"), () => Menu("saveToolStripMenuItem")),
-                S(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin1", "abcdefgh")),
-                S(() => ShownByType("MessageBox") != null, () => { adminRefused = Shown<UsrAdminRegistForm>() != null; Click(ShownByType("MessageBox"), "OK"); }),
-                S(() => ShownByType("MessageBox") == null, () => FillAdmin("admin1", "Abcdef12")),
-                S(() => Shown<SaveDialogForm>() != null, () =>
+                StepWhen(() => MainShowing("Ver.4.40"), () => Menu("saveToolStripMenuItem")),
+                StepWhen(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin1", "abcdefgh")),
+                StepWhen(() => ShownByType("MessageBox") != null, () => { adminRefused = Shown<UsrAdminRegistForm>() != null; Click(ShownByType("MessageBox"), "OK"); }),
+                StepWhen(() => ShownByType("MessageBox") == null, () => FillAdmin("admin1", "Abcdef12")),
+                StepWhen(() => Shown<SaveDialogForm>() != null, () =>
                 {
                     All(Shown<SaveDialogForm>()).OfType<TextBox>().First().Text = dir;
                     Click(Shown<SaveDialogForm>(), "Save");
                 }),
                 // 開く: 変更を保存してから、選んだファイルのバージョン (4.30) で開き直す
-                S(() => File.Exists(saved) && Shown<SaveDialogForm>() == null, () =>
+                StepWhen(() => File.Exists(saved) && Shown<SaveDialogForm>() == null, () =>
                 {
                     File.Copy(saved, older);
                     ComboBox combo = All(Shown<PropEditorNXMainView>()).OfType<PageTimeDispView>().SelectMany(p => All(p)).OfType<ComboBoxExt>().First(c => c.Items.Count > 1);
                     combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
                     Menu("openToolStripMenuItem");
                 }),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
-                S(() => Shown<SaveDialogForm>() != null, () =>
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
+                StepWhen(() => Shown<SaveDialogForm>() != null, () =>
                 {
                     All(Shown<SaveDialogForm>()).OfType<TextBox>().First().Text = dir;
                     Click(Shown<SaveDialogForm>(), "Save");
                 }),
-                S(() => ShownByType("DialogForm") != null, () =>
+                StepWhen(() => ShownByType("DialogForm") != null, () =>
                 {
                     Form dlg = ShownByType("DialogForm");
                     All(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = older;
                     Click(dlg, "Open");
                 }),
                 // 新規作成: テンプレートに戻る (管理者なし → 保存時にまた登録を求められる)
-                S(() => MainShowing("Ver.4.30"), () => Menu("newToolStripMenuItem")),
-                S(() => MainShowing("Ver.4.30"), () => Menu("saveToolStripMenuItem")),
-                S(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin2", "Abcdef12")),
-                S(() => Shown<SaveDialogForm>() != null, () => Click(Shown<SaveDialogForm>(), "Cancel")),
+                StepWhen(() => MainShowing("Ver.4.30"), () => Menu("newToolStripMenuItem")),
+                StepWhen(() => MainShowing("Ver.4.30"), () => Menu("saveToolStripMenuItem")),
+                StepWhen(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin2", "Abcdef12")),
+                StepWhen(() => Shown<SaveDialogForm>() != null, () => Click(Shown<SaveDialogForm>(), "Cancel")),
                 // 終了: 変更あり → キャンセルで残り、はいで保存して終わる
-                S(() => MainShowing("Ver.4.30"), () => Menu("closeToolStripMenuItem")),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Cancel"); }),
-                S(() => MainShowing("Ver.4.30"), () => Menu("closeToolStripMenuItem")),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
-                S(() => Shown<SaveDialogForm>() != null, () =>
+                StepWhen(() => MainShowing("Ver.4.30"), () => Menu("closeToolStripMenuItem")),
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Cancel"); }),
+                StepWhen(() => MainShowing("Ver.4.30"), () => Menu("closeToolStripMenuItem")),
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
+                StepWhen(() => Shown<SaveDialogForm>() != null, () =>
                 {
                     TextBox[] boxes = All(Shown<SaveDialogForm>()).OfType<TextBox>().ToArray();
                     boxes[0].Text = dir;
@@ -191,13 +191,13 @@ namespace PropEditorNX.Tests
             string before = File.ReadAllText(older);
             questions = 0;
             rc = RunEditor(new[] { "Nx4V430", older },
-                S(() => MainShowing("Ver.4.30"), () =>
+                StepWhen(() => MainShowing("Ver.4.30"), () =>
                 {
                     ComboBox combo = All(Shown<PropEditorNXMainView>()).OfType<PageTimeDispView>().SelectMany(p => All(p)).OfType<ComboBoxExt>().First(c => c.Items.Count > 1);
                     combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
                     Menu("closeToolStripMenuItem");
                 }),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "No"); }));
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "No"); }));
             Assert.Equal(0, rc);
             Assert.Equal(1, questions);
             Assert.Equal(before, File.ReadAllText(older));
@@ -212,15 +212,15 @@ namespace PropEditorNX.Tests
             int questions = 0;
 
             int rc = RunEditor(new[] { "Nx4VLatest" },
-                S(() => MainShowing("Ver.4.40"), () =>
+                StepWhen(() => MainShowing("Ver.4.40"), () =>
                 {
                     ComboBox combo = All(Shown<PropEditorNXMainView>()).OfType<PageTimeDispView>().SelectMany(p => All(p)).OfType<ComboBoxExt>().First(c => c.Items.Count > 1);
                     combo.SelectedIndex = (combo.SelectedIndex + 1) % combo.Items.Count;
                     Menu("newToolStripMenuItem");
                 }),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
-                S(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin1", "Abcdef12")),
-                S(() => Shown<SaveDialogForm>() != null, () =>
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "Yes"); }),
+                StepWhen(() => Shown<UsrAdminRegistForm>() != null, () => FillAdmin("admin1", "Abcdef12")),
+                StepWhen(() => Shown<SaveDialogForm>() != null, () =>
                 {
                     TextBox[] boxes = All(Shown<SaveDialogForm>()).OfType<TextBox>().ToArray();
                     boxes[0].Text = dir;
@@ -228,10 +228,10 @@ namespace PropEditorNX.Tests
                     Click(Shown<SaveDialogForm>(), "Save");
                 }),
                 // 保存できない: 知らせて、新規作成はしない (変更は残り、終了時にまた確認される)
-                S(() => ShownByType("MessageBox") != null, () => Click(ShownByType("MessageBox"), "OK")),
-                S(() => ShownByType("MessageBox") != null || MainShowing("Ver.4.40"), () => { if (ShownByType("MessageBox") != null) Click(ShownByType("MessageBox"), "OK"); }),
-                S(() => MainShowing("Ver.4.40"), () => Menu("closeToolStripMenuItem")),
-                S(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "No"); }));
+                StepWhen(() => ShownByType("MessageBox") != null, () => Click(ShownByType("MessageBox"), "OK")),
+                StepWhen(() => ShownByType("MessageBox") != null || MainShowing("Ver.4.40"), () => { if (ShownByType("MessageBox") != null) Click(ShownByType("MessageBox"), "OK"); }),
+                StepWhen(() => MainShowing("Ver.4.40"), () => Menu("closeToolStripMenuItem")),
+                StepWhen(() => ShownByType("MessageBox") != null, () => { questions++; Click(ShownByType("MessageBox"), "No"); }));
 
             Assert.Equal(0, rc);
             Assert.Equal(2, questions);
