@@ -15,8 +15,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             _rows = new PageRowBuilder(this);
             _rows.NoTitle = "No.";
             _rows.ReadOnly = true;
-            _rows.HideIds.Add((int)EnumPropEditorNX.CamNumber);
-            _rows.HideIds.Add((int)EnumPropEditorNX.MoveScreen_To_PageCameraRegistAdvancedView);
+            _rows.HideIds.Add(EnumPropEditorNX.CamNumber);
+            _rows.HideIds.Add(EnumPropEditorNX.MoveScreen_To_PageCameraRegistAdvancedView);
             _btnEntry = _rows.AddTopButton(string.Empty, btnEntry_Click);
         }
 
@@ -27,7 +27,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)EnumPropEditorNX.CamNumber) _btnEntry.Text = PageRowBuilder.GetTitle(row);
+                if (row.ItemID == EnumPropEditorNX.CamNumber) _btnEntry.Text = PageRowBuilder.GetTitle(row);
             }
             _rows.Build(this.PageDataDS);
         }

@@ -14,7 +14,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             _rows = new PageRowBuilder(this);
             _rows.ReadOnly = true;
-            _rows.HideIds.Add((int)ItemID.RECORDING_SETTING_CAM_NO);
+            _rows.HideIds.Add(ItemID.RECORDING_SETTING_CAM_NO);
             _btnSetting = _rows.AddTopButton(string.Empty, btnSetting_Click);
         }
 
@@ -25,8 +25,8 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)ItemID.RECORDING_SETTING_TITLE) _btnSetting.Text = PageRowBuilder.GetTitle(row);
-                if (row.ItemID == (int)ItemID.RECORDING_SETTING_CAM_NO) _rows.NoTitle = PageRowBuilder.GetTitle(row);
+                if (row.ItemID == ItemID.RECORDING_SETTING_TITLE) _btnSetting.Text = PageRowBuilder.GetTitle(row);
+                if (row.ItemID == ItemID.RECORDING_SETTING_CAM_NO) _rows.NoTitle = PageRowBuilder.GetTitle(row);
             }
             _rows.Build(this.PageDataDS);
         }

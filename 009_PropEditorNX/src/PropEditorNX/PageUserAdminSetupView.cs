@@ -15,14 +15,14 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             Define.ePasswordType type = Define.ePasswordType.AlphaNumeric;
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)ItemId.AdminUserCheckPasswordMix3 && true.Equals(row.Value)) type = Define.ePasswordType.AlphaNumericSign3_TypesMix;
+                if (row.ItemID == ItemId.AdminUserCheckPasswordMix3 && true.Equals(row.Value)) type = Define.ePasswordType.AlphaNumericSign3_TypesMix;
             }
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
                 if (_rows.GetControl(row.ItemID) == null) continue;
                 string text = row.Value as string;
-                if ((row.ItemID == (int)ItemId.AdministratorName && string.IsNullOrEmpty(text))
-                    || (row.ItemID == (int)ItemId.AdministratorPassword && !PasswordEffectCheck(text, type)))
+                if ((row.ItemID == ItemId.AdministratorName && string.IsNullOrEmpty(text))
+                    || (row.ItemID == ItemId.AdministratorPassword && !PasswordEffectCheck(text, type)))
                 {
                     _rows.Focus(row.ItemID);
                     return false;

@@ -24,7 +24,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         protected override void SetPageData()
         {
             _rows.Build(this.PageDataDS);
-            _cmbRemote = _rows.GetControl((int)ItemId.RecDataTransferRemoteMonitor) as ComboBoxExt;
+            _cmbRemote = _rows.GetControl(ItemId.RecDataTransferRemoteMonitor) as ComboBoxExt;
             if (_cmbRemote != null)
             {
                 _remoteVal = _cmbRemote.GetInternalVal();

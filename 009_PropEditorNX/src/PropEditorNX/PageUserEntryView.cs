@@ -23,12 +23,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             _rows = new PageRowBuilder(this);
             _rows.NoTitle = "No.";
-            _rows.ShowIds.Add((int)ItemId.UserNameUsed);
-            _rows.HideIds.Add((int)ItemId.MemberTitle_1);
-            _rows.HideIds.Add((int)ItemId.PasswordTitle_1);
-            _rows.HideIds.Add((int)ItemId.GroupName);
-            _rows.HideIds.Add((int)ItemId.GroupNameItemLabel);
-            _rows.HideIds.Add((int)ItemId.CpNoRestrictionUser);
+            _rows.ShowIds.Add(ItemId.UserNameUsed);
+            _rows.HideIds.Add(ItemId.MemberTitle_1);
+            _rows.HideIds.Add(ItemId.PasswordTitle_1);
+            _rows.HideIds.Add(ItemId.GroupName);
+            _rows.HideIds.Add(ItemId.GroupNameItemLabel);
+            _rows.HideIds.Add(ItemId.CpNoRestrictionUser);
         }
 
         /// <summary>
@@ -40,17 +40,17 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             _partitionDS = null;
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)ItemId.GroupName) _rows.Ranges[(int)ItemId.GroupNameList] = row.SelectedRange as List<ComboItemInfo>;
-                if (row.ItemID == (int)ItemId.GroupNameItemLabel) _rows.Ranges[(int)ItemId.UserUseFlagList] = row.SelectedRange as List<ComboItemInfo>;
-                if (row.ItemID == (int)ItemId.CpNoRestrictionUser) _partitionTitle = PageRowBuilder.GetTitle(row);
-                if (row.ItemID == (int)ItemId.CpNoRestrictionUserPerGroup) _partitions = row.Value as List<List<int>>;
-                if (row.ItemID == (int)ItemId.CpPartitionList) _partitionDS = row.Value as PageDataDS;
+                if (row.ItemID == ItemId.GroupName) _rows.Ranges[ItemId.GroupNameList] = row.SelectedRange as List<ComboItemInfo>;
+                if (row.ItemID == ItemId.GroupNameItemLabel) _rows.Ranges[ItemId.UserUseFlagList] = row.SelectedRange as List<ComboItemInfo>;
+                if (row.ItemID == ItemId.CpNoRestrictionUser) _partitionTitle = PageRowBuilder.GetTitle(row);
+                if (row.ItemID == ItemId.CpNoRestrictionUserPerGroup) _partitions = row.Value as List<List<int>>;
+                if (row.ItemID == ItemId.CpPartitionList) _partitionDS = row.Value as PageDataDS;
             }
             _rows.Build(this.PageDataDS);
 
             // カメラ見分けボタン
             if (_partitions == null || _partitionDS == null) return;
-            List<Control> names = _rows.GetCells((int)ItemId.UserNameTextBox);
+            List<Control> names = _rows.GetCells(ItemId.UserNameTextBox);
             for (int i = 0; i < names.Count && i < _partitions.Count; i++)
             {
                 Control pnl = names[i].Parent;
@@ -81,12 +81,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             Define.ePasswordType type = Define.ePasswordType.AlphaNumeric;
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)ItemId.UserNameUsed) used = row.Value as List<bool>;
-                if (row.ItemID == (int)ItemId.PasswordTextBox) passwords = row.Value as List<string>;
-                if (row.ItemID == (int)ItemId.UserCheckPasswordMix3 && true.Equals(row.Value)) type = Define.ePasswordType.AlphaNumericSign3_TypesMix;
+                if (row.ItemID == ItemId.UserNameUsed) used = row.Value as List<bool>;
+                if (row.ItemID == ItemId.PasswordTextBox) passwords = row.Value as List<string>;
+                if (row.ItemID == ItemId.UserCheckPasswordMix3 && true.Equals(row.Value)) type = Define.ePasswordType.AlphaNumericSign3_TypesMix;
             }
             if (used == null || passwords == null) return true;
-            List<Control> cells = _rows.GetCells((int)ItemId.PasswordTextBox);
+            List<Control> cells = _rows.GetCells(ItemId.PasswordTextBox);
             for (int i = 0; i < used.Count && i < passwords.Count; i++)
             {
                 if (used[i] && !string.IsNullOrEmpty(passwords[i]) && !PasswordEffectCheck(passwords[i], type))
@@ -96,7 +96,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
                 }
             }
             // 使用するユーザーだけを返す (管理者名は表示だけ)
-            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, (int)ItemId.UserNameUsed, (int)ItemId.AdministratorName);
+            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, ItemId.UserNameUsed, ItemId.AdministratorName);
             return true;
         }
 

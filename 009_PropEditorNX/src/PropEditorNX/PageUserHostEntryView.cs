@@ -23,9 +23,9 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             this.CheckString = string.Empty;
             _rows = new PageRowBuilder(this);
             _rows.NoTitle = "No.";
-            _rows.ShowIds.Add((int)ItemId.UserNameUsedFlag2);
-            _rows.HideIds.Add((int)ItemId.GroupNameItemLabel2);
-            _rows.HideIds.Add((int)ItemId.GroupNameComboBox);
+            _rows.ShowIds.Add(ItemId.UserNameUsedFlag2);
+            _rows.HideIds.Add(ItemId.GroupNameItemLabel2);
+            _rows.HideIds.Add(ItemId.GroupNameComboBox);
         }
 
         /// <summary>
@@ -35,12 +35,12 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
         {
             foreach (PageDataDS.PageDataDTRow row in this.PageDataDS.PageDataDT.Rows)
             {
-                if (row.ItemID == (int)ItemId.GroupNameItemLabel2) _rows.Ranges[(int)ItemId.GroupName2Label] = row.SelectedRange as List<ComboItemInfo>;
-                if (row.ItemID == (int)ItemId.GroupNameComboBox) _rows.Ranges[(int)ItemId.UserUse2Label] = row.SelectedRange as List<ComboItemInfo>;
+                if (row.ItemID == ItemId.GroupNameItemLabel2) _rows.Ranges[ItemId.GroupName2Label] = row.SelectedRange as List<ComboItemInfo>;
+                if (row.ItemID == ItemId.GroupNameComboBox) _rows.Ranges[ItemId.UserUse2Label] = row.SelectedRange as List<ComboItemInfo>;
             }
             _rows.Build(this.PageDataDS);
             _lastHost.Clear();
-            foreach (Control txt in _rows.GetCells((int)ItemId.UserNameList))
+            foreach (Control txt in _rows.GetCells(ItemId.UserNameList))
             {
                 _lastHost[txt] = txt.Text;
                 txt.Validating += txtHost_Validating;
@@ -52,7 +52,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX
             pageDataDS = this.PageDataDS;
             if (!_rows.ReadBack(this.PageDataDS)) return false;
             // 使用するホストだけを返す
-            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, (int)ItemId.UserNameUsedFlag2);
+            pageDataDS = PageRowBuilder.KeepUsed(this.PageDataDS, ItemId.UserNameUsedFlag2);
             return true;
         }
 
