@@ -5,9 +5,7 @@ namespace AcSettingCtrl { }
 namespace dbAccess { }
 namespace DBModel { }
 namespace PropEditorNV { }
-namespace AcDocument.Common { }
 
-namespace Lorvolin.Bus.AdminConsole.PropEditorNV { }
 namespace Lorvolin.Bus.AdminConsole.WindowCommon { }
 namespace Lorvolin.Bus.AdminConsole.Utility { }
 namespace Lorvolin.Bus.AdminConsole.PropEditorPX { }

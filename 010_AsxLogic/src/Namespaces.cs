@@ -1,13 +1,11 @@
 // 呼出し側ファイルの using が名前を挙げるだけの名前空間（型は持たない）。
 namespace Lorvolin.Bus.Asx.FW.XmlReducter { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.Drwing { internal static class NamespaceHolder { } }
-namespace Lorvolin.Bus.Asx.FW.DevMonitorLib { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.CgiLib.Common { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.PropertyLib { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.Log { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.Encode { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.Wrap.File { internal static class NamespaceHolder { } }
-namespace Lorvolin.Bus.Asx.FW { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.ExceptionLib { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.ExceptionLib.GeneralApiException { internal static class NamespaceHolder { } }
 namespace Lorvolin.Bus.Asx.FW.ExceptionLib.LogicException { internal static class NamespaceHolder { } }
