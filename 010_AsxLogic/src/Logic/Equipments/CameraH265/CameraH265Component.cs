@@ -383,11 +383,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
                 APLog.Print(LOGGER, APLog.LogLevel.ERROR, "CameraH265Component.AcquireAudioStatus() ★WebException ex=" + ex.Message);
                 _audioStatus.AudioInfo.Result = CameraAudioResult.TimeOut;
             }
-            catch (KeyNotFoundException)
-            {
-                _audioStatus.AudioInfo.Result = CameraAudioResult.AnalysisNg;
-            }
-            catch (ArgumentException)
+            catch (Exception ex) when (ex is KeyNotFoundException || ex is ArgumentException)
             {
                 _audioStatus.AudioInfo.Result = CameraAudioResult.AnalysisNg;
             }
@@ -436,19 +432,7 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.CameraH265
             {
                 info = SendLogOn(false);
             }
-            catch (KeyNotFoundException)
-            {
-                return;
-            }
-            catch (FormatException)
-            {
-                return;
-            }
-            catch (ArgumentException)
-            {
-                return;
-            }
-            catch (OverflowException)
+            catch (Exception ex) when (ex is KeyNotFoundException || ex is FormatException || ex is ArgumentException || ex is OverflowException)
             {
                 return;
             }
