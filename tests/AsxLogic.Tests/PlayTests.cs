@@ -31,6 +31,7 @@ namespace AsxLogic.Tests
         {
             internal readonly ConcurrentQueue<string> Requests = new ConcurrentQueue<string>();
             internal Func<HttpListenerRequest, Tuple<int, string>> PlayReply;
+            internal volatile bool StatusFails;
             internal readonly FakeRecorder Fake;
             internal static readonly string Jpeg = MakeJpeg();
             private int _page;
@@ -44,7 +45,7 @@ namespace AsxLogic.Tests
                     { "nx400_logout.cgi", r => Log(r, 200, "OK") },
                     { "nx400_sdclear.cgi", r => Log(r, 200, "OK") },
                     { "nx400_sdbackup.cgi", r => Log(r, 200, "SD_DATA=0") },
-                    { "nx400_status.cgi", r => Tuple.Create(200, StatusReply()) },
+                    { "nx400_status.cgi", r => StatusFails ? Tuple.Create(500, "") : Tuple.Create(200, StatusReply()) },
                     { "nx400_play.cgi", r => Log(r, 0, null) },
                     { "nx400_card.cgi", r => Log(r, 0, null) },
                     { "nx400_image.cgi", r => Log(r, r.QueryString["ch"] == "9" ? 404 : 200, r.QueryString["ch"] == "9" ? "Not Found" : Jpeg) },
@@ -365,6 +366,24 @@ namespace AsxLogic.Tests
             {
                 Equipment().RecorderLogOff(NetworkErrorStatus.Normal);
             }
+        }
+
+        /// <summary>状態取得に失敗した状態スレッド：待ち処理中フラグを自身で塞がず、停止時には OFF にして他の画面を待たせない</summary>
+        [Fact]
+        public void StatusFailureDoesNotLeaveTheWaitFlagOn()
+        {
+            _recorder.StatusFails = true;
+            Equipment().StartStatus(LogOnResult.Ok, Lorvolin.Bus.Asx.FW.Common.SharedMemoryName.PLAY, 1, new Mutex(), false);
+            try
+            {
+                Thread.Sleep(2500);
+            }
+            finally
+            {
+                Equipment().RecorderLogOff(NetworkErrorStatus.Normal);
+                _recorder.StatusFails = false;
+            }
+            Assert.Equal(0, SharedMemoryComponent.EquipmentIDProcWaitFlgCheckInfoShare(Lorvolin.Bus.Asx.FW.Common.SharedMemoryName.PLAY, EquipmentId));
         }
 
         [Fact]

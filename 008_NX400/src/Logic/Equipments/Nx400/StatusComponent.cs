@@ -404,7 +404,6 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					TimeSpan ts = DateTime.Now - _lastSendTime;						// 最終送信からの経過時間
 
 					// 他プロセスのCAMERA_RECORDING発行を防ぐため排他制御を行う
-					retryFlg = false;
 					while( true )
 					{
 						if( WaitMutex( _memMutex, 0 ) ) { break; }
@@ -417,14 +416,15 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 						Thread.Sleep(SLEEP_INTERVAL);
 					}
 
-					//EquipmentID管理用共有メモリに他プロセスで、ステータス送信処理をしていないかゲットする
-					if (EquipmentIDProcWaitFlgCheckInfoShare() == EQUIPMENT_ID_WAIT_PROC)
+					//EquipmentID管理用共有メモリに他プロセスで、ステータス送信処理をしていないかゲットする(リトライで自身がONのままにしたものは除く)
+					if (retryFlg == false && EquipmentIDProcWaitFlgCheckInfoShare() == EQUIPMENT_ID_WAIT_PROC)
 					{
 						ReleaseMutex(_memMutex);
 
 						Thread.Sleep(SLEEP_INTERVAL);
 						continue;
 					}
+					retryFlg = false;
 
 					//EquipmentID管理用共有メモリに待ち装置起動処理中待ち(1)にセットする
 					EquipmentIDProcWaitFlgSetInfoShare(EQUIPMENT_ID_WAIT_PROC);
@@ -739,6 +739,18 @@ namespace Lorvolin.Bus.Asx.Logic.Equipments.Nx400
 					}
 					ExceptionManager.Instance.ThrowException( e );
 				}
+			}
+
+			// リトライで待ち処理中フラグをONのままにして終了する場合は、他プロセスが待ち続けないようにOFFにする
+			if (retryFlg)
+			{
+				while (true)
+				{
+					if (WaitMutex(_memMutex, 0)) { break; }
+					Thread.Sleep(SLEEP_INTERVAL);
+				}
+				EquipmentIDProcWaitFlgSetInfoShare(EQUIPMENT_ID_NO_PROC);
+				ReleaseMutex(_memMutex);
 			}
 
 			APLog.Print( Nx400Component.APP_NAME, APLog.LogLevel.D, "StatusComponent.SendStatusThread() End" );
