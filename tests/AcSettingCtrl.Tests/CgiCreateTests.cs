@@ -59,6 +59,22 @@ namespace AcSettingCtrl.Tests
         }
 
         [Fact]
+        public void LiveRecStopOptionsAreSentUnderTheirOwnNames()
+        {
+            var dev = Camera((int)eModelNo.SC_HD50, 1);
+            foreach (var opt in new[] { CndeSettingIndex.LiveRecStopFTPOpt1, CndeSettingIndex.LiveRecStopFTPOpt2, CndeSettingIndex.LiveRecStopFTPOpt3 })
+            {
+                dev.m_PropertyValue[(int)opt] = opt.ToString();
+                dev.m_ValueChangeFlag[(int)opt] = true;
+            }
+
+            Assert.True(cgi.CgiCreateProc(ref dev));
+
+            var send = Assert.Single(dev.m_CgiSendTable);
+            Assert.Equal("live_rec_stop_ftpopt1=LiveRecStopFTPOpt1&live_rec_stop_ftpopt2=LiveRecStopFTPOpt2&live_rec_stop_ftpopt3=LiveRecStopFTPOpt3", send.CGIParm);
+        }
+
+        [Fact]
         public void MultiSensorModelYieldsOneCommandPerChangedChannel()
         {
             var dev = Camera((int)ModelCamera.model_350, 3);

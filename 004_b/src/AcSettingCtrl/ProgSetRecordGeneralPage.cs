@@ -285,7 +285,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 						{
 							if (m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt1] != null && string.Empty != (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt1])
 							{
-								if (0 != (intResult = CreateCGIParm(99, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt1], ref strCGIParm))) return intResult;
+								if (0 != (intResult = CreateCGIParm(180, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt1], ref strCGIParm))) return intResult;
 								strList.Add(strCGIParm);
 							}
 						}
@@ -294,7 +294,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 						{
 							if (m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt2] != null && string.Empty != (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt2])
 							{
-								if (0 != (intResult = CreateCGIParm(104, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt2], ref strCGIParm))) return intResult;
+								if (0 != (intResult = CreateCGIParm(181, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt2], ref strCGIParm))) return intResult;
 								strList.Add(strCGIParm);
 							}
 						}
@@ -303,7 +303,7 @@ namespace Lorvolin.Bus.AdminConsole.AcSettingCtrl
 						{
 							if (m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt3] != null && string.Empty != (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt3])
 							{
-								if (0 != (intResult = CreateCGIParm(105, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt3], ref strCGIParm))) return intResult;
+								if (0 != (intResult = CreateCGIParm(182, (string)m_PropertyValue[(int)CndeSettingIndex.LiveRecStopFTPOpt3], ref strCGIParm))) return intResult;
 								strList.Add(strCGIParm);
 							}
 						}
