@@ -92,5 +92,15 @@ namespace PropEditorNX.Tests
             Assert.Equal(0, recProp.CheckValueEx(632, string.Empty));
             Assert.NotEqual(0, recProp.CheckValueEx(632, "user@@example"));
         }
+
+        [Fact]
+        public void CameraSoldWithAndWithoutAnOptionOffersBoth()
+        {
+            PropEditorCameraData camData = new PropEditorCameraData();
+            camData.SupportCamDataList.Add(new SupportCameraData { Index = 1, ModelName = "LV-C1100" });
+            camData.CamDataList.Add(new CameraData { ModelNameDisp = "LV-C1100", OptionID = CameraData.OPTIONID_NONE });
+            camData.CamDataList.Add(new CameraData { ModelNameDisp = "LV-C1100", OptionID = CameraData.OPTIONID_DP });
+            Assert.Equal(new[] { CameraData.OPTIONID_NONE, CameraData.OPTIONID_DP }, camData.GetOptionIDList(1));
+        }
     }
 }

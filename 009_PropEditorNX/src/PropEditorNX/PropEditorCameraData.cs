@@ -119,7 +119,7 @@ namespace Lorvolin.Bus.AdminConsole.PropEditorNX {
 
             int optionSum = 0;
             foreach (var result in results) {
-                if ((optionSum & result.OptionID) != result.OptionID) {
+                if ((optionSum & result.OptionID) != result.OptionID || (result.OptionID == CameraData.OPTIONID_NONE && !retList.Contains(result.OptionID))) {
                     optionSum += result.OptionID;
                     retList.Add(result.OptionID);
                 }
